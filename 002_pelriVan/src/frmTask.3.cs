@@ -1,0 +1,293 @@
+namespace pelriVan
+{
+    using lordaRen;
+    using lordaRen.Task;
+    using SoukeyResource;
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Text.RegularExpressions;
+    using System.Windows.Forms;
+    using WeifenLuo.WinFormsUI.Docking;
+
+    public partial class frmTask : DockContent
+    {
+        /// <summary>
+        /// Any text other than "true" disables every save button, so writing "true" to isSave is
+        /// how edits mark the task as changed.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void isSave_TextChanged(object sender, EventArgs e)
+        {
+            if (this.isSave.Text == "true")
+            {
+                this.toolMenuSave.Enabled = true;
+                this.butOpenUrlSave.Enabled = true;
+                this.butGetUrlSave.Enabled = true;
+                this.butLoginSave.Enabled = true;
+                this.butGetDataSave.Enabled = true;
+                this.butElemOP.Enabled = true;
+                this.butStepJump.Enabled = true;
+                this.butSaveDB.Enabled = true;
+                this.butPauseStep.Enabled = true;
+                this.butPageScrollStep.Enabled = true;
+                this.butMergeDataStep.Enabled = true;
+            }
+            else
+            {
+                this.toolMenuSave.Enabled = false;
+                this.butOpenUrlSave.Enabled = false;
+                this.butGetUrlSave.Enabled = false;
+                this.butLoginSave.Enabled = false;
+                this.butGetDataSave.Enabled = false;
+                this.butElemOP.Enabled = false;
+                this.butStepJump.Enabled = false;
+                this.butSaveDB.Enabled = false;
+                this.butPauseStep.Enabled = false;
+                this.butPageScrollStep.Enabled = false;
+                this.butMergeDataStep.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// Up is disabled for node "0" and Down for the node whose name equals the top-level node
+        /// count. EditStep runs even when nothing is selected.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void treeStep_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (this.treeStep.SelectedNode == null)
+            {
+                this.toolMenuDelStep.Enabled = false;
+                this.toolMenuUpStep.Enabled = false;
+                this.toolMenuDownStep.Enabled = false;
+            }
+            else if (Regex.IsMatch(this.treeStep.SelectedNode.Name, "^[-+]?/d*//.{0,1}/d+$"))
+            {
+                this.toolMenuDelStep.Enabled = false;
+                this.toolMenuUpStep.Enabled = false;
+                this.toolMenuDownStep.Enabled = false;
+            }
+            else if (this.treeStep.SelectedNode.Name == "0")
+            {
+                this.toolMenuDelStep.Enabled = true;
+                this.toolMenuUpStep.Enabled = false;
+                this.toolMenuDownStep.Enabled = true;
+            }
+            else if (this.treeStep.SelectedNode.Name == this.treeStep.Nodes.Count.ToString())
+            {
+                this.toolMenuDelStep.Enabled = true;
+                this.toolMenuUpStep.Enabled = true;
+                this.toolMenuDownStep.Enabled = false;
+            }
+            else
+            {
+                this.toolMenuDelStep.Enabled = true;
+                this.toolMenuUpStep.Enabled = true;
+                this.toolMenuDownStep.Enabled = true;
+            }
+            this.EditStep();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void toolMenuDelStep_Click(object sender, EventArgs e)
+        {
+            this.DelStepInfo();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DelStepInfo()
+        {
+            this.DelStep();
+            this.SaveTask();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DelStep()
+        {
+            if (this.treeStep.SelectedNode != null)
+            {
+                if (MessageBox.Show("确定要删除步骤" + this.treeStep.SelectedNode.Text, "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No)
+                {
+                    // The node name must parse as an integer StepIndex, or int.Parse throws.
+                    int result = int.Parse(this.treeStep.SelectedNode.Name);
+                    // Only the first step with this index is removed.
+                    for (int index = 0; index < this.m_Task.steps.Count; index++)
+                    {
+                        if (result == this.m_Task.steps[index].StepIndex)
+                        {
+                            this.m_Task.steps.Remove(this.m_Task.steps[index]);
+                            break;
+                        }
+                    }
+                    // Later steps shift down by one so the indices stay contiguous. For example,
+                    // deleting 2 from 0..4 leaves 0,1,2,3.
+                    for (int j = 0; j < this.m_Task.steps.Count; j++)
+                    {
+                        if (this.m_Task.steps[j].StepIndex > result)
+                        {
+                            this.m_Task.steps[j].StepIndex--;
+                        }
+                    }
+                    // The name is set to -1 before renumbering so the node being deleted is never
+                    // shifted. It is removed only afterwards.
+                    this.treeStep.SelectedNode.Name = "-1";
+                    for (int i = 0; i < this.treeStep.Nodes.Count; i++)
+                    {
+                        this.ModifyTreeviewNodes(this.treeStep.Nodes[i], result);
+                    }
+                    this.treeStep.Nodes.Remove(this.treeStep.SelectedNode);
+                    this.isSave.Text = "true";
+                }
+            }
+        }
+
+        /// <summary>
+        /// Only nodes named above index are decremented, in both name and label. For example,
+        /// deleting step 2 turns node "3" into "2". A node with children is not renamed here. Only
+        /// its children are renamed, and only renamed children are searched further.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ModifyTreeviewNodes(TreeNode node, int index)
+        {
+            int num;
+            if (node.GetNodeCount(false) <= 0)
+            {
+                if (int.Parse(node.Name) > index)
+                {
+                    num = int.Parse(node.Name);
+                    node.Text = Regex.Replace(node.Text, "(?:\x6b65\x9aa4[0-9])", "步骤" + (num - 1).ToString());
+                    node.Name = (num - 1).ToString();
+                }
+            }
+            else
+            {
+                foreach (TreeNode node2 in node.Nodes)
+                {
+                    // The pattern check comes first, so matching names are never passed to
+                    // int.Parse.
+                    if (!Regex.IsMatch(node2.Name, "^[-+]?/d*//.{0,1}/d+$") && (int.Parse(node2.Name) > index))
+                    {
+                        num = int.Parse(node2.Name);
+                        node2.Text = Regex.Replace(node2.Text, "(?:\x6b65\x9aa4[0-9])", "步骤" + (num - 1).ToString());
+                        node2.Name = (num - 1).ToString();
+                        this.ModifyTreeviewNodes(node2, index);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The cast assumes the current step is a cStepGetUrls. Any other step type throws
+        /// InvalidCastException.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void txtNUrlRule_TextChanged(object sender, EventArgs e)
+        {
+            ((cStepGetUrls) this.m_Task.steps[this.m_CurIndex].Step).UrlRule = this.txtNUrlRule.Text;
+            this.isSave.Text = "true";
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void butNurlRule_Click(object sender, EventArgs e)
+        {
+            if (this.raSingleURule.Checked)
+            {
+                // In custom mode neither branch runs, so the previous double-select setting is
+                // kept.
+                this.m_isDoubleSelect = false;
+            }
+            else if (this.raMultiURule.Checked)
+            {
+                this.m_isDoubleSelect = true;
+                // Resets the click count so multi-link selection starts again from zero.
+                this.m_MouseDownCount = 0;
+            }
+            // This must be set before SelectXPath runs.
+            this.activeControl = "nUrlRule";
+            this.SelectXPath();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void txtUrl_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Keys.Return and Keys.Enter are the same key value.
+            if (e.KeyCode == Keys.Return)
+            {
+                this.GotoUrl(this.nUrl.Text);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void toolMenuPrty_Click(object sender, EventArgs e)
+        {
+            // The dialog receives the task object itself. The form is marked changed only when the
+            // user confirms with OK.
+            frmTaskPrty prty = new frmTaskPrty(this.m_Task, cGlobalParas.FormState.Modify);
+            if (prty.ShowDialog() == DialogResult.OK)
+            {
+                this.isSave.Text = "true";
+            }
+            // A form shown with ShowDialog is not disposed on close, so it is disposed here.
+            prty.Dispose();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void toolMenuExit_Click(object sender, EventArgs e)
+        {
+            if (this.toolMenuSave.Enabled && MessageBox.Show("保存当前修改的配置吗？", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            {
+                return;
+            }
+            base.Close();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void raSingleURule_Click(object sender, EventArgs e)
+        {
+            if (this.raSingleURule.Checked)
+            {
+                this.panelOneUrl.Visible = true;
+                this.panelCustomUrl.Visible = false;
+                this.panelRuleUrl.Visible = false;
+                ((cStepGetUrls) this.m_Task.steps[this.m_CurIndex].Step).gUrlType = cGlobal.GetUrlType.SingleUrl;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void raSingleURule_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void raMultiURule_Click(object sender, EventArgs e)
+        {
+            if (this.raMultiURule.Checked)
+            {
+                // Multi mode uses the same single-address panel as single mode. Only the stored
+                // gUrlType differs.
+                this.panelOneUrl.Visible = true;
+                this.panelCustomUrl.Visible = false;
+                this.panelRuleUrl.Visible = false;
+                ((cStepGetUrls) this.m_Task.steps[this.m_CurIndex].Step).gUrlType = cGlobal.GetUrlType.MultiUrl;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void raCustomURule_Click(object sender, EventArgs e)
+        {
+            if (this.raCustomURule.Checked)
+            {
+                this.panelOneUrl.Visible = false;
+                this.panelCustomUrl.Visible = true;
+                this.panelRuleUrl.Visible = false;
+                ((cStepGetUrls) this.m_Task.steps[this.m_CurIndex].Step).gUrlType = cGlobal.GetUrlType.CustomUrl;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void treeStep_DoubleClick(object sender, EventArgs e)
+        {
+            this.EditStep();
+        }
+    }
+}

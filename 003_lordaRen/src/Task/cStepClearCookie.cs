@@ -1,0 +1,11 @@
+namespace lordaRen.Task
+{
+    /// <summary>
+    /// 清空Cookie
+    /// </summary>
+    public class cStepClearCookie:cBaseStep
+    {
+        public cStepClearCookie():base()
+        { }
+    }
+}

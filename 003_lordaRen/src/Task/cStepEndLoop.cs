@@ -1,0 +1,9 @@
+namespace lordaRen.Task
+{
+    public class cStepEndLoop : cBaseStep
+    {
+        public cStepEndLoop(): base()
+        { 
+        }
+    }
+}
