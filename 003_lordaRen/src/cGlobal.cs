@@ -225,7 +225,8 @@ namespace lordaRen
         public enum RunType
         { 
             Normal=2071,
-            Plan=2072
+            Plan=2072,
+            Single=2073         //从任务树运行一次
         }
 
         public enum PlanType
