@@ -1,7 +1,0 @@
-// Stand-in for the GeckoFx browser engine, which no registry serves: only the members the program calls.
-namespace Gecko
-{
-    public class GeckoDocument
-    {
-    }
-}

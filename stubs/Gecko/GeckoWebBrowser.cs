@@ -1,0 +1,275 @@
+// Stand-in for the GeckoFx browser control. It cannot render HTML: it shows the loaded page as a
+// tree of its elements, and raises the DOM mouse events for the element under the mouse.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Text;
+using System.Web;
+using System.Windows.Forms;
+using HtmlAgilityPack;
+using Gecko.Events;
+
+namespace Gecko
+{
+    public class GeckoWebBrowser : Control
+    {
+        private readonly TreeView m_View = new TreeView();
+        private readonly Dictionary<HtmlNode, TreeNode> m_ViewNodes = new Dictionary<HtmlNode, TreeNode>();
+        private readonly List<string> m_History = new List<string>();
+        private int m_HistoryIndex = -1;
+        private TreeNode m_OverNode;
+
+        public GeckoWebBrowser()
+        {
+            m_View.Dock = DockStyle.Fill;
+            m_View.HideSelection = false;
+            m_View.MouseMove += View_MouseMove;
+            m_View.MouseDown += View_MouseDown;
+            Controls.Add(m_View);
+            History = new GeckoSessionHistory(this);
+        }
+
+        public GeckoDocument Document { get; private set; }
+        public Uri Url { get; private set; }
+        public string StatusText { get; private set; }
+        public bool isDocumentCompleted { get; set; }
+        public bool NoDefaultContextMenu { get; set; }
+        public bool UseHttpActivityObserver { get; set; }
+        public GeckoSessionHistory History { get; private set; }
+
+        public bool CanGoBack { get { return m_HistoryIndex > 0; } }
+        public bool CanGoForward { get { return m_HistoryIndex < m_History.Count - 1; } }
+
+        public event EventHandler<GeckoNavigatingEventArgs> Navigating;
+        public event EventHandler CanGoBackChanged;
+        public event EventHandler CanGoForwardChanged;
+        public event EventHandler<DomEventArgs> ReadyStateChange;
+        public event EventHandler StatusTextChanged;
+        public event EventHandler<GeckoProgressEventArgs> ProgressChanged;
+        public event EventHandler<GeckoDocumentCompletedEventArgs> DocumentCompleted;
+        public event EventHandler<GeckoCreateWindowEventArgs> CreateWindow;
+        public event EventHandler<DomMouseEventArgs> DomMouseMove;
+        public event EventHandler<DomMouseEventArgs> DomMouseOver;
+        public event EventHandler<DomMouseEventArgs> DomMouseDown;
+
+        public void Navigate(string url)
+        {
+            Uri uri;
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri))
+                uri = new Uri("http://" + url);
+            Load(uri, null, true);
+        }
+
+        public bool GoBack()
+        {
+            if (!CanGoBack)
+                return false;
+            m_HistoryIndex--;
+            Load(new Uri(m_History[m_HistoryIndex]), null, false);
+            return true;
+        }
+
+        public bool GoForward()
+        {
+            if (!CanGoForward)
+                return false;
+            m_HistoryIndex++;
+            Load(new Uri(m_History[m_HistoryIndex]), null, false);
+            return true;
+        }
+
+        internal void OnCreateWindow(GeckoCreateWindowEventArgs e)
+        {
+            if (CreateWindow != null)
+                CreateWindow(this, e);
+        }
+
+        internal void ClearHistory()
+        {
+            m_History.Clear();
+            m_HistoryIndex = -1;
+            RaiseHistoryChanged();
+        }
+
+        /// <summary>Submits a form with the current values of its fields and loads the answer.</summary>
+        internal void Submit(GeckoDocument doc, HtmlNode form, HtmlNode submitter)
+        {
+            List<string> pairs = new List<string>();
+            foreach (HtmlNode field in form.Descendants().Where(n => n.Name == "input" || n.Name == "select" || n.Name == "textarea"))
+            {
+                string name = field.GetAttributeValue("name", "");
+                if (name == "" || field.Attributes["disabled"] != null)
+                    continue;
+                string type = field.GetAttributeValue("type", "text").ToLowerInvariant();
+                if (field.Name == "select")
+                {
+                    List<HtmlNode> options = field.Descendants("option").ToList();
+                    HtmlNode selected = options.FirstOrDefault(o => o.Attributes["selected"] != null) ?? options.FirstOrDefault();
+                    if (selected != null)
+                        Add(pairs, name, selected.Attributes["value"] != null ? selected.GetAttributeValue("value", "") : selected.InnerText.Trim());
+                }
+                else if (field.Name == "textarea")
+                    Add(pairs, name, field.InnerText);
+                else if (type == "submit" || type == "image" || type == "button" || type == "reset" || type == "file")
+                {
+                    if (field == submitter)
+                        Add(pairs, name, field.GetAttributeValue("value", ""));
+                }
+                else if ((type == "checkbox" || type == "radio") && field.Attributes["checked"] == null)
+                    continue;
+                else
+                    Add(pairs, name, field.GetAttributeValue("value", type == "checkbox" || type == "radio" ? "on" : ""));
+            }
+            if (submitter.Name == "button" && submitter.GetAttributeValue("name", "") != "")
+                Add(pairs, submitter.GetAttributeValue("name", ""), submitter.GetAttributeValue("value", ""));
+
+            string query = string.Join("&", pairs);
+            Uri action = new Uri(doc.Url, HtmlEntity.DeEntitize(form.GetAttributeValue("action", "")));
+            if (form.GetAttributeValue("method", "get").ToLowerInvariant() == "post")
+                Load(action, query, true);
+            else
+                Load(new UriBuilder(action) { Query = query }.Uri, null, true);
+        }
+
+        private static void Add(List<string> pairs, string name, string value)
+        {
+            pairs.Add(HttpUtility.UrlEncode(HtmlEntity.DeEntitize(name)) + "=" + HttpUtility.UrlEncode(HtmlEntity.DeEntitize(value)));
+        }
+
+        private void Load(Uri uri, string postBody, bool addToHistory)
+        {
+            GeckoNavigatingEventArgs navigating = new GeckoNavigatingEventArgs(uri);
+            if (Navigating != null)
+                Navigating(this, navigating);
+            if (navigating.Cancel)
+                return;
+
+            isDocumentCompleted = false;
+            SetStatus("Loading " + uri);
+            if (ProgressChanged != null)
+                ProgressChanged(this, new GeckoProgressEventArgs(0, 100));
+
+            Net.Page page = Net.Load(uri, postBody);
+            Url = page.Url;
+            Document = new GeckoDocument(this, page.Url, page.Html);
+            if (addToHistory)
+            {
+                m_History.RemoveRange(m_HistoryIndex + 1, m_History.Count - m_HistoryIndex - 1);
+                m_History.Add(page.Url.ToString());
+                m_HistoryIndex = m_History.Count - 1;
+                RaiseHistoryChanged();
+            }
+            ShowDocument();
+
+            if (ProgressChanged != null)
+                ProgressChanged(this, new GeckoProgressEventArgs(100, 100));
+            isDocumentCompleted = true;
+            SetStatus("");
+            if (ReadyStateChange != null)
+                ReadyStateChange(this, new DomEventArgs());
+            if (DocumentCompleted != null)
+                DocumentCompleted(this, new GeckoDocumentCompletedEventArgs());
+        }
+
+        private void SetStatus(string text)
+        {
+            StatusText = text;
+            if (StatusTextChanged != null)
+                StatusTextChanged(this, EventArgs.Empty);
+        }
+
+        private void RaiseHistoryChanged()
+        {
+            if (CanGoBackChanged != null)
+                CanGoBackChanged(this, EventArgs.Empty);
+            if (CanGoForwardChanged != null)
+                CanGoForwardChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>Shows the page as a tree of its elements: tag, id and a short text.</summary>
+        private void ShowDocument()
+        {
+            m_View.BeginUpdate();
+            m_View.Nodes.Clear();
+            m_ViewNodes.Clear();
+            m_OverNode = null;
+            foreach (HtmlNode n in Document.Html.DocumentNode.ChildNodes)
+                AddViewNode(m_View.Nodes, n);
+            m_View.ExpandAll();
+            m_View.EndUpdate();
+        }
+
+        private void AddViewNode(TreeNodeCollection parent, HtmlNode node)
+        {
+            if (node.NodeType != HtmlNodeType.Element)
+                return;
+            StringBuilder text = new StringBuilder(node.Name);
+            string id = node.GetAttributeValue("id", "");
+            if (id != "")
+                text.Append("#").Append(id);
+            string own = HtmlEntity.DeEntitize(string.Concat(node.ChildNodes.Where(c => c.NodeType == HtmlNodeType.Text).Select(c => c.InnerText))).Trim();
+            if (own != "")
+                text.Append("  ").Append(own.Length > 40 ? own.Substring(0, 40) + "…" : own);
+            TreeNode viewNode = parent.Add(text.ToString());
+            viewNode.Tag = node;
+            m_ViewNodes[node] = viewNode;
+            foreach (HtmlNode child in node.ChildNodes)
+                AddViewNode(viewNode.Nodes, child);
+        }
+
+        internal Rectangle ViewBounds(GeckoHtmlElement element)
+        {
+            TreeNode n;
+            return m_ViewNodes.TryGetValue(element.Node, out n) ? n.Bounds : Rectangle.Empty;
+        }
+
+        private DomMouseEventArgs MouseArgs(MouseEventArgs e, out TreeNode node)
+        {
+            node = m_View.GetNodeAt(e.Location);
+            if (node == null || Document == null)
+                return null;
+            return new DomMouseEventArgs(new DomEventTarget(Document.Wrap((HtmlNode)node.Tag)));
+        }
+
+        private void View_MouseMove(object sender, MouseEventArgs e)
+        {
+            TreeNode node;
+            DomMouseEventArgs args = MouseArgs(e, out node);
+            if (args == null)
+                return;
+            if (node != m_OverNode)
+            {
+                m_OverNode = node;
+                if (DomMouseOver != null)
+                    DomMouseOver(this, args);
+            }
+            if (DomMouseMove != null)
+                DomMouseMove(this, args);
+        }
+
+        private void View_MouseDown(object sender, MouseEventArgs e)
+        {
+            TreeNode node;
+            DomMouseEventArgs args = MouseArgs(e, out node);
+            if (args != null && DomMouseDown != null)
+                DomMouseDown(this, args);
+        }
+    }
+
+    public class GeckoSessionHistory
+    {
+        private readonly GeckoWebBrowser m_Browser;
+
+        internal GeckoSessionHistory(GeckoWebBrowser browser)
+        {
+            m_Browser = browser;
+        }
+
+        public void Clear()
+        {
+            m_Browser.ClearHistory();
+        }
+    }
+}
