@@ -91,7 +91,8 @@ namespace lordaRen
             Image = 1102,     //图片
             Link = 1103,       //链接
             ChildTable=1104,  //连接表
-            TextAndImg=1105   //文字和图片
+            TextAndImg=1105,  //文字和图片
+            DownLoad=1106     //文件下载
         }
 
         /// <summary>
@@ -104,6 +105,10 @@ namespace lordaRen
             Select = 1043,
             LoopClick=1045,
             LoopInputVariable=1046,
+            Direct=1047,        //跳转时直接执行操作步骤
+            Scroll=1048,        //跳转时滚动页面
+            Top=1049,
+            Bottom=1050
         }
 
         public enum SelectXpath
@@ -125,7 +130,9 @@ namespace lordaRen
             SaveMySql = 1066,
             SaveSqlServer = 1067,
             SaveOracle=1068,
-            SavePlugin=1009
+            SavePlugin=1009,
+            XML=1069,
+            HTML=1070
         }
 
 
@@ -136,7 +143,9 @@ namespace lordaRen
         {
             Once = 1071,        //单条执行
             Loop = 1072,        //批量执行
-            Gather=1053         //循环数据表循环执行
+            Gather=1053,        //循环数据表循环执行
+            ByCondition=1073,   //按条件循环
+            ByCount=1074        //按次数跳转
         }
 
         /// <summary>
@@ -178,7 +187,8 @@ namespace lordaRen
         {
             NoneVCode=1091,     //无需验证码
             Custom=1092,        //自定义验证码
-            Plugin=1093         //插件获取验证码
+            Plugin=1093,        //插件获取验证码
+            LoadFromDatabase=1094
         }
 
         public enum InputValueType
@@ -205,7 +215,8 @@ namespace lordaRen
         { 
             Gather=2031,
             Custom =2032,
-            Dict=2033
+            Dict=2033,
+            System=2034
         }
 
         public enum DownloadState

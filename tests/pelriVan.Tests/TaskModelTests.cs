@@ -185,7 +185,8 @@ namespace pelriVan.Tests
     }
 
     /// <summary>
-    /// A small HTTP server on 127.0.0.1 that answers each request with the text its handler makes.
+    /// A small HTTP server on 127.0.0.1 that answers each request with the text its handler makes;
+    /// a text ending in "|name=value" also sets that cookie.
     /// </summary>
     public class TestServer : IDisposable
     {
@@ -209,7 +210,10 @@ namespace pelriVan.Tests
             {
                 HttpListenerContext ctx;
                 try { ctx = m_Listener.GetContext(); } catch { return; }
-                byte[] body = Encoding.UTF8.GetBytes(m_Handler(ctx.Request));
+                string[] page = m_Handler(ctx.Request).Split('|');
+                if (page.Length > 1)
+                    ctx.Response.AppendCookie(new Cookie(page[1].Split('=')[0], page[1].Split('=')[1], "/"));
+                byte[] body = Encoding.UTF8.GetBytes(page[0]);
                 ctx.Response.ContentType = "text/html; charset=utf-8";
                 ctx.Response.OutputStream.Write(body, 0, body.Length);
                 ctx.Response.Close();

@@ -27,11 +27,11 @@ namespace pelriVanEngine.Control
 
             for (i = 0; i < gData.gDataRules.Count; i++)
             {
-                if (gData.gDataRules[i].dType == cGlobalParas.dpDataType.文件下载)
+                if (gData.gDataRules[i].dType == cGlobal.GatherDataType.DownLoad)
                 {
                     isGetXpath = true;
                 }
-                if (gData.gDataRules[i].dType == cGlobalParas.dpDataType.URL采集)
+                if (gData.gDataRules[i].dType == cGlobal.GatherDataType.Link)
                 {
                     ReservePath = true;
                 }
@@ -67,19 +67,19 @@ namespace pelriVanEngine.Control
 
                 }
 
-                if (gData.gDataRules[i].DataRule.StartsWith("<。"))
+                if (gData.gDataRules[i].DataRule.StartsWith("XPath："))
                 {
                     haveXpath = true;
                     System.Text.RegularExpressions.Match mX = System.Text.RegularExpressions.Regex.Match(gData.gDataRules[i].DataRule,
-                   @"[^><]+(?=<)", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
+                   @"(?<=^XPath：).+", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
                     string myXpathStr = mX.Groups[0].ToString();
 
                     Soukey.Gather.cXPathExpression xPathE = new Soukey.Gather.cXPathExpression();
                     xPathE.XPath = myXpathStr;
                     xPathE.ColIndex = i;
-                    if (gData.gDataRules[i].dType == cGlobalParas.dpDataType.HTML)
+                    if (gData.gDataRules[i].dType == cGlobal.GatherDataType.TextAndImg)
                         xPathE.NodePrty = cGlobalParas.HtmlNodeTextType.HTML;
-                    else if (gData.gDataRules[i].dType == cGlobalParas.dpDataType.文件下载)
+                    else if (gData.gDataRules[i].dType == cGlobal.GatherDataType.DownLoad)
                         xPathE.NodePrty = cGlobalParas.HtmlNodeTextType.HREF;
                     else
                         xPathE.NodePrty = cGlobalParas.HtmlNodeTextType.InnerText;
@@ -168,7 +168,7 @@ namespace pelriVanEngine.Control
             if (logHandler != null) logHandler(this, new cExportLogEventArgs(SoukeyResource.cGlobalParas.LogType.运行提示, "正在处理变量规则（本次共有数据[" + collectingData.Rows.Count + "]条）……"));
             for (i = 0; i < currentTask.Variable.Count; i++)
             {
-                if (currentTask.Variable[i].vType == cGlobalParas.VariableType.数据库数据)
+                if (currentTask.Variable[i].vType == cGlobal.VariableType.Gather)
                 {
                     for (int k = 0; k < xmlColumns; k++)
                     {
@@ -964,7 +964,7 @@ namespace pelriVanEngine.Control
             {
                 for (i = 0; i < gData.gDataRules.Count; i++)
                 {
-                    if (gData.gDataRules[i].dType == SoukeyResource.cGlobalParas.dpDataType.文件下载)
+                    if (gData.gDataRules[i].dType == cGlobal.GatherDataType.DownLoad)
                     {
                         for (int p = 0; p < collectingData.Rows.Count; p++)
                         {

@@ -32,7 +32,7 @@ namespace pelriVanEngine.Control
             ppUrl = ppUrl + "\\" + GetPathAndQuery(FileName);
             for (int m = 0; m < outputPara.gDataRules.Count; m++)
             {
-                if (outputPara.gDataRules[m].dType == cGlobal.GatherDataType.FileName)
+                if (outputPara.gDataRules[m].dType == cGlobal.GatherDataType.Link)
                 {
                     for (int i = 0; i < exportData.Rows.Count; i++)
                     {
@@ -132,7 +132,7 @@ namespace pelriVanEngine.Control
             }
             if (FileDownloaded != null)
             {
-                FileDownloaded(this,new cDownloadFileArgs(fDir,fileName,cGlobal.DownloadState.Started));
+                FileDownloaded(this,new cDownloadFileArgs(fDir,fileName,cGlobal.DownloadState.Start));
             }
             //1. 根据指定的文件存储地址及保存规则，到最终的文件地址。
             fName = ResolveFileName(fName,fType,url);
@@ -306,7 +306,7 @@ namespace pelriVanEngine.Control
             {
                 if (FileDownloaded!=null)
                 {
-                    FileDownloaded(this, new cDownloadFileArgs(fDir,fileName,cGlobal.DownloadState.Failed));
+                    FileDownloaded(this, new cDownloadFileArgs(fDir,fileName,cGlobal.DownloadState.Error));
                 }
                 return "";
             }
@@ -324,7 +324,7 @@ namespace pelriVanEngine.Control
             }
             if (FileDownloaded!=null)
             {
-		        FileDownloaded(this, new cDownloadFileArgs(fDir,fileName,cGlobal.DownloadState.Finished));
+		        FileDownloaded(this, new cDownloadFileArgs(fDir,fileName,cGlobal.DownloadState.Completed));
             }
             return fName;
         }
@@ -521,10 +521,10 @@ namespace pelriVanEngine.Control
 
             switch (stepObj.jType)
             {
-                case cGlobal.StepJumpType.JumpBack:
+                case cGlobal.StepJumpType.Loop:
                     loopMode = cGlobal.LoopType.ByCondition;
                     break;
-                case cGlobal.StepJumpType.JumpTo:
+                case cGlobal.StepJumpType.Jump:
                     loopMode = cGlobal.LoopType.ByCount;
                     break;
                 default:
@@ -545,22 +545,22 @@ namespace pelriVanEngine.Control
             else
             {
                 currStepObj = (cBaseStep)this.currentTask.GetStepByIndex(this.pendingCount - 1).Step;
-                if (currStepObj.outType != cGlobal.StepOutputType.Content && currStepObj.outType != cGlobal.StepOutputType.Page)
+                if (currStepObj.outType != cGlobal.ParaType.DataTable && currStepObj.outType != cGlobal.ParaType.UrlAndSource)
                 {
                     currStepObj = (cBaseStep)this.currentTask.GetStepByIndex(this.pendingCount).Step;
                 }
             }
             //2.判断最终需要执行的步骤类型。
-            if (currStepObj.outType != cGlobal.StepOutputType.Content && currStepObj.outType != cGlobal.StepOutputType.Page)
+            if (currStepObj.outType != cGlobal.ParaType.DataTable && currStepObj.outType != cGlobal.ParaType.UrlAndSource)
             {
                 return;
             }
             //3.准备执行步骤列表，在本函数执行过程中已经保持不变。
             List<string> urlLists = new List<string>();
             //4.表示输出的步骤为GetData类型。
-            if (currStepObj.outType != cGlobal.StepOutputType.Content)
+            if (currStepObj.outType != cGlobal.ParaType.DataTable)
             {
-                if (currStepObj.outType == cGlobal.StepOutputType.Page)
+                if (currStepObj.outType == cGlobal.ParaType.UrlAndSource)
                 {
                     cStepGetUrlsOutput GetUrlsOutput = (cStepGetUrlsOutput)currStepObj.OutputPara;
                     for (int h = 0; h < GetUrlsOutput.urls.Count; h++)
@@ -579,14 +579,14 @@ namespace pelriVanEngine.Control
                 {
                     return;
                 }
-                string currUrl = urlLists[0];
+                string currUrl = urlLists[p];
                 currPage = 0;
                 //表示跳转的执行过程，并且需要判断跳转的位置。
                 while (true)
                 {
                     currPage ++;
                     //指定次数时当执行次数达到目标值时终止..
-                    if (stepObj.jCondition == cGlobal.StepJumpCondition.Specify && currPage > stepObj.SpecifyCount)
+                    if (stepObj.jCondition == cGlobal.JumpCondition.SpecifyCount && currPage > stepObj.SpecifyCount)
                     {
                         //指定次数为条件时，到达指定记录数即终止。
                         break;
@@ -691,12 +691,12 @@ namespace pelriVanEngine.Control
                     }
                     catch (Exception exp)
                     {
-                        if (stepObj.jCondition == cGlobal.StepJumpCondition.TimeOut)
+                        if (stepObj.jCondition == cGlobal.JumpCondition.ErrorJump)
                         {
                             //访问超时，停止操作
                             break;
                         }
-                        if (stepObj.jCondition == cGlobal.StepJumpCondition.Repeat && this.logHandler != null)
+                        if (stepObj.jCondition == cGlobal.JumpCondition.IgnoreErr && this.logHandler != null)
                         {
                             this.logHandler(this, new cExportLogEventArgs(cGlobalParas.LogType.Error, "执行第" + currPage + "页的跳转时发生异常：" + exp.Message));
                         }

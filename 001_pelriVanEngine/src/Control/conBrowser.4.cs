@@ -43,17 +43,17 @@ namespace pelriVanEngine.Control
                 {
                     switch (oPara.opType)
                     {
-                        case cGlobal.ElemOpType.LinkClick:
+                        case cGlobal.ElemOpType.Click:
                             if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General , "链接单击操作....")); }
                             oOutPut = ClickAndCollectUrls(oInput.urls[i].url, oPara.elemXPath, oPara.elemIframe);
                             if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "链接单击操作完成！")); }
                             break;
-                        case cGlobal.ElemOpType.InputCtrl:
+                        case cGlobal.ElemOpType.Input:
                             if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "文本框操作....")); }
                             bResult = FillInputs(oInput.urls[i].htmlDoc, oPara.InputElem, loopIndex);
                             if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "文本框操作完成！")); }
                             break;
-                        case cGlobal.ElemOpType.ChooseCtrl:
+                        case cGlobal.ElemOpType.Select:
                             if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "下拉框操作....")); }
                             SelectOption(oInput.urls[i].htmlDoc, oPara.elemXPath, oPara.elemValue, loopIndex);
                             if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "下拉框操作完成！")); }
@@ -65,21 +65,21 @@ namespace pelriVanEngine.Control
             {
                 switch (oPara.opType)
                 {
-                    case cGlobal.ElemOpType.LinkClick:
+                    case cGlobal.ElemOpType.Click:
                         if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "链接单击操作....")); }
                         // With no input from a previous step, the operation runs on the document
                         // now shown in the browser.
                         oOutPut = ClickAndCollectUrlsInDocument(GetDocument(), oPara.elemXPath, oPara.elemIframe);
                         if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "链接单击操作完成！")); }
                         break;
-                    case cGlobal.ElemOpType.InputCtrl:
+                    case cGlobal.ElemOpType.Input:
                         if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "文本框操作....")); }
                         if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "正在执行……")); }
                         // FillInputs gets -1 here instead of loopIndex.
                         bResult = FillInputs(GetDocument(), oPara.InputElem, -1);
                         if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "文本框操作完成！")); }
                         break;
-                    case cGlobal.ElemOpType.ChooseCtrl:
+                    case cGlobal.ElemOpType.Select:
                         if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "下拉框操作....")); }
                         SelectOption(GetDocument(), oPara.elemXPath, oPara.elemValue, loopIndex);
 
@@ -178,7 +178,7 @@ namespace pelriVanEngine.Control
             InputElem UserInput = new InputElem();
             UserInput.xPath = oInput.xPathUser;
             UserInput.Value = oInput.UserValue;
-            UserInput.inputType = cGlobal.InputValueType.Tag;
+            UserInput.inputType = cGlobal.InputValueType.Value;
 
             List<InputElem> InputData = new List<InputElem>();
             InputData.Add(UserInput);
@@ -189,14 +189,14 @@ namespace pelriVanEngine.Control
             InputData = new List<InputElem>();
             UserInput.xPath = oInput.xPathPwd;
             UserInput.Value = oInput.PwdValue;
-            UserInput.inputType = cGlobal.InputValueType.Tag;
+            UserInput.inputType = cGlobal.InputValueType.Value;
             InputData.Add(UserInput);
             FillInputs(d, InputData, -1);
             if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "登录口令输入完毕！")); }
             //如果存在验证码，自动获取验证码
             switch (oInput.gVCodeType)
             {
-                case cGlobal.GetVCodeType.LoadFromHtml:
+                case cGlobal.GetVCodeType.Custom:
                     string CodeImgUrl = ExtractNodeText(d, oInput.xPathVCodeImg, HtmlNodeTextType.InnerHtml);
                     frmInputVCode fVCode = new frmInputVCode();
                     fVCode.RVCode = new frmInputVCode.ReturnVCode(this.GetVCode);
@@ -213,7 +213,7 @@ namespace pelriVanEngine.Control
                     Thread.Sleep(500);
 
                     break;
-                case cGlobal.GetVCodeType.LoadFromSoftware:
+                case cGlobal.GetVCodeType.Plugin:
 
                     break;
                 case cGlobal.GetVCodeType.LoadFromDatabase:
@@ -253,7 +253,7 @@ namespace pelriVanEngine.Control
             UserInput = new InputElem();
             UserInput.xPath = xPath;
             UserInput.Value = code;
-            UserInput.inputType = cGlobal.InputValueType.Tag;
+            UserInput.inputType = cGlobal.InputValueType.Value;
             InputData.Add(UserInput);
             // This writes into the browser's current document. During login that is the page the
             // dialog was opened for.
@@ -338,10 +338,10 @@ namespace pelriVanEngine.Control
                                     // System variables leave txtValue unchanged, so the tagged
                                     // text itself is written into the page.
                                     break;
-                                case cGlobal.VariableType.Local:
+                                case cGlobal.VariableType.Custom:
                                     txtValue = currentTask.Variable[k].vValue;
                                     break;
-                                case cGlobal.VariableType.DataColumn:
+                                case cGlobal.VariableType.Gather:
                                     // A DataColumn variable reads the row numbered loopindex from
                                     // the first result table. Running past the last row returns
                                     // false, and RunStepOp passes this back to its caller.
@@ -370,10 +370,10 @@ namespace pelriVanEngine.Control
 
                     switch (input_item.inputType)
                     {
-                        case cGlobal.InputValueType.Tag:
+                        case cGlobal.InputValueType.Value:
                             inputcmd.Value = txtValue;
                             break;
-                        case cGlobal.InputValueType.OuterHtml:
+                        case cGlobal.InputValueType.TextContent:
                             inputcmd.TextContent = txtValue;
                             break;
                     }
@@ -383,7 +383,7 @@ namespace pelriVanEngine.Control
                 {
                     switch (input_item.inputType)
                     {
-                        case cGlobal.InputValueType.Tag:
+                        case cGlobal.InputValueType.Value:
                             if (elem.HasAttribute("value"))
                             {
                                 elem.GetAttributeNode("value").Value = txtValue;
@@ -393,7 +393,7 @@ namespace pelriVanEngine.Control
                                 elem.SetAttribute("value", txtValue);
                             }
                             break;
-                        case cGlobal.InputValueType.OuterHtml:
+                        case cGlobal.InputValueType.TextContent:
                             elem.TextContent = txtValue;
                             break;
                         case cGlobal.InputValueType.InnerHtml:
@@ -564,11 +564,11 @@ namespace pelriVanEngine.Control
             switch (oInput.dbType)
             {
                 // The file formats write the whole first result table in one call.
-                case cGlobal.SaveDBType.Excel:
+                case cGlobal.SaveDBType.SaveExcel:
                     pD.ExportFile(cGlobalParas.PublishType.Excel, currentTask.TaskName, oInput.fileName, resultData.Tables[0], true, false);
                     break;
 
-                case cGlobal.SaveDBType.TXT:
+                case cGlobal.SaveDBType.SaveTxt:
                     pD.ExportFile(cGlobalParas.PublishType.Text, currentTask.TaskName, oInput.fileName, resultData.Tables[0], true, false);
                     break;
 
@@ -580,7 +580,7 @@ namespace pelriVanEngine.Control
                     pD.ExportFile(cGlobalParas.PublishType.Html, currentTask.TaskName, oInput.fileName, resultData.Tables[0], true, false);
                     break;
 
-                case cGlobal.SaveDBType.SQLite:
+                case cGlobal.SaveDBType.SaveSqlite:
                     //如果表还没有创建，首先创建数据库表，然后向其插入数据
                     pD.NewSqliteTable(this.resultData.Tables[0].Columns, oInput.dbConn, oInput.tableName);
 
@@ -601,7 +601,7 @@ namespace pelriVanEngine.Control
                         }
                     }
                     break;
-                case cGlobal.SaveDBType.MySQL:
+                case cGlobal.SaveDBType.SaveMySql:
                     //如果表还没有创建，首先创建数据库表，然后向其插入数据
                     pD.NewMySqlTable(this.resultData.Tables[0].Columns, oInput.dbConn, oInput.tableName);
 
@@ -621,7 +621,7 @@ namespace pelriVanEngine.Control
                     }
                     break;
 
-                case cGlobal.SaveDBType.SqlServer:
+                case cGlobal.SaveDBType.SaveSqlServer:
                     //如果表还没有创建，首先创建数据库表，然后向其插入数据
                     pD.NewMSSqlServerTable(this.resultData.Tables[0].Columns, oInput.dbConn, oInput.tableName);
 
@@ -641,7 +641,7 @@ namespace pelriVanEngine.Control
                     }
                     break;
 
-                case cGlobal.SaveDBType.Oracle:
+                case cGlobal.SaveDBType.SaveOracle:
                     //如果表还没有创建，首先创建数据库表，然后向其插入数据
                     pD.NewOracleTable(this.resultData.Tables[0].Columns, oInput.dbConn, oInput.tableName);
 

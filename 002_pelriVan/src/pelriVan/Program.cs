@@ -48,6 +48,11 @@ namespace pelriVan
                 case "delTask":
                     tree.DelTask();
                     break;
+                case "RunTask":
+                    pelriVanEngine.frmGather gather = new pelriVanEngine.frmGather(getPrjPath(), g_xulPath, 0);
+                    gather.Show();
+                    gather.StartTask((string)e.Args[0], (cGlobal.RunType)e.Args[1]);
+                    break;
             }
         }
     }

@@ -30,7 +30,7 @@ namespace SoukeyResource
             Force = 1,
             Rename = 2,
             AppendToEnd = 3,
-            追加 = 4
+            追加 = AppendToEnd
         }
 
         /// <summary>
@@ -95,18 +95,6 @@ namespace SoukeyResource
         {
             New = 1,
             root = 2
-        }
-
-        public enum VariableType
-        {
-            数据库数据 = 1
-        }
-
-        public enum dpDataType
-        {
-            HTML = 1,
-            URL采集 = 2,
-            文件下载 = 3
         }
 
         public static string ConvertName(FieldRuleType t)

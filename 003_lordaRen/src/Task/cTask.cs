@@ -205,7 +205,7 @@ namespace lordaRen.Task
                             DataRowView ms3 = mstep[0];
                             // A GetData step with no rule children still loads and is added with
                             // an empty gDataRules list.
-                            if(ms3.DataView.Table.ChildRelations.Count>0)
+                            if(ms3.DataView.Table.ChildRelations.Contains("gDataRules"))
                             {
                             DataView gDataRules = ms3.CreateChildView("gDataRules")[0].CreateChildView("gDataRule");
                             int count = gDataRules.Count;
@@ -231,7 +231,7 @@ namespace lordaRen.Task
                             cOp.elemIframe=op_v.Row["IFrame"].ToString();
                             // The InputList children are optional; without them the element
                             // operation loads with no extra inputs.
-                            if(op_v.DataView.Table.ChildRelations.Count>0)
+                            if(op_v.DataView.Table.ChildRelations.Contains("InputList"))
                             {
                                 DataView op_vv = op_v.CreateChildView("InputList")[0].CreateChildView("Input");
                                 int count = op_vv.Count;

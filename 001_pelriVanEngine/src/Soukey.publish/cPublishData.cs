@@ -1,0 +1,171 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using SoukeyResource;
+
+namespace Soukey.publish
+{
+    /// <summary>
+    /// 发布采集数据：写入文件或数据库
+    /// </summary>
+    public class cPublishData
+    {
+        private string m_WorkPath;
+
+        public cPublishData(string workPath)
+        {
+            m_WorkPath = workPath;
+        }
+
+        /// <summary>
+        /// 按类型写出数据文件；文件名中的{Date}替换为当天日期
+        /// </summary>
+        public void ExportFile(cGlobalParas.PublishType type, string taskName, string fileName, DataTable data, bool withHeader, bool append)
+        {
+            fileName = fileName.Replace("{Date}", DateTime.Now.ToString("yyyyMMdd"));
+            string dir = Path.GetDirectoryName(fileName);
+            if (!string.IsNullOrEmpty(dir))
+                Directory.CreateDirectory(dir);
+            switch (type)
+            {
+                case cGlobalParas.PublishType.Text:
+                    StringBuilder sb = new StringBuilder();
+                    if (withHeader)
+                        sb.Append(string.Join("\t", Columns(data))).Append("\r\n");
+                    foreach (DataRow r in data.Rows)
+                        sb.Append(string.Join("\t", r.ItemArray)).Append("\r\n");
+                    File.WriteAllText(fileName, sb.ToString(), Encoding.UTF8);
+                    break;
+                case cGlobalParas.PublishType.XML:
+                    DataTable t = data.Copy();
+                    if (string.IsNullOrEmpty(t.TableName))
+                        t.TableName = "row";
+                    t.WriteXml(fileName);
+                    break;
+                case cGlobalParas.PublishType.Html:
+                case cGlobalParas.PublishType.Excel:
+                    File.WriteAllText(fileName, HtmlTable(taskName, data), Encoding.UTF8);
+                    break;
+            }
+        }
+
+        private static string[] Columns(DataTable data)
+        {
+            string[] names = new string[data.Columns.Count];
+            for (int i = 0; i < names.Length; i++)
+                names[i] = data.Columns[i].ColumnName;
+            return names;
+        }
+
+        private static string HtmlTable(string title, DataTable data)
+        {
+            StringBuilder sb = new StringBuilder("<html><head><meta charset=\"utf-8\"><title>" + WebUtility.HtmlEncode(title) + "</title></head><body><table border=\"1\"><tr>");
+            foreach (string c in Columns(data))
+                sb.Append("<th>").Append(WebUtility.HtmlEncode(c)).Append("</th>");
+            sb.Append("</tr>");
+            foreach (DataRow r in data.Rows)
+            {
+                sb.Append("<tr>");
+                foreach (object v in r.ItemArray)
+                    sb.Append("<td>").Append(WebUtility.HtmlEncode(v.ToString())).Append("</td>");
+                sb.Append("</tr>");
+            }
+            return sb.Append("</table></body></html>").ToString();
+        }
+
+        public void NewSqliteTable(DataColumnCollection columns, string connString, string tableName)
+        {
+            using (DbConnection conn = new Mono.Data.Sqlite.SqliteConnection(connString))
+                NewTable(conn, columns, tableName, "\"", "\"");
+        }
+
+        public void NewMySqlTable(DataColumnCollection columns, string connString, string tableName)
+        {
+            using (DbConnection conn = new MySqlConnector.MySqlConnection(connString))
+                NewTable(conn, columns, tableName, "`", "`");
+        }
+
+        public void NewMSSqlServerTable(DataColumnCollection columns, string connString, string tableName)
+        {
+            using (DbConnection conn = new System.Data.SqlClient.SqlConnection(connString))
+                NewTable(conn, columns, tableName, "[", "]");
+        }
+
+        public void NewOracleTable(DataColumnCollection columns, string connString, string tableName)
+        {
+            using (DbConnection conn = new System.Data.OracleClient.OracleConnection(connString))
+                NewTable(conn, columns, tableName, "\"", "\"");
+        }
+
+        public void ExportSqlite(DataColumnCollection columns, object rowValues, string connString, string sql, string tableName, bool isTrans)
+        {
+            using (DbConnection conn = new Mono.Data.Sqlite.SqliteConnection(connString))
+                Insert(conn, columns, (object[])rowValues, sql);
+        }
+
+        public void ExportMySql(DataColumnCollection columns, object rowValues, string connString, string sql, string tableName, bool isTrans)
+        {
+            using (DbConnection conn = new MySqlConnector.MySqlConnection(connString))
+                Insert(conn, columns, (object[])rowValues, sql);
+        }
+
+        public void ExportMSSql(DataColumnCollection columns, object rowValues, string connString, string sql, string tableName, bool isTrans)
+        {
+            using (DbConnection conn = new System.Data.SqlClient.SqlConnection(connString))
+                Insert(conn, columns, (object[])rowValues, sql);
+        }
+
+        public void ExportOracle(DataColumnCollection columns, object rowValues, string connString, string sql, string tableName, bool isTrans)
+        {
+            using (DbConnection conn = new System.Data.OracleClient.OracleConnection(connString))
+                Insert(conn, columns, (object[])rowValues, sql);
+        }
+
+        /// <summary>
+        /// 表不存在时按结果的列建表，各列为文本
+        /// </summary>
+        private static void NewTable(DbConnection conn, DataColumnCollection columns, string tableName, string q1, string q2)
+        {
+            conn.Open();
+            DbCommand cmd = conn.CreateCommand();
+            cmd.CommandText = "select * from " + q1 + tableName + q2 + " where 1=0";
+            try
+            {
+                cmd.ExecuteNonQuery();
+                return;
+            }
+            catch (DbException)
+            {
+            }
+            StringBuilder sb = new StringBuilder("create table " + q1 + tableName + q2 + " (");
+            for (int i = 0; i < columns.Count; i++)
+                sb.Append(i == 0 ? "" : ", ").Append(q1 + columns[i].ColumnName + q2).Append(" varchar(4000)");
+            cmd.CommandText = sb.Append(")").ToString();
+            cmd.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// 执行步骤中保存的插入语句，语句中的@列名以该行的值作为参数
+        /// </summary>
+        private static void Insert(DbConnection conn, DataColumnCollection columns, object[] values, string sql)
+        {
+            conn.Open();
+            DbCommand cmd = conn.CreateCommand();
+            cmd.CommandText = sql;
+            for (int i = 0; i < columns.Count; i++)
+            {
+                if (!Regex.IsMatch(sql, "@" + Regex.Escape(columns[i].ColumnName) + @"\b"))
+                    continue;
+                DbParameter p = cmd.CreateParameter();
+                p.ParameterName = "@" + columns[i].ColumnName;
+                p.Value = values[i];
+                cmd.Parameters.Add(p);
+            }
+            cmd.ExecuteNonQuery();
+        }
+    }
+}

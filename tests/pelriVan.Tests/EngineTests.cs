@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using lordaRen;
+using lordaRen.Task;
+using pelriVanEngine;
+using pelriVanEngine.Control;
+using Xunit;
+
+namespace pelriVan.Tests
+{
+    /// <summary>
+    /// Tasks run through conBrowser's own run against a small site on 127.0.0.1.
+    /// </summary>
+    public class EngineTests : IDisposable
+    {
+        private readonly TestServer m_Server;
+        private readonly string m_Work;
+        private readonly List<string> m_Log = new List<string>();
+        private float m_Index;
+
+        public EngineTests()
+        {
+            m_Work = Path.Combine(Path.GetTempPath(), "pelriVan-" + Guid.NewGuid().ToString("N"));
+            m_Server = new TestServer(Page);
+        }
+
+        public void Dispose()
+        {
+            m_Server.Dispose();
+        }
+
+        private static string Page(System.Net.HttpListenerRequest req)
+        {
+            string cookie = req.Headers["Cookie"] ?? "";
+            switch (req.Url.AbsolutePath)
+            {
+                case "/list":
+                    return "<html><body><ul><li><a href='/item1'>A</a><i>1</i></li><li><a href='/item2'>B</a><i>2</i></li></ul></body></html>";
+                case "/prices":
+                    return "<html><body><ul><li><i>2</i><b>20</b></li><li><i>1</i><b>10</b></li></ul></body></html>";
+                case "/item1":
+                    return "<html><body><h1>Item A</h1></body></html>";
+                case "/item2":
+                    return "<html><body><h1>Item B</h1></body></html>";
+                case "/login":
+                    return "<html><body><form method='post' action='/do'><input name='u'><input name='p' type='password'><input type='submit' value='go'></form></body></html>";
+                case "/do":
+                    string body = new StreamReader(req.InputStream).ReadToEnd();
+                    return body == "u=bob&p=pw" ? "<html><body>ok<script>document.cookie</script></body></html>|sid=bob" : "<html><body>bad</body></html>";
+                case "/secret":
+                    return "<html><body><p>" + (cookie.Contains("sid=bob") ? "welcome bob" : "who are you") + "</p></body></html>";
+                case "/form":
+                    return "<html><body><form action='/echo'><input name='q'><select name='s'><option>a</option><option value='bv'>b</option></select><input id='go' type='submit'></form></body></html>";
+                case "/echo":
+                    return "<html><body><p>" + req.Url.Query + "</p></body></html>";
+                case "/page":
+                    int n = int.Parse(req.QueryString["n"]);
+                    return "<html><body><h1>Page " + n + "</h1>" + (n < 5 ? "<a id='next' href='/page?n=" + (n + 1) + "'>next</a>" : "") + "</body></html>";
+            }
+            return "<html><body></body></html>";
+        }
+
+        private cStep Step(cGlobal.Step type, cBaseStep step)
+        {
+            m_Index++;
+            return new cStep { StepIndex = m_Index, StepName = type.ToString(), StepType = type, Step = step };
+        }
+
+        private cStep OpenUrl(string path)
+        {
+            return Step(cGlobal.Step.OpenUrl, new cStepOpenUrl { Url = m_Server.Url + path, rUrl = "", OverType = cGlobal.PageOverType.Normal, OverFlag = "" });
+        }
+
+        private cStep GetData(params string[] nameAndXPath)
+        {
+            cStepGetData d = new cStepGetData();
+            for (int i = 0; i < nameAndXPath.Length; i += 2)
+                d.gDataRules.Add(new gDataRule { ruleName = nameAndXPath[i], DataRule = "XPath：" + nameAndXPath[i + 1], dType = cGlobal.GatherDataType.Text });
+            return Step(cGlobal.Step.GetData, d);
+        }
+
+        private cStep Login()
+        {
+            return Step(cGlobal.Step.Login, new cStepLogin { LoginUrl = m_Server.Url + "login", xPathUser = "//input[@name='u']", UserValue = "bob", xPathPwd = "//input[@name='p']", PwdValue = "pw", gVCodeType = cGlobal.GetVCodeType.NoneVCode, LoginButXPath = "//input[@type='submit']", LoginGotoUrl = "" });
+        }
+
+        private conBrowser Run(params cStep[] steps)
+        {
+            cTask task = new cTask(m_Work) { eState = cGlobal.EditState.Add, TaskName = "t", SavePath = m_Work };
+            task.steps.AddRange(steps);
+            task.Save();
+            conBrowser browser = new conBrowser();
+            browser.ExportLogEvent += (s, e) => m_Log.Add(e.lType + ":" + e.strLog);
+            browser.RunTask(m_Work, "t");
+            return browser;
+        }
+
+        private static string[] Column(conBrowser b, string name)
+        {
+            return b.ResultData.Tables[0].Rows.Cast<DataRow>().Select(r => r[name].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void OpenUrlAndGetDataCollectRowsByTheEditorsListXPath()
+        {
+            string list = SoukeyCommon.cTool.GetXpathParaString("/html/body/ul/li[1]/a", "/html/body/ul/li[2]/a");
+            conBrowser b = Run(OpenUrl("list"), GetData("name", list));
+            Assert.Equal(new[] { "A", "B" }, Column(b, "name"));
+        }
+
+        [Fact]
+        public void GetUrlsCollectsTheLinksAndGetDataGathersFromEach()
+        {
+            string list = SoukeyCommon.cTool.GetXpathParaString("/html/body/ul/li[1]/a", "/html/body/ul/li[2]/a");
+            conBrowser b = Run(OpenUrl("list"),
+                Step(cGlobal.Step.GetUrls, new cStepGetUrls { gUrlType = cGlobal.GetUrlType.MultiUrl, UrlRule = list, OverType = cGlobal.PageOverType.Normal }),
+                GetData("title", "//h1"));
+            Assert.Equal(new[] { "Item A", "Item B" }, Column(b, "title"));
+        }
+
+        [Fact]
+        public void LoginFillsTheFormAndThePageBehindItIsRead()
+        {
+            conBrowser b = Run(Login(), OpenUrl("secret"), GetData("who", "//p"));
+            Assert.Equal(new[] { "welcome bob" }, Column(b, "who"));
+        }
+
+        [Fact]
+        public void ClearCookieEndsTheSession()
+        {
+            conBrowser b = Run(Login(), Step(cGlobal.Step.ClearCookie, new cStepClearCookie()), OpenUrl("secret"), GetData("who", "//p"));
+            Assert.Equal(new[] { "who are you" }, Column(b, "who"));
+        }
+
+        [Fact]
+        public void ElementOperationsFillSelectAndClick()
+        {
+            cStepOpElem fill = new cStepOpElem { opType = cGlobal.ElemOpType.Input, elemXPath = "", elemValue = "", elemIframe = "" };
+            fill.InputElem.Add(new InputElem { xPath = "//form/input", Value = "x y", inputType = cGlobal.InputValueType.Value, iFrame = "" });
+            conBrowser b = Run(OpenUrl("form"),
+                Step(cGlobal.Step.ElementOP, fill),
+                Step(cGlobal.Step.ElementOP, new cStepOpElem { opType = cGlobal.ElemOpType.Select, elemXPath = "//select", elemValue = "b", elemIframe = "" }),
+                Step(cGlobal.Step.ElementOP, new cStepOpElem { opType = cGlobal.ElemOpType.Click, elemXPath = "//input[@id='go']", elemValue = "", elemIframe = "" }),
+                GetData("query", "//p"));
+            Assert.Equal(new[] { "?q=x+y&s=bv" }, Column(b, "query"));
+        }
+
+        [Fact]
+        public void JumpLoopsOverTheNextPagesUpToTheCount()
+        {
+            conBrowser b = Run(OpenUrl("page?n=1"), GetData("title", "//h1"),
+                Step(cGlobal.Step.JumpStep, new cStepJump { jType = cGlobal.StepJumpType.Loop, StartStep = 2, EndStep = 2, OpStep = 2, oType = cGlobal.ElemOpType.Click, elemXPath = "//a[@id='next']", elemValue = "", jCondition = cGlobal.JumpCondition.SpecifyCount, SpecifyCount = 2 }));
+            Assert.Equal(new[] { "Page 1", "Page 2", "Page 3" }, Column(b, "title"));
+        }
+
+        [Fact]
+        public void PauseWaitsItsInterval()
+        {
+            Stopwatch w = Stopwatch.StartNew();
+            Run(OpenUrl("list"), Step(cGlobal.Step.Pause, new cStepPause { PauseMinInterval = 0.6f, PauseMaxInterval = 0.6f }));
+            Assert.True(w.ElapsedMilliseconds >= 600);
+        }
+
+        [Fact]
+        public void MergeDataJoinsTwoTablesByKey()
+        {
+            conBrowser b = Run(OpenUrl("list"), GetData("name", "//li[{1-2}]/a", "id", "//li[{1-2}]/i"),
+                OpenUrl("prices"), GetData("id", "//li[{1-2}]/i", "price", "//li[{1-2}]/b"),
+                Step(cGlobal.Step.MergeData, new cStepMergeData { MergeDataType = cGlobal.MergeType.ByPK, Data1 = 2, Data2 = 4, PK = "id" }));
+            Assert.Equal(new[] { "A", "B" }, Column(b, "name"));
+            Assert.Equal(new[] { "10", "20" }, Column(b, "price"));
+        }
+
+        [Fact]
+        public void AMissingNodeGivesAnEmptyValueAndTheRunGoesOn()
+        {
+            conBrowser b = Run(OpenUrl("list"), GetData("name", "//li[{1-2}]/a", "none", "//li[{1-2}]/em"), OpenUrl("item1"), GetData("title", "//h1"));
+            Assert.Equal(new[] { "A", "B" }, Column(b, "name"));
+            Assert.Equal(new[] { "", "" }, Column(b, "none"));
+            Assert.Equal(new[] { "Item A" }, b.ResultData.Tables["4"].Rows.Cast<DataRow>().Select(r => r["title"].ToString()));
+        }
+
+        [Fact]
+        public void AFailingStepEndsTheRunWithAnErrorLogged()
+        {
+            bool failed = false;
+            cTask task = new cTask(m_Work) { eState = cGlobal.EditState.Add, TaskName = "t", SavePath = m_Work };
+            task.steps.Add(OpenUrl("list"));
+            task.steps.Add(Step(cGlobal.Step.ElementOP, new cStepOpElem { opType = cGlobal.ElemOpType.Click, elemXPath = "//button", elemValue = "", elemIframe = "" }));
+            task.steps.Add(GetData("name", "//a"));
+            task.Save();
+            conBrowser b = new conBrowser();
+            b.ExportLogEvent += (s, e) => m_Log.Add(e.lType + ":" + e.strLog);
+            b.CompletedEvent += (s, e) => failed = e.Cancel;
+            b.RunTask(m_Work, "t");
+            Assert.True(failed);
+            Assert.Contains(m_Log, l => l.StartsWith("Error:"));
+            Assert.Empty(b.ResultData.Tables);
+        }
+
+        [Fact]
+        public void StoppingARunSkipsTheRemainingSteps()
+        {
+            bool stopped = false;
+            cTask task = new cTask(m_Work) { eState = cGlobal.EditState.Add, TaskName = "t", SavePath = m_Work };
+            task.steps.Add(OpenUrl("list"));
+            task.steps.Add(GetData("name", "//a"));
+            task.Save();
+            conBrowser b = new conBrowser();
+            b.RunInfoEvent += (s, e) => b.StopTask();
+            b.StoppedEvent += (s, e) => stopped = true;
+            b.RunTask(m_Work, "t");
+            Assert.True(stopped);
+            Assert.Empty(b.ResultData.Tables);
+        }
+    }
+}
