@@ -217,5 +217,69 @@ namespace pelriVan.Tests
             Assert.True(stopped);
             Assert.Empty(b.ResultData.Tables);
         }
+
+        private cStep SaveDB(cGlobal.SaveDBType type, string conn, string table, string sql, string file)
+        {
+            return Step(cGlobal.Step.SaveDB, new cStepSaveDB { dbType = type, dbConn = conn, tableName = table, Sql = sql, fileName = file });
+        }
+
+        [Fact]
+        public void SaveDBWritesTextAndCsvFilesWithTheRows()
+        {
+            string txt = Path.Combine(m_Work, "out", "rows{Date}.txt");
+            string csv = Path.Combine(m_Work, "out", "rows.csv");
+            Run(OpenUrl("list"), GetData("name", "//li[{1-2}]/a", "id", "//li[{1-2}]/i"),
+                SaveDB(cGlobal.SaveDBType.SaveTxt, "", "", "", txt), SaveDB(cGlobal.SaveDBType.SaveCSV, "", "", "", csv));
+            Assert.Equal(new[] { "name\tid", "A\t1", "B\t2" }, File.ReadAllLines(txt.Replace("{Date}", DateTime.Now.ToString("yyyyMMdd"))));
+            Assert.Equal(new[] { "name,id", "A,1", "B,2" }, File.ReadAllLines(csv));
+        }
+
+        [Fact]
+        public void SaveDBWritesSqliteRowsAndLogsAFailingRow()
+        {
+            string db = Path.Combine(m_Work, "out", "out.db3");
+            Directory.CreateDirectory(Path.GetDirectoryName(db));
+            using (var c = new Mono.Data.Sqlite.SqliteConnection("data source=" + db))
+            {
+                c.Open();
+                var cmd = c.CreateCommand();
+                cmd.CommandText = "create table items (name varchar(10) unique, id varchar(10)); insert into items values ('A', '0')";
+                cmd.ExecuteNonQuery();
+            }
+            Run(OpenUrl("list"), GetData("name", "//li[{1-2}]/a", "id", "//li[{1-2}]/i"),
+                SaveDB(cGlobal.SaveDBType.SaveSqlite, "data source=" + db + ";user id=pelrivan", "items", "insert into items (name, id) values (@name, @id)", ""));
+            using (var c = new Mono.Data.Sqlite.SqliteConnection("data source=" + db))
+            {
+                c.Open();
+                var cmd = c.CreateCommand();
+                cmd.CommandText = "select name || id from items order by name";
+                var r = cmd.ExecuteReader();
+                var rows = new List<string>();
+                while (r.Read()) rows.Add(r.GetString(0));
+                Assert.Equal(new[] { "A0", "B2" }, rows);
+            }
+            Assert.Contains(m_Log, l => l.StartsWith("Error:") && l.Contains("【0】"));
+        }
+
+        [Fact]
+        public void SaveDBRunsTheStoredInsertOnMariaDB()
+        {
+            const string conn = "Server=127.0.0.1;Port=3306;Database=pelrivan;User ID=pelrivan;Password=pelrivan";
+            using (var c = new MySqlConnector.MySqlConnection(conn))
+            {
+                c.Open();
+                new MySqlConnector.MySqlCommand("drop table if exists items", c).ExecuteNonQuery();
+            }
+            Run(OpenUrl("list"), GetData("name", "//li[{1-2}]/a", "id", "//li[{1-2}]/i"),
+                SaveDB(cGlobal.SaveDBType.SaveMySql, conn, "items", "insert into items (id, name) values (@id, concat('n-', @name))", ""));
+            using (var c = new MySqlConnector.MySqlConnection(conn))
+            {
+                c.Open();
+                var r = new MySqlConnector.MySqlCommand("select concat(id, name) from items order by id", c).ExecuteReader();
+                var rows = new List<string>();
+                while (r.Read()) rows.Add(r.GetString(0));
+                Assert.Equal(new[] { "1n-A", "2n-B" }, rows);
+            }
+        }
     }
 }

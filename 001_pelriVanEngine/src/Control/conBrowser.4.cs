@@ -572,6 +572,14 @@ namespace pelriVanEngine.Control
                     pD.ExportFile(cGlobalParas.PublishType.Text, currentTask.TaskName, oInput.fileName, resultData.Tables[0], true, false);
                     break;
 
+                case cGlobal.SaveDBType.SaveCSV:
+                    pD.ExportFile(cGlobalParas.PublishType.CSV, currentTask.TaskName, oInput.fileName, resultData.Tables[0], true, false);
+                    break;
+
+                case cGlobal.SaveDBType.SaveWord:
+                    pD.ExportFile(cGlobalParas.PublishType.Word, currentTask.TaskName, oInput.fileName, resultData.Tables[0], true, false);
+                    break;
+
                 case cGlobal.SaveDBType.XML:
                     pD.ExportFile(cGlobalParas.PublishType.XML, currentTask.TaskName, oInput.fileName, resultData.Tables[0], true, false);
                     break;

@@ -5,6 +5,9 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.XWPF.UserModel;
 using SoukeyResource;
 
 namespace Soukey.publish
@@ -46,11 +49,49 @@ namespace Soukey.publish
                         t.TableName = "row";
                     t.WriteXml(fileName);
                     break;
+                case cGlobalParas.PublishType.CSV:
+                    StringBuilder csv = new StringBuilder();
+                    if (withHeader)
+                        csv.Append(string.Join(",", Array.ConvertAll(Columns(data), CsvField))).Append("\r\n");
+                    foreach (DataRow r in data.Rows)
+                        csv.Append(string.Join(",", Array.ConvertAll(r.ItemArray, v => CsvField(v.ToString())))).Append("\r\n");
+                    File.WriteAllText(fileName, csv.ToString(), Encoding.UTF8);
+                    break;
                 case cGlobalParas.PublishType.Html:
-                case cGlobalParas.PublishType.Excel:
                     File.WriteAllText(fileName, HtmlTable(taskName, data), Encoding.UTF8);
                     break;
+                case cGlobalParas.PublishType.Excel:
+                    HSSFWorkbook book = new HSSFWorkbook();
+                    ISheet sheet = book.CreateSheet(taskName);
+                    IRow head = sheet.CreateRow(0);
+                    for (int c = 0; c < data.Columns.Count; c++)
+                        head.CreateCell(c).SetCellValue(data.Columns[c].ColumnName);
+                    for (int i = 0; i < data.Rows.Count; i++)
+                    {
+                        IRow row = sheet.CreateRow(i + 1);
+                        for (int c = 0; c < data.Columns.Count; c++)
+                            row.CreateCell(c).SetCellValue(data.Rows[i][c].ToString());
+                    }
+                    using (FileStream fs = File.Create(fileName))
+                        book.Write(fs);
+                    break;
+                case cGlobalParas.PublishType.Word:
+                    XWPFDocument doc = new XWPFDocument();
+                    XWPFTable table = doc.CreateTable(data.Rows.Count + 1, data.Columns.Count);
+                    for (int c = 0; c < data.Columns.Count; c++)
+                        table.GetRow(0).GetCell(c).SetText(data.Columns[c].ColumnName);
+                    for (int i = 0; i < data.Rows.Count; i++)
+                        for (int c = 0; c < data.Columns.Count; c++)
+                            table.GetRow(i + 1).GetCell(c).SetText(data.Rows[i][c].ToString());
+                    using (FileStream fs = File.Create(fileName))
+                        doc.Write(fs);
+                    break;
             }
+        }
+
+        private static string CsvField(string v)
+        {
+            return v.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? v : "\"" + v.Replace("\"", "\"\"") + "\"";
         }
 
         private static string[] Columns(DataTable data)
@@ -77,9 +118,19 @@ namespace Soukey.publish
             return sb.Append("</table></body></html>").ToString();
         }
 
+        /// <summary>
+        /// SQLite的数据文件路径按本机的目录分隔符书写，其目录不存在时创建
+        /// </summary>
+        private static DbConnection Sqlite(string connString)
+        {
+            Mono.Data.Sqlite.SqliteConnectionStringBuilder b = new Mono.Data.Sqlite.SqliteConnectionStringBuilder(connString.Replace('\\', Path.DirectorySeparatorChar));
+            Directory.CreateDirectory(Path.GetDirectoryName(b.DataSource));
+            return new Mono.Data.Sqlite.SqliteConnection(b.ConnectionString);
+        }
+
         public void NewSqliteTable(DataColumnCollection columns, string connString, string tableName)
         {
-            using (DbConnection conn = new Mono.Data.Sqlite.SqliteConnection(connString))
+            using (DbConnection conn = Sqlite(connString))
                 NewTable(conn, columns, tableName, "\"", "\"");
         }
 
@@ -103,7 +154,7 @@ namespace Soukey.publish
 
         public void ExportSqlite(DataColumnCollection columns, object rowValues, string connString, string sql, string tableName, bool isTrans)
         {
-            using (DbConnection conn = new Mono.Data.Sqlite.SqliteConnection(connString))
+            using (DbConnection conn = Sqlite(connString))
                 Insert(conn, columns, (object[])rowValues, sql);
         }
 

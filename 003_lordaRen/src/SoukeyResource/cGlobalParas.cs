@@ -88,7 +88,9 @@ namespace SoukeyResource
             Excel = 1,
             Text = 2,
             XML = 3,
-            Html = 4
+            Html = 4,
+            CSV = 5,
+            Word = 6
         }
 
         public enum TaskState
