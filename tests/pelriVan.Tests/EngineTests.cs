@@ -57,6 +57,8 @@ namespace pelriVan.Tests
                     return "<html><body><form action='/echo'><input name='q'><select name='s'><option>a</option><option value='bv'>b</option></select><input id='go' type='submit'></form></body></html>";
                 case "/echo":
                     return "<html><body><p>" + req.Url.Query + "</p></body></html>";
+                case "/rules":
+                    return "<html><body><ul><li><b>xa</b><i>1</i><u>2</u><s>\\u4e2d文</s></li><li><b> b </b><i>3</i><u>4</u><s>x</s></li><li><b>c</b><i>5</i><u>6</u><s>y</s></li></ul></body></html>";
                 case "/page":
                     int n = int.Parse(req.QueryString["n"]);
                     return "<html><body><h1>Page " + n + "</h1>" + (n < 5 ? "<a id='next' href='/page?n=" + (n + 1) + "'>next</a>" : "") + "</body></html>";
@@ -280,6 +282,61 @@ namespace pelriVan.Tests
                 while (r.Read()) rows.Add(r.GetString(0));
                 Assert.Equal(new[] { "1n-A", "2n-B" }, rows);
             }
+        }
+
+        private conBrowser RunRules(params object[] varRules)
+        {
+            List<cVariable> vars = new List<cVariable>();
+            for (int i = 0; i < varRules.Length; i += 3)
+            {
+                cVariable v = vars.FirstOrDefault(x => x.vName == (string)varRules[i]);
+                if (v == null)
+                    vars.Add(v = new cVariable { vType = cGlobal.VariableType.Gather, vName = (string)varRules[i], vValue = "" });
+                v.varRule.Add(new Soukey.Task.cFieldRule { Field = v.vName, FieldRuleType = (int)(SoukeyResource.cGlobalParas.FieldRuleType)varRules[i + 1], FieldRule = (string)varRules[i + 2] });
+            }
+            cTask task = new cTask(m_Work) { eState = cGlobal.EditState.Add, TaskName = "t", SavePath = m_Work };
+            task.Variable.AddRange(vars);
+            task.steps.Add(OpenUrl("rules"));
+            task.steps.Add(GetData("a", "//li[{1-3}]/b", "n", "//li[{1-3}]/i", "m", "//li[{1-3}]/u", "s", "//li[{1-3}]/s"));
+            task.Save();
+            conBrowser b = new conBrowser();
+            b.ExportLogEvent += (s, e) => m_Log.Add(e.lType + ":" + e.strLog);
+            b.RunTask(m_Work, "t");
+            return b;
+        }
+
+        [Fact]
+        public void RowFilterRulesDropRows()
+        {
+            conBrowser b = RunRules("a", SoukeyResource.cGlobalParas.FieldRuleType.DataClear, "^x",
+                "n", SoukeyResource.cGlobalParas.FieldRuleType.数值筛选, ">3",
+                "m", SoukeyResource.cGlobalParas.FieldRuleType.DataRetain, "<%m>");
+            Assert.Equal(new[] { "c" }, Column(b, "a"));
+        }
+
+        [Fact]
+        public void TextAndEncodingRulesEditValues()
+        {
+            conBrowser b = RunRules("a", SoukeyResource.cGlobalParas.FieldRuleType.GatherLessTrim, "",
+                "a", SoukeyResource.cGlobalParas.FieldRuleType.增加前序字段, "[",
+                "a", SoukeyResource.cGlobalParas.FieldRuleType.增加后续字段, "]",
+                "a", SoukeyResource.cGlobalParas.FieldRuleType.保留前序字段, "1",
+                "n", SoukeyResource.cGlobalParas.FieldRuleType.BASE64编码, "utf-8",
+                "s", SoukeyResource.cGlobalParas.FieldRuleType.替换Unicode编码, "",
+                "m", SoukeyResource.cGlobalParas.FieldRuleType.正则清除, "4");
+            Assert.Equal(new[] { "xa]", "b]", "c]" }, Column(b, "a"));
+            Assert.Equal(new[] { "MQ==", "Mw==", "NQ==" }, Column(b, "n"));
+            Assert.Equal(new[] { "中文", "x", "y" }, Column(b, "s"));
+            Assert.Equal(new[] { "2", "", "6" }, Column(b, "m"));
+        }
+
+        [Fact]
+        public void ColumnRulesComputeFromOtherColumns()
+        {
+            conBrowser b = RunRules("m", SoukeyResource.cGlobalParas.FieldRuleType.数值运算, "<n>*<m>",
+                "s", SoukeyResource.cGlobalParas.FieldRuleType.追加字段, "n");
+            Assert.Equal(new[] { "2", "12", "30" }, Column(b, "m"));
+            Assert.Equal(new[] { "\\u4e2d文1", "x3", "y5" }, Column(b, "s"));
         }
     }
 }

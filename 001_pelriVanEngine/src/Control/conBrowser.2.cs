@@ -214,7 +214,7 @@ namespace pelriVanEngine.Control
                                                 string mydrep = currentTask.Variable[i].varRule[j].FieldRule.ToString().Trim();
                                                 if ((mydrep.IndexOf("<%") == 0) && (mydrep.IndexOf(">") > 1))
                                                 {
-                                                    string mytesp = mydrep.Substring(1, mydrep.IndexOf(">") - 1);
+                                                    string mytesp = mydrep.Substring(2, mydrep.IndexOf(">") - 2);
                                                     if (collectingData.Columns.Contains(mytesp))
                                                     {
                                                         mydrep = collectingData.Rows[p][mytesp].ToString();
@@ -414,7 +414,7 @@ namespace pelriVanEngine.Control
                                                 string Unicode_str = collectingData.Rows[p][fieldValue].ToString().Trim();
                                                 for (System.Text.RegularExpressions.Match m = rega.Match(Unicode_str); m.Success; m = m.NextMatch())
                                                 {
-                                                    string aka1 = m.Result("$1");
+                                                    string aka1 = m.Value;
                                                     int unicode = int.Parse(aka1.Substring(2, 4), System.Globalization.NumberStyles.HexNumber);
                                                     string msg = string.Format("{0}", (char)unicode);
                                                     Unicode_str = Unicode_str.Replace(aka1, msg);
@@ -621,8 +621,8 @@ namespace pelriVanEngine.Control
                                             string ff1 = string.Empty, ff2 = string.Empty;
                                             try
                                             {
-                                                ff1 = math[0].ToString();
-                                                ff2 = math[1].ToString();
+                                                ff1 = math[0].Groups[1].ToString();
+                                                ff2 = math[1].Groups[1].ToString();
                                             }
                                             catch { break; }
                                             string fun = ZZre.Substring(ZZre.IndexOf(">") + 1, 1);
