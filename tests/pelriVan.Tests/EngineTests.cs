@@ -57,6 +57,10 @@ namespace pelriVan.Tests
                     return "<html><body><form action='/echo'><input name='q'><select name='s'><option>a</option><option value='bv'>b</option></select><input id='go' type='submit'></form></body></html>";
                 case "/echo":
                     return "<html><body><p>" + req.Url.Query + "</p></body></html>";
+                case "/files":
+                    return "<html><body><a id=\"f\" href=\"files/report.txt\">report</a></body></html>";
+                case "/files/report.txt":
+                    return "report";
                 case "/rules":
                     return "<html><body><ul><li><b>xa</b><i>1</i><u>2</u><s>\\u4e2d文</s></li><li><b> b </b><i>3</i><u>4</u><s>x</s></li><li><b>c</b><i>5</i><u>6</u><s>y</s></li></ul></body></html>";
                 case "/page":
@@ -337,6 +341,35 @@ namespace pelriVan.Tests
                 "s", SoukeyResource.cGlobalParas.FieldRuleType.追加字段, "n");
             Assert.Equal(new[] { "2", "12", "30" }, Column(b, "m"));
             Assert.Equal(new[] { "\\u4e2d文1", "x3", "y5" }, Column(b, "s"));
+        }
+
+        [Fact]
+        public void DownloadRuleSavesTheLinkedFileUnderTheSavePath()
+        {
+            cStepGetData d = new cStepGetData();
+            d.gDataRules.Add(new gDataRule { ruleName = "file", DataRule = "XPath：//a[@id='f']", dType = cGlobal.GatherDataType.DownLoad });
+            conBrowser b = Run(OpenUrl("files"), Step(cGlobal.Step.GetData, d));
+            Assert.Equal(new[] { m_Server.Url + "files/report.txt" }, Column(b, "file"));
+            Assert.Equal("report", File.ReadAllText(Path.Combine(m_Work, "report.txt")));
+        }
+
+        [Fact]
+        public void DownloadFileNamesASecondCopyByTheDealTypeAndReportsEachState()
+        {
+            conBrowser b = new conBrowser();
+            List<string> states = new List<string>();
+            b.FileDownloadedEvent += (s, e) => states.Add(e.dState + ":" + e.fName);
+            string url = m_Server.Url + "files/report.txt";
+            string target = Path.Combine(m_Work, "d", "report.txt");
+            Func<SoukeyResource.cGlobalParas.DownloadFileDealType, string> download = t => Path.GetFileName(b.DownloadFile(url, m_Server.Url + "files", target, t, "", "", false, "").Replace('\\', '/'));
+
+            Assert.Equal("report.txt", download(SoukeyResource.cGlobalParas.DownloadFileDealType.Force));
+            Assert.Equal("report.txt", download(SoukeyResource.cGlobalParas.DownloadFileDealType.Force));
+            Assert.Equal("report_0.txt", download(SoukeyResource.cGlobalParas.DownloadFileDealType.Rename));
+            Assert.Equal("127.0.0.1:" + new Uri(url).Port + "_files_report.txt", download(SoukeyResource.cGlobalParas.DownloadFileDealType.AppendToEnd));
+            Assert.Equal("report", File.ReadAllText(Path.Combine(m_Work, "d", "report_0.txt")));
+            Assert.Equal("", b.DownloadFile("http://127.0.0.1:1/x.txt", "", target, SoukeyResource.cGlobalParas.DownloadFileDealType.Force, "", "", false, ""));
+            Assert.Equal(new[] { "Start", "Completed", "Start", "Completed", "Start", "Completed", "Start", "Completed", "Start", "Error" }, states.Select(x => x.Split(':')[0]));
         }
     }
 }

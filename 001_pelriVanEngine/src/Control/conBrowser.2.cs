@@ -977,7 +977,7 @@ namespace pelriVanEngine.Control
                             System.Text.RegularExpressions.MatchCollection mc1 = r1.Matches(uri);
                             if (mc1.Count == 0)
                             {
-                                fileName = uri;
+                                fileName = uri.Substring(uri.LastIndexOf('/') + 1);
                             }
                             else
                             {

@@ -155,7 +155,7 @@ namespace pelriVanEngine.Control
                 request.KeepAlive = true;
                 request.Headers.Add("Accept-Encoding", "gzip, deflate");
                 //取Host值
-                Match domainMatch = Regex.Match(url, @"http://([w-]+.)+[w-]+(/[w- ./?%&=]*)?", RegexOptions.IgnoreCase);
+                Match domainMatch = Regex.Match(url, @"http://([\w-]+.)+[\w-]+(/[\w- ./?%&=]*)?", RegexOptions.IgnoreCase);
                 request.Referer = pageUrl; //伪装请求来源Url
                 request.AllowAutoRedirect = true;    //允许302重定向
                 //2.增加cookie的设定值
@@ -361,7 +361,7 @@ namespace pelriVanEngine.Control
                                 string fName = System.IO.Path.GetFileNameWithoutExtension(fpName);
                                 int fNum = 0;
                                 string pp = "";
-                                System.Text.RegularExpressions.Match m6 = System.Text.RegularExpressions.Regex.Match(fName, @"(?<=\_)([0-9])*$", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                                System.Text.RegularExpressions.Match m6 = System.Text.RegularExpressions.Regex.Match(fName, @"(?<=_)([0-9])*$", RegexOptions.IgnoreCase | RegexOptions.Multiline);
                                 if (m6 != null&&m6.Groups.Count!=0)
                                 {
                                     pp = m6.Groups[0].ToString();
@@ -377,7 +377,7 @@ namespace pelriVanEngine.Control
                                 }
                                 else
                                 {
-                                    fName = Regex.Replace(fName, @"(?<=\_)([0-9])*$", "") + fNum;
+                                    fName = Regex.Replace(fName, @"(?<=_)([0-9])*$", "") + fNum;
                                 }
                                 //上级文件夹名
                                 fpName = fDir + "\\" + fName + Path.GetExtension(fpName);

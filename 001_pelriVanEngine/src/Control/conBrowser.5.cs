@@ -53,11 +53,12 @@ namespace pelriVanEngine.Control
                 {
                     string tempVal=((GeckoHtmlElement)tempnt).OuterHtml;
                     // Group 0 keeps the attribute name and opening quote, so a hit reads like
-                    // href="page.htm; "href=" is stripped only at the end.
+                    // href="page.htm; both are stripped before the address is made absolute.
                     Match mm = Regex.Match(tempVal, "[hH][rR][eE][fF]=\"([^\"])+", RegexOptions.IgnoreCase);
                     tempVal = mm.Groups[0].Value.ToString();
                     tempVal = Regex.Replace(tempVal, @"href=""javascript:[^""]+", "");
                     tempVal = Regex.Replace(tempVal, @"href=\\""javascript:[^""]+", "");
+                    tempVal = Regex.Replace(tempVal, "^(href|src)=\"", "", RegexOptions.IgnoreCase);
                     if (!tempVal.StartsWith("href",StringComparison.CurrentCultureIgnoreCase))
                     {
                         string baseUrl = document.Url.AbsoluteUri;
@@ -84,7 +85,7 @@ namespace pelriVanEngine.Control
                             baseUrl = m.Groups[0].Value.ToString();
                         }
 
-                        tempVal = baseUrl + tempVal;
+                        tempVal = new Uri(document.Url, tempVal).ToString();
                         // Entity-encoded ampersands from the markup are turned back into plain "&"
                         // before the URL is converted.
                         tempVal = tempVal.Replace("&amp;", "&");
@@ -101,6 +102,7 @@ namespace pelriVanEngine.Control
                     tempVal = mm.Groups[0].Value.ToString();
                     tempVal = Regex.Replace(tempVal, @"href=""javascript:[^""]+", "");
                     tempVal = Regex.Replace(tempVal, @"href=\\""javascript:[^""]+", "");
+                    tempVal = Regex.Replace(tempVal, "^(href|src)=\"", "", RegexOptions.IgnoreCase);
                     if (!tempVal.StartsWith("href",StringComparison.CurrentCultureIgnoreCase))
                     {
                         string baseUrl = document.Url.AbsoluteUri;
@@ -127,7 +129,7 @@ namespace pelriVanEngine.Control
                             baseUrl = m.Groups[0].Value.ToString();
                         }
 
-                        tempVal = baseUrl + tempVal;
+                        tempVal = new Uri(document.Url, tempVal).ToString();
                         tempVal = tempVal.Replace("&amp;", "&");
                         tempVal = tempVal.Replace("&#38;", "&");
                         tempVal = SoukeyCommon.cTool.ConvertJsonUrl(tempVal);
