@@ -62,7 +62,7 @@ namespace pelriVan.Tests
                 case "/files/report.txt":
                     return "report";
                 case "/rules":
-                    return "<html><body><ul><li><b>xa</b><i>1</i><u>2</u><s>\\u4e2d文</s></li><li><b> b </b><i>3</i><u>4</u><s>x</s></li><li><b>c</b><i>5</i><u>6</u><s>y</s></li></ul></body></html>";
+                    return "<html><body><ul><li><b>xa</b><i>1</i><u>2</u><s>\\u4e2d文</s></li><li><b> b </b><i>3</i><u>4</u><s>x</s></li><li><b>c</b><i>5</i><u>6</u><s>手机</s></li></ul></body></html>";
                 case "/page":
                     int n = int.Parse(req.QueryString["n"]);
                     return "<html><body><h1>Page " + n + "</h1>" + (n < 5 ? "<a id='next' href='/page?n=" + (n + 1) + "'>next</a>" : "") + "</body></html>";
@@ -327,10 +327,11 @@ namespace pelriVan.Tests
                 "a", SoukeyResource.cGlobalParas.FieldRuleType.保留前序字段, "1",
                 "n", SoukeyResource.cGlobalParas.FieldRuleType.BASE64编码, "utf-8",
                 "s", SoukeyResource.cGlobalParas.FieldRuleType.替换Unicode编码, "",
-                "m", SoukeyResource.cGlobalParas.FieldRuleType.正则清除, "4");
+                "m", SoukeyResource.cGlobalParas.FieldRuleType.正则清除, "4",
+                "s", SoukeyResource.cGlobalParas.FieldRuleType.数据过滤, "default");
             Assert.Equal(new[] { "xa]", "b]", "c]" }, Column(b, "a"));
             Assert.Equal(new[] { "MQ==", "Mw==", "NQ==" }, Column(b, "n"));
-            Assert.Equal(new[] { "中文", "x", "y" }, Column(b, "s"));
+            Assert.Equal(new[] { "中文", "x", "移动电话" }, Column(b, "s"));
             Assert.Equal(new[] { "2", "", "6" }, Column(b, "m"));
         }
 
@@ -340,7 +341,7 @@ namespace pelriVan.Tests
             conBrowser b = RunRules("m", SoukeyResource.cGlobalParas.FieldRuleType.数值运算, "<n>*<m>",
                 "s", SoukeyResource.cGlobalParas.FieldRuleType.追加字段, "n");
             Assert.Equal(new[] { "2", "12", "30" }, Column(b, "m"));
-            Assert.Equal(new[] { "\\u4e2d文1", "x3", "y5" }, Column(b, "s"));
+            Assert.Equal(new[] { "\\u4e2d文1", "x3", "手机5" }, Column(b, "s"));
         }
 
         [Fact]
