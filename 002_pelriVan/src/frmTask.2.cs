@@ -58,7 +58,7 @@ namespace pelriVan
                     // tree the new step gets 4, which also becomes the node's Name and the number
                     // in its text.
                     step.StepIndex = m;
-                    step.StepType = lordaRen.cGlobal.Step.打开网页步骤;
+                    step.StepType = lordaRen.cGlobal.Step.OpenUrl;
                     step.StepName = cGlobal.openUrlStepName;
                     step.Step = opUrl;
                     m_Task.steps.Add(step);
@@ -71,9 +71,9 @@ namespace pelriVan
                 case 1012:
                     GetUrls.Parent = this.tabControl1;
                     lordaRen.Task.cStepGetUrls getUrls = new lordaRen.Task.cStepGetUrls();
-                    getUrls.gUrlType = lordaRen.cGlobal.GetUrlType.自动提取URL;
+                    getUrls.gUrlType = lordaRen.cGlobal.GetUrlType.SingleUrl;
                     step.StepIndex = m;
-                    step.StepType = lordaRen.cGlobal.Step.识别列表步骤;
+                    step.StepType = lordaRen.cGlobal.Step.GetUrls;
                     step.StepName = cGlobal.getUrlsStepName;
                     step.Step = getUrls;
                     m_Task.steps.Add(step);
@@ -89,7 +89,7 @@ namespace pelriVan
                     GetData.Parent = tabControl1;
                     lordaRen.Task.cStepGetData getData = new lordaRen.Task.cStepGetData();
                     step.StepIndex = m;
-                    step.StepType = lordaRen.cGlobal.Step.采集数据步骤;
+                    step.StepType = lordaRen.cGlobal.Step.GetData;
                     step.Step = getData;
                     step.StepName = cGlobal.getDataStepName;
                     m_Task.steps.Add(step);
@@ -101,7 +101,7 @@ namespace pelriVan
                     Login.Parent = this.tabControl1;
                     lordaRen.Task.cStepLogin login = new lordaRen.Task.cStepLogin();
                     step.StepIndex = m;
-                    step.StepType = lordaRen.cGlobal.Step.登录步骤;
+                    step.StepType = lordaRen.cGlobal.Step.Login;
                     step.Step = login;
                     step.StepName = cGlobal.loginStepName;
                     m_Task.steps.Add(step);
@@ -112,9 +112,9 @@ namespace pelriVan
                 case 1015:
                     OpElem.Parent = this.tabControl1;
                     lordaRen.Task.cStepOpElem elem = new lordaRen.Task.cStepOpElem();
-                    elem.opType = lordaRen.cGlobal.ElemOpType.获取元素的Value;
+                    elem.opType = lordaRen.cGlobal.ElemOpType.Input;
                     step.StepIndex = m;
-                    step.StepType = lordaRen.cGlobal.Step.元素操作步骤;
+                    step.StepType = lordaRen.cGlobal.Step.ElementOP;
                     step.Step = elem;
                     step.StepName = cGlobal.elementOpStepName;
                     m_Task.steps.Add(step);
@@ -132,7 +132,7 @@ namespace pelriVan
                     //常数方式
                     jump.inputType = lordaRen.cGlobal.InputValueType.常数;
                     step.StepIndex = m;
-                    step.StepType = lordaRen.cGlobal.Step.跳转步骤;
+                    step.StepType = lordaRen.cGlobal.Step.JumpStep;
                     step.Step = jump;
                     step.StepName = cGlobal.jumpStepName;
                     m_Task.steps.Add(step);
@@ -157,9 +157,9 @@ namespace pelriVan
                 case 1018:
                     SaveDB.Parent = this.tabControl1;
                     lordaRen.Task.cStepSaveDB saveDB = new lordaRen.Task.cStepSaveDB();
-                    saveDB.dbType = lordaRen.cGlobal.SaveDBType.保存到MSSQLSERVER;
+                    saveDB.dbType = lordaRen.cGlobal.SaveDBType.SaveSqlServer;
                     step.StepIndex = m;
-                    step.StepType = lordaRen.cGlobal.Step.数据转储步骤;
+                    step.StepType = lordaRen.cGlobal.Step.SaveDB;
                     step.Step = saveDB;
                     step.StepName = cGlobal.saveDBStepName;
                     m_Task.steps.Add(step);
@@ -173,7 +173,7 @@ namespace pelriVan
                     pasuse.PauseMinInterval = 0;
                     pasuse.PauseMaxInterval = 0;
                     step.StepIndex = m;
-                    step.StepType = lordaRen.cGlobal.Step.暂停步骤;
+                    step.StepType = lordaRen.cGlobal.Step.Pause;
                     step.Step = pasuse;
                     step.StepName = cGlobal.pauseStepName;
                     m_Task.steps.Add(step);
@@ -186,7 +186,7 @@ namespace pelriVan
                     // SetNullTab none is shown.
                     lordaRen.Task.cStepClearCookie clearCookie = new lordaRen.Task.cStepClearCookie();
                     step.StepIndex = m;
-                    step.StepType = lordaRen.cGlobal.Step.清除Cookie步骤;
+                    step.StepType = lordaRen.cGlobal.Step.ClearCookie;
                     step.Step = clearCookie;
                     step.StepName = cGlobal.clearCookieStepName;
                     m_Task.steps.Add(step);
@@ -196,7 +196,7 @@ namespace pelriVan
                     this.pageScroll.Parent = this.tabControl1;
                     lordaRen.Task.cStepPageScroll pageScorll = new lordaRen.Task.cStepPageScroll();
                     step.StepIndex = m;
-                    step.StepType = lordaRen.cGlobal.Step.页面滚动步骤;
+                    step.StepType = lordaRen.cGlobal.Step.PageScroll;
                     step.Step = pageScorll;
                     step.StepName = cGlobal.pageScrollStepName;
                     this.raPageScrollMiddle.Checked = true;
@@ -212,7 +212,7 @@ namespace pelriVan
                     this.pageMergeData.Parent = this.tabControl1;
                     lordaRen.Task.cStepMergeData mergeData = new lordaRen.Task.cStepMergeData();
                     step.StepIndex = m;
-                    step.StepType = lordaRen.cGlobal.Step.数据合并步骤;
+                    step.StepType = lordaRen.cGlobal.Step.MergeData;
                     step.Step = mergeData;
                     step.StepName = cGlobal.mergeDataStepName;
                     this.raMergeDataNormal.Checked = true;
@@ -824,7 +824,7 @@ namespace pelriVan
             // URLs are copied into the step before m_Task.Save so they are stored with it, and
             // only when the current step is a list-extraction step. m_CurIndex must be a valid
             // index into m_Task.steps.
-            if (this.listUrls.Items.Count > 0 && m_Task.steps[m_CurIndex].StepType == lordaRen.cGlobal.Step.识别列表步骤)
+            if (this.listUrls.Items.Count > 0 && m_Task.steps[m_CurIndex].StepType == lordaRen.cGlobal.Step.GetUrls)
                 for (int i = 0; i < this.listUrls.Items.Count; i++)
                 {
                     ((lordaRen.Task.cStepGetUrls)m_Task.steps[m_CurIndex].Step).UrlList.Add(this.listUrls.Items[i].ToString());

@@ -280,7 +280,7 @@ namespace pelriVan
                 this.panelOneUrl.Visible = false;
                 this.panelCustomUrl.Visible = true;
                 this.panelRuleUrl.Visible = false;
-                ((cStepGetUrls) this.m_Task.steps[this.m_CurIndex].Step).gUrlType = cGlobal.GetUrlType.CustomUrl;
+                ((cStepGetUrls) this.m_Task.steps[this.m_CurIndex].Step).gUrlType = cGlobal.GetUrlType.Custom;
             }
         }
 

@@ -50,7 +50,7 @@ namespace pelriVan
                 {
                     switch (m_Task.steps[i].StepType)
                     {
-                        case cGlobal.Step.OPENURL://打开网址
+                        case cGlobal.Step.OpenUrl://打开网址
                             // Assigning Parent adds the page to tabControl1.
                             this.OpenUrl.Parent = this.tabControl1;
 
@@ -58,12 +58,12 @@ namespace pelriVan
                             txtUrl.Text = ((cStepOpenUrl)m_Task.steps[i].Step).Url;
                             // An OverType other than DEFAULT or FLAG leaves both radios and the
                             // flag box as they were. The flag text is still copied below.
-                            if (((cStepOpenUrl)m_Task.steps[i].Step).OverType == cGlobal.OpenUrlOverType.DEFAULT)
+                            if (((cStepOpenUrl)m_Task.steps[i].Step).OverType == cGlobal.PageOverType.Normal)
                             {
                                 raBrowserOverFlag.Checked = true;
                                 txtPageOverFlag.Enabled = false;
                             }
-                            else if (((cStepOpenUrl)m_Task.steps[i].Step).OverType == cGlobal.OpenUrlOverType.FLAG)
+                            else if (((cStepOpenUrl)m_Task.steps[i].Step).OverType == cGlobal.PageOverType.FlagCheck)
                             {
                                 raCustomOverFlag.Checked = true;
                                 txtPageOverFlag.Enabled = true;
@@ -71,7 +71,7 @@ namespace pelriVan
                             txtPageOverFlag.Text = ((cStepOpenUrl)m_Task.steps[i].Step).OverFlag;
 
                             break;
-                        case cGlobal.Step.GETURLS://采集网址
+                        case cGlobal.Step.GetUrls://采集网址
                             GetUrls.Parent = this.tabControl1;
 
                             
@@ -80,7 +80,7 @@ namespace pelriVan
                             // only in the radio checked.
                             switch(((cStepGetUrls)m_Task.steps[i].Step).gUrlType)
                             {
-                                case cGlobal.GetUrlType.SINGLEURL:
+                                case cGlobal.GetUrlType.SingleUrl:
                                     this.panelOneUrl.Visible = true;
                                     this.panelCustomUrl.Visible = false;
                                     this.panelRuleUrl.Visible = false;
@@ -88,7 +88,7 @@ namespace pelriVan
                                     raSingleURule.Checked = true;
                                     txtNUrlRule.Text = ((cStepGetUrls)m_Task.steps[i].Step).UrlRule;
                                     break;
-                                case cGlobal.GetUrlType.MULTIURL:
+                                case cGlobal.GetUrlType.MultiUrl:
                                     this.panelOneUrl.Visible = true;
                                     this.panelCustomUrl.Visible = false;
                                     this.panelRuleUrl.Visible = false;
@@ -96,7 +96,7 @@ namespace pelriVan
                                     raMultiURule.Checked = true;
                                     txtNUrlRule.Text = ((cStepGetUrls)m_Task.steps[i].Step).UrlRule;
                                     break;
-                                case cGlobal.GetUrlType.CUSTOMURL:
+                                case cGlobal.GetUrlType.Custom:
                                     this.panelOneUrl.Visible = false;
                                     this.panelCustomUrl.Visible = true;
                                     this.panelRuleUrl.Visible = false;
@@ -110,7 +110,7 @@ namespace pelriVan
                                         listUrls.Items.Add(((cStepGetUrls)m_Task.steps[i].Step).UrlList[m]);
                                     }
                                     break;
-                                case cGlobal.GetUrlType.RULEURL:
+                                case cGlobal.GetUrlType.Rule:
                                     this.panelOneUrl.Visible = false;
                                     this.panelCustomUrl.Visible = false;
                                     this.panelRuleUrl.Visible = true;
@@ -123,12 +123,12 @@ namespace pelriVan
                                     break;
                             }
 
-                            if (((cStepGetUrls)m_Task.steps[i].Step).OverType == cGlobal.GetUrlOverType.DEFAULT)
+                            if (((cStepGetUrls)m_Task.steps[i].Step).OverType == cGlobal.PageOverType.Normal)
                             {
                                 raOverDeault.Checked = true;
                                 txtOverFlag.Enabled = false;
                             }
-                            else if (((cStepGetUrls)m_Task.steps[i].Step).OverType == cGlobal.GetUrlOverType.CUSTOM)
+                            else if (((cStepGetUrls)m_Task.steps[i].Step).OverType == cGlobal.PageOverType.FlagCheck)
                             {
                                 raOverFlag.Checked = true;
                                 txtOverFlag.Enabled = true;
@@ -137,7 +137,7 @@ namespace pelriVan
 
 
                             break;
-                        case cGlobal.Step.GETDATA://采集数据
+                        case cGlobal.Step.GetData://采集数据
                             GetData.Parent = this.tabControl1;
                             this.listGData.Items.Clear();
 
@@ -169,24 +169,24 @@ namespace pelriVan
                                 item.Text = ((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].ruleName;
                                 // A dType outside these five adds no type cell, so DataRule then
                                 // lands in the second column.
-                                if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GetDataType.XPATH)
+                                if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GatherDataType.Text)
                                 {
                                     item.SubItems.Add("XPATH");
                                 }
-                                else if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GetDataType.HTML)
+                                else if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GatherDataType.TextAndImg)
                                 {
                                     item.SubItems.Add("HTML");
                                 }
-                                else if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GetDataType.FIXED)
+                                else if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GatherDataType.Fixed)
                                 {
                                     // Display labels: fixed value, script, plugin.
                                     item.SubItems.Add("固定值");
                                 }
-                                else if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GetDataType.JSCRIPT)
+                                else if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GatherDataType.JScript)
                                 {
                                     item.SubItems.Add("脚本");
                                 }
-                                else if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GetDataType.PLUGIN)
+                                else if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GatherDataType.Plugin)
                                 {
                                     item.SubItems.Add("插件");
                                 }
@@ -194,7 +194,7 @@ namespace pelriVan
                                 this.listGData.Items.Add(item);
                             }
                             break;
-                        case cGlobal.Step.OPELEM://操作元素
+                        case cGlobal.Step.ElementOP://操作元素
                             OpElem.Parent = this.tabControl1;
 
                             txtElemOPName.Text = m_Task.steps[i].StepName;
@@ -205,7 +205,7 @@ namespace pelriVan
                             // An opType other than CLICK, INPUT or SELECT leaves all three panels
                             // as they were.
                             cGlobal.ElemOpType eType = ((cStepOpElem)m_Task.steps[i].Step).opType;
-                            if (eType == cGlobal.ElemOpType.CLICK)//点击元素
+                            if (eType == cGlobal.ElemOpType.Click)//点击元素
                             {
                                 this.pannelClick.Visible = true;
                                 this.panelInput.Visible = false;
@@ -215,7 +215,7 @@ namespace pelriVan
                                 txtClickElem.Text = ((cStepOpElem)m_Task.steps[i].Step).elemXPath;
                                 txtClickElemIFrame.Text = ((cStepOpElem)m_Task.steps[i].Step).elemIframe;
                             }
-                            else if (eType == cGlobal.ElemOpType.INPUT)//输入元素
+                            else if (eType == cGlobal.ElemOpType.Input)//输入元素
                             {
                                 this.pannelClick.Visible = false;
                                 this.panelInput.Visible = true;
@@ -240,7 +240,7 @@ namespace pelriVan
                                     this.listElemInput.Items.Add(item);
                                 }
                             }
-                            else if (eType == cGlobal.ElemOpType.SELECT)//选择元素
+                            else if (eType == cGlobal.ElemOpType.Select)//选择元素
                             {
                                 this.pannelClick.Visible = false;
                                 this.panelInput.Visible = false;
@@ -253,7 +253,7 @@ namespace pelriVan
                             
 
                             break;
-                        case cGlobal.Step.JUMP://跳转步骤
+                        case cGlobal.Step.JumpStep://跳转步骤
                             JumpStep.Parent = this.tabControl1;
 
                             txtStepJumpName.Text = m_Task.steps[i].StepName;
@@ -263,11 +263,11 @@ namespace pelriVan
 
                             switch (((cStepJump)m_Task.steps[i].Step).jType)
                             { 
-                                case cGlobal.StepJumpType.LOOPX:
+                                case cGlobal.StepJumpType.Loop:
                                     raLoopStep.Checked = true;
 
                                     break;
-                                case cGlobal.StepJumpType.JUMPX:
+                                case cGlobal.StepJumpType.Jump:
                                     raJumpStep.Checked = true;
 
                                     break;
@@ -283,19 +283,19 @@ namespace pelriVan
                             {
                                 // panel4 is enabled only for CLICK and INPUT. INPUTLIST and SELECT
                                 // disable it, and other values leave it unchanged.
-                                case cGlobal.ElemOpType.CLICK:
+                                case cGlobal.ElemOpType.Click:
                                     raJumpClick.Checked = true;
                                     panel4.Enabled = true;
                                     break;
-                                case cGlobal.ElemOpType.INPUT:
+                                case cGlobal.ElemOpType.Input:
                                     raJumpInput.Checked = true;
                                     panel4.Enabled = true;
                                     break;
-                                case cGlobal.ElemOpType.INPUTLIST:
+                                case cGlobal.ElemOpType.LoopInputVariable:
                                     raJumpLoopInputElem.Checked = true;
                                     panel4.Enabled = false;
                                     break;
-                                case cGlobal.ElemOpType.SELECT:
+                                case cGlobal.ElemOpType.Select:
                                     raJumpSelect.Checked = true;
                                     panel4.Enabled = false;
                                     break;
@@ -307,22 +307,22 @@ namespace pelriVan
                             {
                                 // udSpecifyCount is enabled only when the condition is
                                 // OVERSPECIFYCOUNT.
-                                case cGlobal.JumpCondition.OVERNOTJUMPNEXT:
+                                case cGlobal.JumpCondition.ErrorJump:
                                     raJumpErrNextStep.Checked = true;
                                     udSpecifyCount.Enabled = false;
 
                                     break;
-                                case cGlobal.JumpCondition.OVERJUMPNEXT:
+                                case cGlobal.JumpCondition.IgnoreErr:
                                     raJumpIgnroErr.Checked = true;
                                     udSpecifyCount.Enabled = false;
                                     break;
-                                case cGlobal.JumpCondition.OVERSPECIFYCOUNT:
+                                case cGlobal.JumpCondition.SpecifyCount:
                                     raJumpSpecifyCount.Checked = true;
                                     udSpecifyCount.Enabled = true;
                                     break;
                             }
                             break;
-                        case cGlobal.Step.SAVEDB://保存结果
+                        case cGlobal.Step.SaveDB://保存结果
                             SaveDB.Parent = this.tabControl1;
 
                             txtSaveDBName.Text = m_Task.steps[i].StepName;
@@ -335,7 +335,7 @@ namespace pelriVan
                                 // File types show panelSaveFile, database types show panelSaveDB,
                                 // and PLUGIN shows panelSavePlugin. Each case sets all three
                                 // panels so only one stays visible.
-                                case cGlobal.SaveDBType.FILETXT:
+                                case cGlobal.SaveDBType.SaveTxt:
                                     raSaveFile.Checked = true;
                                     raSaveTxt.Checked = true;
 
@@ -343,7 +343,7 @@ namespace pelriVan
                                     this.panelSaveDB.Visible = false;
                                     this.panelSavePlugin.Visible = false;
                                     break;
-                                case cGlobal.SaveDBType.FILECSV:
+                                case cGlobal.SaveDBType.SaveCSV:
                                     raSaveFile.Checked = true;
                                     raSaveCSV.Checked = true;
 
@@ -351,7 +351,7 @@ namespace pelriVan
                                     this.panelSaveDB.Visible = false;
                                     this.panelSavePlugin.Visible = false;
                                     break;
-                                case cGlobal.SaveDBType.FILEEXCEL:
+                                case cGlobal.SaveDBType.SaveExcel:
                                     raSaveFile.Checked = true;
                                     raSaveExcel.Checked = true;
 
@@ -359,7 +359,7 @@ namespace pelriVan
                                     this.panelSaveDB.Visible = false;
                                     this.panelSavePlugin.Visible = false;
                                     break;
-                                case cGlobal.SaveDBType.FILEWORD:
+                                case cGlobal.SaveDBType.SaveWord:
                                     raSaveFile.Checked = true;
                                     raSaveWord.Checked = true;
 
@@ -367,7 +367,7 @@ namespace pelriVan
                                     this.panelSaveDB.Visible = false;
                                     this.panelSavePlugin.Visible = false;
                                     break;
-                                case cGlobal.SaveDBType.DBSQLITE:
+                                case cGlobal.SaveDBType.SaveSqlite:
                                     raSaveDB.Checked = true;
                                     raSqlite.Checked = true;
 
@@ -375,7 +375,7 @@ namespace pelriVan
                                     this.panelSaveDB.Visible = true;
                                     this.panelSavePlugin.Visible = false;
                                     break;
-                                case cGlobal.SaveDBType.OLEDBMYSQL:
+                                case cGlobal.SaveDBType.SaveMySql:
                                     raSaveDB.Checked = true;
                                     raMySql.Checked = true;
 
@@ -383,7 +383,7 @@ namespace pelriVan
                                     this.panelSaveDB.Visible = true;
                                     this.panelSavePlugin.Visible = false;
                                     break;
-                                case cGlobal.SaveDBType.OLEDBSQLSERVER:
+                                case cGlobal.SaveDBType.SaveSqlServer:
                                     raSaveDB.Checked = true;
                                     raSqlServer.Checked = true;
 
@@ -391,7 +391,7 @@ namespace pelriVan
                                     this.panelSaveDB.Visible = true;
                                     this.panelSavePlugin.Visible = false;
                                     break;
-                                case cGlobal.SaveDBType.OLDBORACLE:
+                                case cGlobal.SaveDBType.SaveOracle:
                                     raSaveDB.Checked = true;
                                     raOracle.Checked = true;
 
@@ -399,7 +399,7 @@ namespace pelriVan
                                     this.panelSaveDB.Visible = true;
                                     this.panelSavePlugin.Visible = false;
                                     break;
-                                case cGlobal.SaveDBType.PLUGIN:
+                                case cGlobal.SaveDBType.SavePlugin:
                                     raSavePlugin.Checked = true;
                                     this.panelSaveFile.Visible = false;
                                     this.panelSaveDB.Visible = false;
@@ -415,7 +415,7 @@ namespace pelriVan
                             txtFileName.Text = ((cStepSaveDB)m_Task.steps[i].Step).fileName;
                             break;
 
-                        case cGlobal.Step.PAUSE://暂停步骤
+                        case cGlobal.Step.Pause://暂停步骤
                             PauseRun.Parent = this.tabControl1;
 
                             txtPauseStepName.Text = m_Task.steps[i].StepName;
@@ -425,7 +425,7 @@ namespace pelriVan
                             udMaxPause.Value = (decimal)(float)((cStepPause)m_Task.steps[i].Step).PauseMaxInterval;
 
                             break;
-                        case cGlobal.Step.LOGIN://登录步骤
+                        case cGlobal.Step.Login://登录步骤
                             Login.Parent = this.tabControl1;
 
                             txtLoginName.Text = m_Task.steps[i].StepName;
@@ -450,7 +450,7 @@ namespace pelriVan
                             {
                                 // NONE disables every captcha control. PLUGIN only checks its
                                 // radio and leaves the enabled states as they were.
-                                case cGlobal.GetVCodeType.NONE:
+                                case cGlobal.GetVCodeType.NoneVCode:
                                     raNoneVCode.Checked = true;
                                     isClickVCode.Enabled = false;
                                     txtClickGetVCode.Enabled = false;
@@ -462,7 +462,7 @@ namespace pelriVan
                                     break;
                                 // The click-to-get XPath controls follow the checkbox. The image
                                 // and code controls are always enabled for CUSTOM.
-                                case cGlobal.GetVCodeType.CUSTOM:
+                                case cGlobal.GetVCodeType.Custom:
                                     raCustomVCode.Checked = true;
                                     isClickVCode.Enabled = true;
                                     if (isClickVCode.Checked)
@@ -480,7 +480,7 @@ namespace pelriVan
                                     txtVCodeXPath.Enabled = true;
                                     butSelectVCodeXPath.Enabled = true;
                                     break;
-                                case cGlobal.GetVCodeType.PLUGIN:
+                                case cGlobal.GetVCodeType.Plugin:
                                     raPluginVCode.Checked = true;
                                     break;
                             }
@@ -491,25 +491,25 @@ namespace pelriVan
                             if (this.tabControl1.TabPages.Count == 0)
                                 this.splitContainer2.Panel2Collapsed = true;
                             break;
-                        case cGlobal.Step.PAGESCROLL://页面滚动
+                        case cGlobal.Step.PageScroll://页面滚动
                             this.pageScroll.Parent = this.tabControl1;
-                            if (((cStepPageScroll)m_Task.steps[i].Step).pScrollType == cGlobal.PageScrollType.BOTTOM)
+                            if (((cStepPageScroll)m_Task.steps[i].Step).pScrollType == cGlobal.ScollType.ScollMiddle)
                                 this.raPageScrollMiddle.Checked = true;
-                            else if (((cStepPageScroll)m_Task.steps[i].Step).pScrollType == cGlobal.PageScrollType.TOP)
+                            else if (((cStepPageScroll)m_Task.steps[i].Step).pScrollType == cGlobal.ScollType.ScollBottom)
                                 this.raPageScrollBottom.Checked = true;
                             this.udPageScrollCount.Value = (decimal)(((cStepPageScroll)m_Task.steps[i].Step).pScrollCount);
                             this.udPageScrollInterval.Value = (decimal)(float)(((cStepPageScroll)m_Task.steps[i].Step).pScrollInterval);
 
                             break;
-                        case cGlobal.Step.MERGEDATA://合并列表
+                        case cGlobal.Step.MergeData://合并列表
                             this.pageMergeData.Parent = this.tabControl1;
                             // A MergeDataType other than these three leaves all merge radios
                             // unchanged.
-                            if (((cStepMergeData)m_Task.steps[i].Step).MergeDataType == cGlobal.MergeType.GATHERMERGE)
+                            if (((cStepMergeData)m_Task.steps[i].Step).MergeDataType == cGlobal.MergeType.GatherData)
                                 this.raMergeGatherData.Checked = true;
-                            else if (((cStepMergeData)m_Task.steps[i].Step).MergeDataType == cGlobal.MergeType.NORMAL)
+                            else if (((cStepMergeData)m_Task.steps[i].Step).MergeDataType == cGlobal.MergeType.Default)
                                 this.raMergeDataNormal.Checked = true;
-                            else if (((cStepMergeData)m_Task.steps[i].Step).MergeDataType == cGlobal.MergeType.PK)
+                            else if (((cStepMergeData)m_Task.steps[i].Step).MergeDataType == cGlobal.MergeType.ByPK)
                                 this.raMergeDataPK.Checked = true;
 
                             this.nMData1.Value = (decimal)(((cStepMergeData)m_Task.steps[i].Step).Data1);

@@ -91,7 +91,7 @@ namespace pelriVan
 
                     //任务变量
                     lordaRen.Task.cVariable task_v = new lordaRen.Task.cVariable();
-                    task_v.vType = cGlobal.VariableType.GatherData;
+                    task_v.vType = cGlobal.VariableType.Gather;
                     task_v.vName = gRule.ruleName;
                     // Each plain rule also becomes a task variable named after the rule; list
                     // rules do not.
@@ -136,7 +136,7 @@ namespace pelriVan
                 gRule.ruleName = txtGName.Text.Trim();
                 gRule.DataRule = "列表采集规则（列表循环部分XPath，循环区中结构一致数据项XPath）";
                 // DataGuding marks the rule as a list rule.
-                gRule.dType = cGlobal.GatherDataType.DataGuding;
+                gRule.dType = cGlobal.GatherDataType.ChildTable;
 
                 //0表示添加，1表示修改
                 if (type == 0)
@@ -167,7 +167,7 @@ namespace pelriVan
                     // Must equal the node name above; the child step is appended to m_Task.steps
                     // and found again only through this shared number.
                     stp.StepIndex = m_Task.steps[m_CurIndex].StepIndex + ((float)i / 10);
-                    stp.StepType = cGlobal.Step.StepGetListData;
+                    stp.StepType = cGlobal.Step.GetData;
                     stp.Step = stepCtl;
                     stp.StepName = txtGName.Text.Trim();
                     m_Task.steps.Add(stp);
@@ -398,7 +398,7 @@ namespace pelriVan
             // step is displayed neither writes to the step nor marks it unsaved.
             if (raBrowserOverFlag.Checked)
             {
-                ((lordaRen.Task.cStepOpenUrl)m_Task.steps[m_CurIndex].Step).OverType = cGlobal.PageOverType.Browser;
+                ((lordaRen.Task.cStepOpenUrl)m_Task.steps[m_CurIndex].Step).OverType = cGlobal.PageOverType.Normal;
                 // The page-load flag text applies only to the custom type.
                 txtPageOverFlag.Enabled = false;
                 isSave.Text = "1";
@@ -408,7 +408,7 @@ namespace pelriVan
         {
             if (raCustomOverFlag.Checked)
             {
-                ((lordaRen.Task.cStepOpenUrl)m_Task.steps[m_CurIndex].Step).OverType = cGlobal.PageOverType.Custom;
+                ((lordaRen.Task.cStepOpenUrl)m_Task.steps[m_CurIndex].Step).OverType = cGlobal.PageOverType.FlagCheck;
                 txtPageOverFlag.Enabled = true;
                 isSave.Text = "1";
             }
@@ -452,7 +452,7 @@ namespace pelriVan
                 pannelClick.Visible = false;
                 panelInput.Visible = true;
                 panelSelect.Visible = false;
-                ((lordaRen.Task.cStepOpElem)m_Task.steps[m_CurIndex].Step).opType = cGlobal.ElemOpType.SetValue;
+                ((lordaRen.Task.cStepOpElem)m_Task.steps[m_CurIndex].Step).opType = cGlobal.ElemOpType.Input;
                 isSave.Text = "1";
             }
         }
@@ -461,7 +461,7 @@ namespace pelriVan
         private void cmdClickElem_Click(object sender, EventArgs e)
         {
             activeControl = "txtClickElem";
-            sXpath = cGlobal.SelectXpath.OpElem;
+            sXpath = cGlobal.SelectXpath.normal;
             SelectXPath();
         }
 

@@ -1,3 +1,4 @@
+using cTool = SoukeyCommon.cTool;
 using System;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
@@ -122,7 +123,7 @@ namespace pelriVan
         {
             if (raSqlite.Checked == true)
             {
-                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.saveDBSqlite;
+                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveSqlite;
                 button12.Enabled = false;
                 txtDataSource.Text = "data source=" + Program.getPrjPath() + @"out\out.db3;user id=pelrivan";
                 isSave.Text = "*";
@@ -133,7 +134,7 @@ namespace pelriVan
         {
             if (raMySql.Checked == true)
             {
-                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.saveDBMySql;
+                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveMySql;
                 button12.Enabled = true;
                 // Clearing the box also clears the step's dbConn through
                 // txtDataSource_TextChanged.
@@ -146,7 +147,7 @@ namespace pelriVan
         {
             if (raSqlServer.Checked == true)
             {
-                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.saveDBSqlServer;
+                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveSqlServer;
                 button12.Enabled = true;
                 txtDataSource.Text = "";
                 isSave.Text = "*";
@@ -157,7 +158,7 @@ namespace pelriVan
         {
             if (raOracle.Checked == true)
             {
-                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.saveDBOracle;
+                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveOracle;
                 button12.Enabled = true;
                 txtDataSource.Text = "";
                 isSave.Text = "*";
@@ -168,7 +169,7 @@ namespace pelriVan
         {
             if (raSaveTxt.Checked == true)
             {
-                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.saveDBTXT;
+                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveTxt;
                 isSave.Text = "*";
             }
         }
@@ -177,7 +178,7 @@ namespace pelriVan
         {
             if (raSaveCSV.Checked == true)
             {
-                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.saveDBCSV;
+                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveCSV;
                 isSave.Text = "*";
             }
         }
@@ -186,7 +187,7 @@ namespace pelriVan
         {
             if (raSaveExcel.Checked == true)
             {
-                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.saveDBExcel;
+                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveExcel;
                 isSave.Text = "*";
             }
         }
@@ -195,7 +196,7 @@ namespace pelriVan
         {
             if (raSaveWord.Checked == true)
             {
-                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.saveDBWord;
+                ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveWord;
                 isSave.Text = "*";
             }
         }
@@ -263,7 +264,7 @@ namespace pelriVan
                 butSelectVCodeImgXPath.Enabled = false;
                 txtVCodeXPath.Enabled = false;
                 butSelectVCodeXPath.Enabled = false;
-                ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).gVCodeType = cGlobal.GetVCodeType.getVCodeNone;
+                ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).gVCodeType = cGlobal.GetVCodeType.NoneVCode;
                 isSave.Text = "*";
             }
         }
@@ -291,7 +292,7 @@ namespace pelriVan
                 butSelectVCodeImgXPath.Enabled = true;
                 txtVCodeXPath.Enabled = true;
                 butSelectVCodeXPath.Enabled = true;
-                ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).gVCodeType = cGlobal.GetVCodeType.getCustom;
+                ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).gVCodeType = cGlobal.GetVCodeType.Custom;
                 isSave.Text = "*";
             }
         }
@@ -303,7 +304,7 @@ namespace pelriVan
         {
             if (raPluginVCode.Checked == true)
             {
-                ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).gVCodeType = cGlobal.GetVCodeType.getPlugin;
+                ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).gVCodeType = cGlobal.GetVCodeType.Plugin;
                 isSave.Text = "*";
             }
         }
@@ -384,7 +385,7 @@ namespace pelriVan
         {
             activeControl = input_elem;
             // Only this button sets sXpath before picking. The login buttons leave it as it was.
-            sXpath = cGlobal.SelectXpath.getInput;
+            sXpath = cGlobal.SelectXpath.input;
             SelectXPath();
         }
 

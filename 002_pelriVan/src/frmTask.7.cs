@@ -58,7 +58,7 @@ namespace pelriVan
 
             for (int i = 0; i < m_Task.steps.Count; i++)
             {
-                if (m_Task.steps[i].StepType == lordaRen.cGlobal.StepType.stpGetData)
+                if (m_Task.steps[i].StepType == lordaRen.cGlobal.Step.GetData)
                 {
                     for (int j = 0; j < ((lordaRen.Task.cStepGetData)m_Task.steps[i].Step).gDataRules.Count; j++)
                     {
@@ -98,7 +98,7 @@ namespace pelriVan
                 pannelClick.Visible = false;
                 panelInput.Visible = false;
                 panelSelect.Visible = true;                
-                ((lordaRen.Task.cStepOpElem)m_Task.steps[m_CurIndex].Step).opType = lordaRen.cGlobal.ElemOpType.oeSelect;
+                ((lordaRen.Task.cStepOpElem)m_Task.steps[m_CurIndex].Step).opType = lordaRen.cGlobal.ElemOpType.Select;
                 isSave.Text = "SaveTask";
             }
 
@@ -112,7 +112,7 @@ namespace pelriVan
                 panelOneUrl.Visible = false;
                 panelCustomUrl.Visible = false;
                 panelRuleUrl.Visible = true;
-                ((lordaRen.Task.cStepGetUrls)m_Task.steps[m_CurIndex].Step).gUrlType = lordaRen.cGlobal.GetUrlType.utRule;
+                ((lordaRen.Task.cStepGetUrls)m_Task.steps[m_CurIndex].Step).gUrlType = lordaRen.cGlobal.GetUrlType.Rule;
             }
         }        
 
@@ -485,7 +485,7 @@ namespace pelriVan
         {
             if (raJumpClick.Checked)
             {
-                ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).oType = lordaRen.cGlobal.ElemOpType.oeJumpClick;
+                ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).oType = lordaRen.cGlobal.ElemOpType.Click;
                 panel4.Enabled = true;
                 isSave.Text = "SaveTask";
             }
@@ -495,7 +495,7 @@ namespace pelriVan
         {
             if (raJumpInput.Checked)
             {
-                ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).oType = lordaRen.cGlobal.ElemOpType.oeJumpInput;
+                ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).oType = lordaRen.cGlobal.ElemOpType.Input;
                 panel4.Enabled = true;
                 isSave.Text = "SaveTask";
             }
@@ -505,7 +505,7 @@ namespace pelriVan
         {
             if (raJumpLoopInputElem.Checked)
             {
-                ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).oType = lordaRen.cGlobal.ElemOpType.oeJumpInputElem;                
+                ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).oType = lordaRen.cGlobal.ElemOpType.LoopInputVariable;                
                 panel4.Enabled = false;
                 isSave.Text = "SaveTask";
             }
@@ -515,7 +515,7 @@ namespace pelriVan
         {
             if (raJumpSelect.Checked)
             {
-                ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).oType = lordaRen.cGlobal.ElemOpType.oeSelect;
+                ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).oType = lordaRen.cGlobal.ElemOpType.Select;
                 
                 panel4.Enabled = false;
                 isSave.Text = "SaveTask";
@@ -549,7 +549,7 @@ namespace pelriVan
         {
             if (raJumpIgnroErr.Checked)
             {
-                ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).jCondition = lordaRen.cGlobal.JumpCondition.JumpErrIgnore;
+                ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).jCondition = lordaRen.cGlobal.JumpCondition.IgnoreErr;
                 udSpecifyCount.Enabled = false;
                 isSave.Text = "SaveTask";
             }
@@ -559,7 +559,7 @@ namespace pelriVan
         {
             if (raJumpErrNextStep.Checked)
             {
-                ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).jCondition = lordaRen.cGlobal.JumpCondition.JumpErrNextStep;
+                ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).jCondition = lordaRen.cGlobal.JumpCondition.ErrorJump;
                 udSpecifyCount.Enabled = false;
                 isSave.Text = "SaveTask";
             }

@@ -76,7 +76,7 @@ namespace pelriVan
                 panelInput.Visible = false;
                 panelSelect.Visible = false;
                 //点击ui上的按钮之后将step的属性设置为多点全部
-                ((cStepOpElem)m_Task.steps[m_CurIndex].Step).opType = cGlobal.ElemOpType.Mutil_Click;
+                ((cStepOpElem)m_Task.steps[m_CurIndex].Step).opType = cGlobal.ElemOpType.LoopClick;
                 isSave.Text = "是";
             }
         }
@@ -176,7 +176,7 @@ namespace pelriVan
         {
             if (raPageScrollMiddle.Checked)
             {
-                ((cStepPageScroll)m_Task.steps[m_CurIndex].Step).pScrollType = cGlobal.ScollType.ScrollMiddle;
+                ((cStepPageScroll)m_Task.steps[m_CurIndex].Step).pScrollType = cGlobal.ScollType.ScollMiddle;
             }
             isSave.Text = "是";
         }
@@ -185,7 +185,7 @@ namespace pelriVan
         {
             if (raPageScrollBottom.Checked)
             {
-                ((cStepPageScroll)m_Task.steps[m_CurIndex].Step).pScrollType = cGlobal.ScollType.ScrollBottom;
+                ((cStepPageScroll)m_Task.steps[m_CurIndex].Step).pScrollType = cGlobal.ScollType.ScollBottom;
             }
             isSave.Text = "是";
         }
@@ -261,7 +261,7 @@ namespace pelriVan
         {
             if (raMergeDataNormal.Checked)
             {
-                ((cStepMergeData)m_Task.steps[m_CurIndex].Step).MergeDataType = cGlobal.MergeType.Normal;
+                ((cStepMergeData)m_Task.steps[m_CurIndex].Step).MergeDataType = cGlobal.MergeType.Default;
                 nMData1.Enabled = true;
                 nMData2.Enabled = true;
                 txtPK.Enabled = false;
@@ -277,7 +277,7 @@ namespace pelriVan
         {
             if (raMergeDataPK.Checked)
             {
-                ((cStepMergeData)m_Task.steps[m_CurIndex].Step).MergeDataType = cGlobal.MergeType.PK;
+                ((cStepMergeData)m_Task.steps[m_CurIndex].Step).MergeDataType = cGlobal.MergeType.ByPK;
                 txtPK.Enabled = true;
                 nMData1.Enabled = true;
                 nMData2.Enabled = true;
@@ -322,7 +322,7 @@ namespace pelriVan
         {
             if (raOverDeault.Checked)
             {
-                ((cStepGetUrls)m_Task.steps[m_CurIndex].Step).OverType = cGlobal.PageOverType.Default;
+                ((cStepGetUrls)m_Task.steps[m_CurIndex].Step).OverType = cGlobal.PageOverType.Normal;
                 txtOverFlag.Enabled = false;
                 isSave.Text = "是";
             }
@@ -332,7 +332,7 @@ namespace pelriVan
         {
             if (raOverFlag.Checked)
             {
-                ((cStepGetUrls)m_Task.steps[m_CurIndex].Step).OverType = cGlobal.PageOverType.Flag;
+                ((cStepGetUrls)m_Task.steps[m_CurIndex].Step).OverType = cGlobal.PageOverType.FlagCheck;
                 txtOverFlag.Enabled = true;
                 isSave.Text = "是";
             }
@@ -388,7 +388,7 @@ namespace pelriVan
         {
             if (raJumpSpecifyCount.Checked)
             {
-                ((cStepJump)m_Task.steps[m_CurIndex].Step).jCondition = cGlobal.JumpCondition.SpecifyJumpCount;
+                ((cStepJump)m_Task.steps[m_CurIndex].Step).jCondition = cGlobal.JumpCondition.SpecifyCount;
                 udSpecifyCount.Enabled = true;
                 isSave.Text = "是";
             }

@@ -69,10 +69,6 @@ namespace pelriVan
         /// No XPath selection is active when the form opens.
         /// </summary>
         private cGlobal.SelectXpath sXpath = cGlobal.SelectXpath.Null;
-        private readonly object e_ShowPageStateInfoLock = new object();
-        private EventHandler<cShowPageStateInfo> e_ShowPageStateInfo;
-        private readonly object e_ShowProgeessbarLock = new object();
-        private EventHandler<cShowProgressbar> e_ShowProgeessbar;
 
         private System.ComponentModel.IContainer components;
         private SplitContainer splitContainer1;
@@ -476,7 +472,7 @@ namespace pelriVan
                 mNode.SelectedImageIndex = 0;
 
                 #region 构建树形
-                if (Regex.IsMatch(m_Task.steps[i].StepIndex.ToString(), @"^\d{1}$"))
+                if (Regex.IsMatch(m_Task.steps[i].StepIndex.ToString(), @"^\d+\.\d+$"))
                 {
                     m = int.Parse(m_Task.steps[i].StepIndex.ToString().Substring(0, m_Task.steps[i].StepIndex.ToString().IndexOf(".")));
                     treeStep.Nodes[m.ToString()].Nodes.Add(mNode);

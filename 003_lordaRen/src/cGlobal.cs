@@ -58,7 +58,8 @@ namespace lordaRen
             Pause = 1020,
             ClearCookie = 1021,
             PageScroll = 1022,
-            MergeData=1023
+            MergeData=1023,
+            EMPTY=1024          //无设置页的步骤
         }
 
         /// <summary>
@@ -92,7 +93,10 @@ namespace lordaRen
             Link = 1103,       //链接
             ChildTable=1104,  //连接表
             TextAndImg=1105,  //文字和图片
-            DownLoad=1106     //文件下载
+            DownLoad=1106,    //文件下载
+            Fixed=1107,       //固定值
+            JScript=1108,     //脚本
+            Plugin=1109       //插件
         }
 
         /// <summary>
@@ -114,7 +118,8 @@ namespace lordaRen
         public enum SelectXpath
         {
             normal=2061,
-            input=2062
+            input=2062,
+            Null=2063           //未选择
         }
 
         /// <summary>
@@ -154,7 +159,8 @@ namespace lordaRen
         public enum StepJumpType
         {
             Loop = 1051,        //循环标记到指定步骤 
-            Jump = 1052        //无条件跳转到指定步骤
+            Jump = 1052,       //无条件跳转到指定步骤
+            为常数时相等则跳转 = 1053
         }
 
         /// <summary>
@@ -195,7 +201,8 @@ namespace lordaRen
         { 
             Value=2051,
             InnerHtml=2052,
-            TextContent=2053
+            TextContent=2053,
+            常数=2054
         }
 
         public enum GtatherType
@@ -237,7 +244,8 @@ namespace lordaRen
         { 
             Normal=2071,
             Plan=2072,
-            Single=2073         //从任务树运行一次
+            Single=2073,        //从任务树运行一次
+            StepTest=2074       //在任务编辑中测试
         }
 
         public enum PlanType

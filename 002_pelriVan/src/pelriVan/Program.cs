@@ -27,6 +27,11 @@ namespace pelriVan
             Application.EnableVisualStyles();
             frmTreeMenu tree = new frmTreeMenu();
             tree.ExcuteFunction += (s, e) => ExcuteFunction(tree, e);
+            tree.TreeNodeDoubleClick += (s, e) =>
+            {
+                if (e.Node != null && e.Node.Name != "root")
+                    new frmTask(e.Node.Name).Show();
+            };
             Application.Run(tree);
         }
 
@@ -44,6 +49,11 @@ namespace pelriVan
                     }
                     task.Save();
                     tree.AddNewTask(task.TaskName);
+                    new frmTask(task.TaskName).Show();
+                    break;
+                case "editTask":
+                    if ((string)e.Args[0] != "root")
+                        new frmTask((string)e.Args[0]).Show();
                     break;
                 case "delTask":
                     tree.DelTask();

@@ -140,5 +140,22 @@ namespace SoukeyCommon
             }
             return newXPath;
         }
+
+        /// <summary>
+        /// 去除起止标记中的换行与首尾空白
+        /// </summary>
+        public static string ClearFlag(string s)
+        {
+            return Regex.Replace(s, @"[\r\n\t]+", "").Trim();
+        }
+
+        /// <summary>
+        /// 将文字转为正则表达式中的字面文字；isKeepBlank为false时，空白可匹配任意空白
+        /// </summary>
+        public static string RegexReplaceTrans(string s, bool isKeepBlank)
+        {
+            string r = Regex.Escape(s);
+            return isKeepBlank ? r : Regex.Replace(r, @"(\\ |\\t|\\r|\\n)+", @"\s*");
+        }
     }
 }
