@@ -247,8 +247,8 @@ namespace pelriVan
                 treeStep.Nodes.Add(node);
             }
             treeStep.SelectedNode = node;
-            // "modify" marks unsaved changes; SaveTask sets it back to "save".
-            isSave.Text = "modify";
+            // "true" marks unsaved changes; SaveTask sets it back to "false".
+            isSave.Text = "true";
         }
         #endregion
 
@@ -486,7 +486,7 @@ namespace pelriVan
                 if (c.GetType().Name.ToLower() == "listbox")
                 {
                     ((ListBox)c).Items.Add(xpath);
-                    isSave.Text = "modify";
+                    isSave.Text = "true";
                 }
             }
             else
@@ -792,7 +792,7 @@ namespace pelriVan
             };
             nUrl.Text = txt;
             ((lordaRen.Task.cStepOpenUrl)m_Task.steps[m_CurIndex].Step).Url = txtUrl.Text;
-            isSave.Text = "modify";
+            isSave.Text = "true";
         }
 
         /// <summary>
@@ -832,7 +832,7 @@ namespace pelriVan
             m_Task.Save();
             // Saving also ends any XPath capture in progress.
             this.CancelCapture();
-            this.isSave.Text = "save";
+            this.isSave.Text = "false";
         }
     }
 }

@@ -203,7 +203,7 @@ namespace pelriVan
                 this.m_MouseDownCount = 0;
             }
             // This must be set before SelectXPath runs.
-            this.activeControl = "nUrlRule";
+            this.activeControl = "txtNUrlRule";
             this.SelectXPath();
         }
 

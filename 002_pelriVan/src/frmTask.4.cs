@@ -16,11 +16,11 @@ namespace pelriVan
         /// </summary>
         private void EditStep()
         {
-            // Records whether isSave read "True" before any control is filled. At the end, a form
-            // that was not "True" is forced back to "False"; one that was "True" is left as the
-            // fills made it.
+            // Records whether isSave read "true" (unsaved edits) before any control is filled. At
+            // the end, a form that was not "true" is forced back to "false"; one that was "true"
+            // is left as the fills made it.
             bool v = false;
-            if (isSave.Text == "True")
+            if (isSave.Text == "true")
                 v = true;
 
 
@@ -521,11 +521,11 @@ namespace pelriVan
                 }
             }
 
-            // When isSave was not "True" on entry, the fills above must not leave the form looking
+            // When isSave was not "true" on entry, the fills above must not leave the form looking
             // saved.
             if (!v)
             { 
-                isSave.Text = "False";
+                isSave.Text = "false";
             }
 
         }
@@ -543,7 +543,7 @@ namespace pelriVan
             }
             // Set before SelectXPath runs, so the target control name is in place when picking
             // starts.
-            activeControl = "txtGatherXPath";
+            activeControl = "txtGRule";
             SelectXPath();
         }
         /// <summary>

@@ -245,7 +245,7 @@ namespace pelriVan
 
             // "1" in isSave marks unsaved changes; toolMenuTest_Click refuses a test run while it
             // is set.
-            isSave.Text = "1";
+            isSave.Text = "true";
         }
 
         private void cmdDelGData_Click(object sender, EventArgs e)
@@ -285,7 +285,7 @@ namespace pelriVan
                 if (tmp_name == ((lordaRen.Task.cStepGetData)m_Task.steps[m_CurIndex].Step).gDataRules[j].ruleName)
                 {
                     ((lordaRen.Task.cStepGetData)m_Task.steps[m_CurIndex].Step).gDataRules.RemoveAt(j);
-                    isSave.Text = "1";
+                    isSave.Text = "true";
                     break;
                 }
 
@@ -337,7 +337,7 @@ namespace pelriVan
         {
             // Only the task name is passed to the test form, so edits held only in m_Task would
             // not be part of the run; saving first is required.
-            if (isSave.Text == "1")
+            if (isSave.Text == "true")
             {
                 MessageBox.Show(LangResource.frmTask_SaveFirst, LangResource.Module_Common_NoticeDialogTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -401,7 +401,7 @@ namespace pelriVan
                 ((lordaRen.Task.cStepOpenUrl)m_Task.steps[m_CurIndex].Step).OverType = cGlobal.PageOverType.Normal;
                 // The page-load flag text applies only to the custom type.
                 txtPageOverFlag.Enabled = false;
-                isSave.Text = "1";
+                isSave.Text = "true";
             }
         }
         private void raCustomOverFlag_Click(object sender, EventArgs e)
@@ -410,7 +410,7 @@ namespace pelriVan
             {
                 ((lordaRen.Task.cStepOpenUrl)m_Task.steps[m_CurIndex].Step).OverType = cGlobal.PageOverType.FlagCheck;
                 txtPageOverFlag.Enabled = true;
-                isSave.Text = "1";
+                isSave.Text = "true";
             }
         }
         #endregion
@@ -441,7 +441,7 @@ namespace pelriVan
                 panelInput.Visible = false;
                 panelSelect.Visible = false;
                 ((lordaRen.Task.cStepOpElem)m_Task.steps[m_CurIndex].Step).opType = cGlobal.ElemOpType.Click;
-                isSave.Text = "1";
+                isSave.Text = "true";
             }
         }
 
@@ -453,7 +453,7 @@ namespace pelriVan
                 panelInput.Visible = true;
                 panelSelect.Visible = false;
                 ((lordaRen.Task.cStepOpElem)m_Task.steps[m_CurIndex].Step).opType = cGlobal.ElemOpType.Input;
-                isSave.Text = "1";
+                isSave.Text = "true";
             }
         }
 
@@ -470,7 +470,7 @@ namespace pelriVan
             ((lordaRen.Task.cStepOpElem)m_Task.steps[m_CurIndex].Step).elemXPath = txtClickElem.Text;
             // TextChanged also fires when the text is set from code, so any assignment marks the
             // task unsaved.
-            isSave.Text = "1";
+            isSave.Text = "true";
         }
         #endregion
 
@@ -512,11 +512,11 @@ namespace pelriVan
             TreeNode treeNode = (TreeNode)cltTreeNode;
             // The selected node has already been removed, so the node that sat just above it is
             // now at CurNodeId - 1 and takes over the moved step's number. Every run of digits in
-            // its label is replaced by "步骤" and the new number.
-            treeStep.Nodes[CurNodeId - 1].Text = System.Text.RegularExpressions.Regex.Replace(treeStep.Nodes[CurNodeId - 1].Text, @"\d++", "步骤" + CurStepIndex.ToString() + "");
+            // its label, with a "步骤" before it, is replaced by "步骤" and the new number.
+            treeStep.Nodes[CurNodeId - 1].Text = System.Text.RegularExpressions.Regex.Replace(treeStep.Nodes[CurNodeId - 1].Text, @"(步骤)?\d+", "步骤" + CurStepIndex.ToString() + "");
             treeStep.Nodes[CurNodeId - 1].Name = CurStepIndex.ToString();
 
-            treeNode.Text = System.Text.RegularExpressions.Regex.Replace(treeNode.Text, @"\d++", "步骤" + (CurStepIndex - 1).ToString() + "");
+            treeNode.Text = System.Text.RegularExpressions.Regex.Replace(treeNode.Text, @"(步骤)?\d+", "步骤" + (CurStepIndex - 1).ToString() + "");
             treeNode.Name = (CurStepIndex - 1).ToString();
 
             // The insert position assumes a main node's tree position equals its step number minus
@@ -576,7 +576,7 @@ namespace pelriVan
             //修改m_CurIndex为新步骤号
             m_CurIndex = int.Parse(treeStep.SelectedNode.Name) - 1;
 
-            isSave.Text = "1";
+            isSave.Text = "true";
         }
 
         //调整指定步骤的所有子步骤的stepindex值，从原始序号转向新的序号
@@ -622,12 +622,12 @@ namespace pelriVan
             TreeNode treeNode = (TreeNode)cltTreeNode;
 
             //更改其上下两个步骤对象的id
-            treeStep.Nodes[CurNodeId].Text = System.Text.RegularExpressions.Regex.Replace(treeStep.Nodes[CurNodeId].Text, @"\d++", "步骤" + CurStepIndex.ToString() + "");
+            treeStep.Nodes[CurNodeId].Text = System.Text.RegularExpressions.Regex.Replace(treeStep.Nodes[CurNodeId].Text, @"(步骤)?\d+", "步骤" + CurStepIndex.ToString() + "");
             // After the removal the node that was below now sits at CurNodeId and takes the old
             // number.
             treeStep.Nodes[CurNodeId].Name = CurStepIndex.ToString();
 
-            treeNode.Text = System.Text.RegularExpressions.Regex.Replace(treeNode.Text, @"\d++", "步骤" + (CurStepIndex + 1).ToString() + "");
+            treeNode.Text = System.Text.RegularExpressions.Regex.Replace(treeNode.Text, @"(步骤)?\d+", "步骤" + (CurStepIndex + 1).ToString() + "");
             treeNode.Name = (CurStepIndex + 1).ToString();
 
             // The moved node goes to index CurStepIndex, one past its old position; step 2 moves
@@ -675,7 +675,7 @@ namespace pelriVan
             //修改m_CurIndex为新步骤号
             m_CurIndex = int.Parse(treeStep.SelectedNode.Name) - 1;
 
-            isSave.Text = "1";
+            isSave.Text = "true";
         }
         #endregion
 
@@ -693,7 +693,7 @@ namespace pelriVan
                 udEndStep.Visible = true;
                 label17.Visible = true;
                 ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).jType = cGlobal.StepJumpType.Loop;
-                isSave.Text = "1";
+                isSave.Text = "true";
             }
         }
 
@@ -704,20 +704,20 @@ namespace pelriVan
                 udEndStep.Visible = false;
                 label17.Visible = false;
                 ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).jType = cGlobal.StepJumpType.Jump;
-                isSave.Text = "1";
+                isSave.Text = "true";
             }
         }
 
         private void udStartStep_ValueChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).StartStep = (int)udStartStep.Value;
-            isSave.Text = "1";
+            isSave.Text = "true";
         }
 
         private void udEndStep_ValueChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).EndStep = (int)udEndStep.Value;
-            isSave.Text = "1";
+            isSave.Text = "true";
         }
         private void butJumpSelectElem_Click(object sender, EventArgs e)
         {
@@ -728,7 +728,7 @@ namespace pelriVan
         private void txtJumpElem_TextChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).elemXPath = txtJumpElem.Text;
-            isSave.Text = "1";
+            isSave.Text = "true";
         }
         #endregion
 

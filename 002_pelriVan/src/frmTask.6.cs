@@ -36,7 +36,7 @@ namespace pelriVan
                 panelSavePlugin.Visible = false;
                 // Exactly one of the three save panels is shown. The asterisk marks the task as
                 // having unsaved changes.
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
@@ -47,7 +47,7 @@ namespace pelriVan
                 panelSaveFile.Visible = false;
                 panelSaveDB.Visible = true;
                 panelSavePlugin.Visible = false;
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
@@ -58,7 +58,7 @@ namespace pelriVan
                 panelSaveFile.Visible = false;
                 panelSaveDB.Visible = false;
                 panelSavePlugin.Visible = true;
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
@@ -101,7 +101,7 @@ namespace pelriVan
             txtInsertSql.Text = sql;
             ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).tableName = comTableName.Text;
 
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace pelriVan
         private void txtInsertSql_TextChanged(object sender, EventArgs e)
         {
             ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).Sql = txtInsertSql.Text;
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace pelriVan
                 ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveSqlite;
                 button12.Enabled = false;
                 txtDataSource.Text = "data source=" + Program.getPrjPath() + @"out\out.db3;user id=pelrivan";
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
@@ -139,7 +139,7 @@ namespace pelriVan
                 // Clearing the box also clears the step's dbConn through
                 // txtDataSource_TextChanged.
                 txtDataSource.Text = "";
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
@@ -150,7 +150,7 @@ namespace pelriVan
                 ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveSqlServer;
                 button12.Enabled = true;
                 txtDataSource.Text = "";
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
@@ -161,7 +161,7 @@ namespace pelriVan
                 ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveOracle;
                 button12.Enabled = true;
                 txtDataSource.Text = "";
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
@@ -170,7 +170,7 @@ namespace pelriVan
             if (raSaveTxt.Checked == true)
             {
                 ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveTxt;
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
@@ -179,7 +179,7 @@ namespace pelriVan
             if (raSaveCSV.Checked == true)
             {
                 ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveCSV;
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
@@ -188,7 +188,7 @@ namespace pelriVan
             if (raSaveExcel.Checked == true)
             {
                 ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveExcel;
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
@@ -197,32 +197,32 @@ namespace pelriVan
             if (raSaveWord.Checked == true)
             {
                 ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbType = cGlobal.SaveDBType.SaveWord;
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
         private void txtDataSource_TextChanged(object sender, EventArgs e)
         {
             ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).dbConn = txtDataSource.Text;
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         private void comTableName_TextChanged(object sender, EventArgs e)
         {
             ((cStepSaveDB)(m_Task.steps[m_CurIndex].Step)).tableName = comTableName.Text;
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         private void udMinPause_ValueChanged(object sender, EventArgs e)
         {
             ((cStepPause)(m_Task.steps[m_CurIndex].Step)).PauseMinInterval = (float)udMinPause.Value;
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         private void udMaxPause_ValueChanged(object sender, EventArgs e)
         {
             ((cStepPause)(m_Task.steps[m_CurIndex].Step)).PauseMaxInterval = (float)udMaxPause.Value;
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         private void raMouseMove_CheckedChanged(object sender, EventArgs e)
@@ -232,25 +232,25 @@ namespace pelriVan
         private void txtUserXPath_TextChanged(object sender, EventArgs e)
         {
             ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).xPathUser = txtUserXPath.Text;
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         private void txtUser_TextChanged(object sender, EventArgs e)
         {
             ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).UserValue = txtUser.Text;
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         private void txtPwdXPath_TextChanged(object sender, EventArgs e)
         {
             ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).xPathPwd = txtPwdXPath.Text;
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         private void txtPwd_TextChanged(object sender, EventArgs e)
         {
             ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).PwdValue = txtPwd.Text;
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         private void raNoneVCode_Click(object sender, EventArgs e)
@@ -265,7 +265,7 @@ namespace pelriVan
                 txtVCodeXPath.Enabled = false;
                 butSelectVCodeXPath.Enabled = false;
                 ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).gVCodeType = cGlobal.GetVCodeType.NoneVCode;
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
@@ -293,7 +293,7 @@ namespace pelriVan
                 txtVCodeXPath.Enabled = true;
                 butSelectVCodeXPath.Enabled = true;
                 ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).gVCodeType = cGlobal.GetVCodeType.Custom;
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
@@ -305,7 +305,7 @@ namespace pelriVan
             if (raPluginVCode.Checked == true)
             {
                 ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).gVCodeType = cGlobal.GetVCodeType.Plugin;
-                isSave.Text = "*";
+                isSave.Text = "true";
             }
         }
 
@@ -322,31 +322,31 @@ namespace pelriVan
                 butSelectClickVCodeXPath.Enabled = false;
             }
             ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).isClickVCode = isClickVCode.Checked;                
-            isSave.Text = "*";            
+            isSave.Text = "true";            
         }
 
         private void txtClickGetVCode_TextChanged(object sender, EventArgs e)
         {
             ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).ClickVCodeXPath = txtClickGetVCode.Text;
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         private void txtVCodeXPath_TextChanged(object sender, EventArgs e)
         {
             ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).xPathVCode = txtVCodeXPath.Text;
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         private void txtLoginButXpath_TextChanged(object sender, EventArgs e)
         {
             ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).LoginButXPath = txtLoginButXpath.Text;
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         private void txtLoginedUrl_TextChanged(object sender, EventArgs e)
         {
             ((cStepLogin)(m_Task.steps[m_CurIndex].Step)).LoginGotoUrl = txtLoginedUrl.Text;
-            isSave.Text = "*";
+            isSave.Text = "true";
         }
 
         private void butSelectUserXPath_Click(object sender, EventArgs e)

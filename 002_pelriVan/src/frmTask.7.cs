@@ -45,7 +45,7 @@ namespace pelriVan
         private void txtFileName_TextChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepSaveDB)m_Task.steps[m_CurIndex].Step).fileName = txtFileName.Text; 
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void butCreateSql_Click(object sender, EventArgs e)
@@ -86,7 +86,7 @@ namespace pelriVan
         private void txtPageOverFlag_TextChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepOpenUrl)m_Task.steps[m_CurIndex].Step).OverFlag = txtPageOverFlag.Text;
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }     
 
         private void raSelect_Click(object sender, EventArgs e)
@@ -99,7 +99,7 @@ namespace pelriVan
                 panelInput.Visible = false;
                 panelSelect.Visible = true;                
                 ((lordaRen.Task.cStepOpElem)m_Task.steps[m_CurIndex].Step).opType = lordaRen.cGlobal.ElemOpType.Select;
-                isSave.Text = "SaveTask";
+                isSave.Text = "true";
             }
 
         }
@@ -120,56 +120,56 @@ namespace pelriVan
         {
             m_Task.steps[m_CurIndex].StepName = txtOpenUrlName.Text;
             UpdateCurTreeNodeName(txtOpenUrlName.Text); 
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void txtGetUrlName_TextChanged(object sender, EventArgs e)
         {
             m_Task.steps[m_CurIndex].StepName = txtGetUrlName.Text;
             UpdateCurTreeNodeName(txtGetUrlName.Text); 
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void txtLoginName_TextChanged(object sender, EventArgs e)
         {
             m_Task.steps[m_CurIndex].StepName = txtLoginName.Text;
             UpdateCurTreeNodeName(txtLoginName.Text); 
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void txtGetDataName_TextChanged(object sender, EventArgs e)
         {
             m_Task.steps[m_CurIndex].StepName = txtGetDataName.Text;
             UpdateCurTreeNodeName(txtGetDataName.Text); 
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void txtElemOPName_TextChanged(object sender, EventArgs e)
         {
             m_Task.steps[m_CurIndex].StepName = txtElemOPName.Text;
             UpdateCurTreeNodeName(txtElemOPName.Text); 
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void txtStepJumpName_TextChanged(object sender, EventArgs e)
         {
             m_Task.steps[m_CurIndex].StepName = txtStepJumpName.Text;
             UpdateCurTreeNodeName(txtStepJumpName.Text); 
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void txtSaveDBName_TextChanged(object sender, EventArgs e)
         {
             m_Task.steps[m_CurIndex].StepName = txtSaveDBName.Text;
             UpdateCurTreeNodeName(txtSaveDBName.Text); 
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void txtPauseStepName_TextChanged(object sender, EventArgs e)
         {
             m_Task.steps[m_CurIndex].StepName = txtPauseStepName.Text;
             UpdateCurTreeNodeName(txtPauseStepName.Text); 
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }         
 
         //删除步骤信息
@@ -206,30 +206,30 @@ namespace pelriVan
         private void txtLoginUrl_TextChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepLogin)m_Task.steps[m_CurIndex].Step).LoginUrl = txtLoginUrl.Text;
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void cmdSelectElem_Click(object sender, EventArgs e)
         {
-            activeControl = "cmdSelectElem";
+            activeControl = "txtSelectElem";
             SelectXPath();
         }
 
         private void txtSelectElem_TextChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepOpElem)m_Task.steps[m_CurIndex].Step).elemXPath = txtSelectElem.Text;
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void txtSelectValue_TextChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepOpElem)m_Task.steps[m_CurIndex].Step).elemValue = txtSelectValue.Text;
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void cmdSelectValue_Click(object sender, EventArgs e)
         {
-            activeControl = "cmdSelectValue";
+            activeControl = "txtSelectValue";
             // Both flags are reset before SelectXPath starts, so a previous selection's click
             // count does not carry over.
             m_isDoubleSelect = true;
@@ -256,25 +256,25 @@ namespace pelriVan
         private void txtIncludeUrl_TextChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepGetUrls)m_Task.steps[m_CurIndex].Step).IncludeUrl = txtIncludeUrl.Text;
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void txtGetStart_TextChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepGetUrls)m_Task.steps[m_CurIndex].Step).GetUrlStart = txtGetStart.Text;
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void txtGetEnd_TextChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepGetUrls)m_Task.steps[m_CurIndex].Step).GetUrlEnd = txtGetEnd.Text;
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void txtGetRegex_TextChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepGetUrls)m_Task.steps[m_CurIndex].Step).GetUrlRegex = txtGetRegex.Text;
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void rmenuCancelCapture_Click(object sender, EventArgs e)
@@ -288,7 +288,7 @@ namespace pelriVan
         {
             // m_isMultiSelect is set to true here and is not cleared in this method.
             m_isMultiSelect = true; 
-            activeControl = "cmdSelectListElem";
+            activeControl = "listUrls";
             SelectXPath();
         }
 
@@ -297,7 +297,7 @@ namespace pelriVan
             if (e.KeyCode == Keys.Delete)
             {
                 listUrls.Items.Remove(listUrls.SelectedItem);
-                isSave.Text = "SaveTask";
+                isSave.Text = "true";
             }
         }
 
@@ -328,7 +328,7 @@ namespace pelriVan
         private void GetVar(List<lordaRen.Task.cVariable> vars)
         {
             m_Task.Variable = vars;
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         /// <summary>
@@ -417,7 +417,7 @@ namespace pelriVan
             txtInputXPath.Text = "";
             txtInputValue.Text = "";
             comInputValueType.SelectedIndex = 0;
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         private void cmdDelElemInput_Click(object sender, EventArgs e)
@@ -447,7 +447,7 @@ namespace pelriVan
                 }
             }
             listElemInput.Items.Remove(listElemInput.SelectedItems[0]);
-            isSave.Text = "SaveTask"; 
+            isSave.Text = "true"; 
 
         }
         
@@ -487,7 +487,7 @@ namespace pelriVan
             {
                 ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).oType = lordaRen.cGlobal.ElemOpType.Click;
                 panel4.Enabled = true;
-                isSave.Text = "SaveTask";
+                isSave.Text = "true";
             }
         }
 
@@ -497,7 +497,7 @@ namespace pelriVan
             {
                 ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).oType = lordaRen.cGlobal.ElemOpType.Input;
                 panel4.Enabled = true;
-                isSave.Text = "SaveTask";
+                isSave.Text = "true";
             }
         }
 
@@ -507,7 +507,7 @@ namespace pelriVan
             {
                 ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).oType = lordaRen.cGlobal.ElemOpType.LoopInputVariable;                
                 panel4.Enabled = false;
-                isSave.Text = "SaveTask";
+                isSave.Text = "true";
             }
         }
 
@@ -518,7 +518,7 @@ namespace pelriVan
                 ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).oType = lordaRen.cGlobal.ElemOpType.Select;
                 
                 panel4.Enabled = false;
-                isSave.Text = "SaveTask";
+                isSave.Text = "true";
             }
         }
 
@@ -539,7 +539,7 @@ namespace pelriVan
         private void txtJumpElemValue_TextChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).elemValue = txtJumpElemValue.Text;
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
 
         /// <summary>
@@ -551,7 +551,7 @@ namespace pelriVan
             {
                 ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).jCondition = lordaRen.cGlobal.JumpCondition.IgnoreErr;
                 udSpecifyCount.Enabled = false;
-                isSave.Text = "SaveTask";
+                isSave.Text = "true";
             }
         }
 
@@ -561,14 +561,14 @@ namespace pelriVan
             {
                 ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).jCondition = lordaRen.cGlobal.JumpCondition.ErrorJump;
                 udSpecifyCount.Enabled = false;
-                isSave.Text = "SaveTask";
+                isSave.Text = "true";
             }
         }
 
         private void udOpStep_ValueChanged(object sender, EventArgs e)
         {
             ((lordaRen.Task.cStepJump)m_Task.steps[m_CurIndex].Step).OpStep = (int)udOpStep.Value;
-            isSave.Text = "SaveTask";
+            isSave.Text = "true";
         }
     }
 }

@@ -18,13 +18,13 @@ namespace pelriVan
         #region 事件
         #region 基事件
         /// <summary>
-        /// isSave holds "是" whenever any editor handler has changed the task since the last save.
+        /// isSave holds "true" whenever any editor handler has changed the task since the last save.
         /// Answering No cancels the close and keeps the edits. Any other answer lets the form close
         /// and drops them.
         /// </summary>
         private void frmTask_FormClosing(object sender, FormClosingEventArgs e)
         {
-                if (isSave.Text == "是" && MessageBox.Show("跳转步骤尚未保存，放弃修改？", "系统提示",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.No)
+                if (isSave.Text == "true" && MessageBox.Show("跳转步骤尚未保存，放弃修改？", "系统提示",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.No)
                 {
                     e.Cancel = true;
                 }
@@ -40,7 +40,7 @@ namespace pelriVan
         private void comJumpInputType_Click(object sender, EventArgs e)
         {
             ((cStepJump)m_Task.steps[m_CurIndex].Step).inputType = (cGlobal.InputValueType)cGlobal.ConvertID(comJumpInputType.Text);
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
         #endregion
         #endregion
@@ -57,7 +57,7 @@ namespace pelriVan
         private void txtClickElemIFrame_TextChanged(object sender, EventArgs e)
         {
             ((cStepOpElem)m_Task.steps[m_CurIndex].Step).elemIframe = txtClickElemIFrame.Text;
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
         private void toolMenuClear_Click(object sender, EventArgs e)
         {
@@ -77,7 +77,7 @@ namespace pelriVan
                 panelSelect.Visible = false;
                 //点击ui上的按钮之后将step的属性设置为多点全部
                 ((cStepOpElem)m_Task.steps[m_CurIndex].Step).opType = cGlobal.ElemOpType.LoopClick;
-                isSave.Text = "是";
+                isSave.Text = "true";
             }
         }
         private void raNoneVCode_CheckedChanged(object sender, EventArgs e)
@@ -87,7 +87,7 @@ namespace pelriVan
         private void txtVCodeImg_TextChanged(object sender, EventArgs e)
         {
             ((cStepLogin)m_Task.steps[m_CurIndex].Step).xPathVCodeImg = txtVCodeImg.Text;
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
 
         private void butSelectVCodeImgXPath_Click(object sender, EventArgs e)
@@ -146,7 +146,7 @@ namespace pelriVan
             // step.
             m_Task.steps[m_CurIndex].StepName = txtPageScrollStepName.Text;
             UpdateCurTreeNodeName(txtPageScrollStepName.Text);
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
 
         private void raPageScrollMiddle_CheckedChanged(object sender, EventArgs e)
@@ -162,13 +162,13 @@ namespace pelriVan
         private void udPageScrollCount_ValueChanged(object sender, EventArgs e)
         {
             ((cStepPageScroll)m_Task.steps[m_CurIndex].Step).pScrollCount = (int)udPageScrollCount.Value;
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
 
         private void udPageScrollInterval_ValueChanged(object sender, EventArgs e)
         {
             ((cStepPageScroll)m_Task.steps[m_CurIndex].Step).pScrollInterval = (float)udPageScrollInterval.Value;
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
 
 
@@ -178,7 +178,7 @@ namespace pelriVan
             {
                 ((cStepPageScroll)m_Task.steps[m_CurIndex].Step).pScrollType = cGlobal.ScollType.ScollMiddle;
             }
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
 
         private void raPageScrollBottom_Click(object sender, EventArgs e)
@@ -187,7 +187,7 @@ namespace pelriVan
             {
                 ((cStepPageScroll)m_Task.steps[m_CurIndex].Step).pScrollType = cGlobal.ScollType.ScollBottom;
             }
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
         #endregion
 
@@ -252,7 +252,7 @@ namespace pelriVan
         {
             m_Task.steps[m_CurIndex].StepName = txtMergeDataStepName.Text;
             UpdateCurTreeNodeName(txtMergeDataStepName.Text);
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
         /// <summary>
         /// Normal merging uses both data indexes but no primary key.
@@ -265,7 +265,7 @@ namespace pelriVan
                 nMData1.Enabled = true;
                 nMData2.Enabled = true;
                 txtPK.Enabled = false;
-                isSave.Text = "是";
+                isSave.Text = "true";
             }
         }
 
@@ -287,25 +287,25 @@ namespace pelriVan
             {
                 txtPK.Enabled = false;
             }
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
 
         private void nMData1_ValueChanged(object sender, EventArgs e)
         {
             ((cStepMergeData)m_Task.steps[m_CurIndex].Step).Data1 = (int)nMData1.Value;
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
 
         private void nMData2_ValueChanged(object sender, EventArgs e)
         {
             ((cStepMergeData)m_Task.steps[m_CurIndex].Step).Data2 = (int)nMData2.Value;
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
 
         private void txtPK_TextChanged(object sender, EventArgs e)
         {
             ((cStepMergeData)m_Task.steps[m_CurIndex].Step).PK = txtPK.Text;
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
 
         private void butMergeDataStep_Click(object sender, EventArgs e)
@@ -324,7 +324,7 @@ namespace pelriVan
             {
                 ((cStepGetUrls)m_Task.steps[m_CurIndex].Step).OverType = cGlobal.PageOverType.Normal;
                 txtOverFlag.Enabled = false;
-                isSave.Text = "是";
+                isSave.Text = "true";
             }
         }
 
@@ -334,13 +334,13 @@ namespace pelriVan
             {
                 ((cStepGetUrls)m_Task.steps[m_CurIndex].Step).OverType = cGlobal.PageOverType.FlagCheck;
                 txtOverFlag.Enabled = true;
-                isSave.Text = "是";
+                isSave.Text = "true";
             }
         }
         private void txtOverFlag_TextChanged(object sender, EventArgs e)
         {
             ((cStepGetUrls)m_Task.steps[m_CurIndex].Step).OverFlag = txtOverFlag.Text;
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
         #endregion
 
@@ -390,7 +390,7 @@ namespace pelriVan
             {
                 ((cStepJump)m_Task.steps[m_CurIndex].Step).jCondition = cGlobal.JumpCondition.SpecifyCount;
                 udSpecifyCount.Enabled = true;
-                isSave.Text = "是";
+                isSave.Text = "true";
             }
 
         }
@@ -398,7 +398,7 @@ namespace pelriVan
         private void udSpecifyCount_ValueChanged(object sender, EventArgs e)
         {
             ((cStepJump)m_Task.steps[m_CurIndex].Step).SpecifyCount = (int)udSpecifyCount.Value;
-            isSave.Text = "是";
+            isSave.Text = "true";
         }
 
         /// <summary>
@@ -503,7 +503,7 @@ namespace pelriVan
                 nMData1.Enabled = false;
                 nMData2.Enabled = false;
                 txtPK.Enabled = false;
-                isSave.Text = "是";
+                isSave.Text = "true";
 
             }
         }

@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using lordaRen;
+using lordaRen.Task;
+using Xunit;
+
+namespace pelriVan.Tests
+{
+    /// <summary>
+    /// The task editor as the program opens it, on a task saved in the program's folder.
+    /// </summary>
+    public class EditorTests
+    {
+        private static string NewTask(params cStep[] steps)
+        {
+            string name = "editor-" + Guid.NewGuid().ToString("N");
+            cTask task = new cTask(AppDomain.CurrentDomain.BaseDirectory) { eState = cGlobal.EditState.Add, TaskName = name, SavePath = "" };
+            task.steps.AddRange(steps);
+            task.Save();
+            return name;
+        }
+
+        private static void Call(frmTask f, string method, params object[] args)
+        {
+            typeof(frmTask).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, args);
+        }
+
+        private static T Field<T>(frmTask f, string name)
+        {
+            return (T)typeof(frmTask).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+        }
+
+        [Fact]
+        public void AStepAddedAndEditedIsSavedAndLoadsBack()
+        {
+            string name = NewTask(new cStep { StepIndex = 1, StepName = "open", StepType = cGlobal.Step.OpenUrl, Step = new cStepOpenUrl { Url = "http://127.0.0.1/", OverType = cGlobal.PageOverType.Normal } });
+            using (frmTask f = new frmTask(name))
+            {
+                ToolStripTextBox isSave = Field<ToolStripTextBox>(f, "isSave");
+                Assert.Equal(new[] { "1" }, Field<TreeView>(f, "treeStep").Nodes.Cast<TreeNode>().Select(n => n.Name));
+
+                Call(f, "AddStep", "1020");
+                Assert.Equal("true", isSave.Text);
+                Assert.True(Field<ToolStripItem>(f, "toolMenuSave").Enabled);
+                Field<NumericUpDown>(f, "udMaxPause").Value = 3;
+                Field<TextBox>(f, "txtPauseStepName").Text = "wait";
+
+                Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
+                Assert.Equal("false", isSave.Text);
+                Assert.False(Field<ToolStripItem>(f, "toolMenuSave").Enabled);
+            }
+            cTask t = new cTask(AppDomain.CurrentDomain.BaseDirectory, name);
+            cStep pause = t.GetStepByIndex(2);
+            Assert.Equal(cGlobal.Step.Pause, pause.StepType);
+            Assert.Equal("wait", pause.StepName);
+            Assert.Equal(3f, ((cStepPause)pause.Step).PauseMaxInterval);
+        }
+
+        [Fact]
+        public void MovingAStepUpRenumbersTheSteps()
+        {
+            string name = NewTask(new cStep { StepIndex = 1, StepName = "open", StepType = cGlobal.Step.OpenUrl, Step = new cStepOpenUrl { Url = "", OverType = cGlobal.PageOverType.Normal } },
+                new cStep { StepIndex = 2, StepName = "wait", StepType = cGlobal.Step.Pause, Step = new cStepPause() });
+            using (frmTask f = new frmTask(name))
+            {
+                TreeView tree = Field<TreeView>(f, "treeStep");
+                tree.SelectedNode = tree.Nodes["2"];
+                Call(f, "toolMenuUpStep_Click", null, EventArgs.Empty);
+                Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
+            }
+            cTask t = new cTask(AppDomain.CurrentDomain.BaseDirectory, name);
+            Assert.Equal("wait", t.GetStepByIndex(1).StepName);
+            Assert.Equal("open", t.GetStepByIndex(2).StepName);
+        }
+    }
+}
