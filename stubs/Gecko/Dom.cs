@@ -147,12 +147,21 @@ namespace Gecko
         /// <summary>Place of the element's line in the browser's view, relative to its parent's line.</summary>
         public int OffsetLeft
         {
-            get { return Doc.Browser == null ? 0 : Doc.Browser.ViewBounds(this).X - (Parent == null ? 0 : Doc.Browser.ViewBounds(Parent).X); }
+            get { return Offset().X; }
         }
 
         public int OffsetTop
         {
-            get { return Doc.Browser == null ? 0 : Doc.Browser.ViewBounds(this).Y - (Parent == null ? 0 : Doc.Browser.ViewBounds(Parent).Y); }
+            get { return Offset().Y; }
+        }
+
+        private System.Drawing.Point Offset()
+        {
+            if (Doc.Browser == null)
+                return System.Drawing.Point.Empty;
+            System.Drawing.Point own = Doc.Browser.ViewBounds(this).Location;
+            System.Drawing.Point parent = Parent == null ? System.Drawing.Point.Empty : Doc.Browser.ViewBounds(Parent).Location;
+            return new System.Drawing.Point(own.X - parent.X, own.Y - parent.Y);
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace SoukeyCommon
 
         public static string ConvertJsonUrl(string url)
         {
-            return url.Replace("&amp;", "&");
+            return lordaRen.cTool.ConvertJsonUrl(url);
         }
 
         /// <summary>
