@@ -58,9 +58,11 @@ namespace pelriVan.Tests
                 case "/echo":
                     return "<html><body><p>" + req.Url.Query + "</p></body></html>";
                 case "/files":
-                    return "<html><body><a id=\"f\" href=\"files/report.txt\">report</a></body></html>";
+                    return "<html><body><a id=\"f\" href=\"files/report.txt\">report</a><a id=\"g\" href=\"files/paper.doc\">paper</a></body></html>";
                 case "/files/report.txt":
                     return "report";
+                case "/files/paper.doc":
+                    return "paper";
                 case "/rules":
                     return "<html><body><ul><li><b>xa</b><i>1</i><u>2</u><s>\\u4e2d文</s></li><li><b> b </b><i>3</i><u>4</u><s>x</s></li><li><b>c</b><i>5</i><u>6</u><s>手机</s></li></ul></body></html>";
                 case "/page":
@@ -345,13 +347,15 @@ namespace pelriVan.Tests
         }
 
         [Fact]
-        public void DownloadRuleSavesTheLinkedFileUnderTheSavePath()
+        public void DownloadAndLinkRulesSaveTheLinkedFilesUnderTheSavePath()
         {
             cStepGetData d = new cStepGetData();
             d.gDataRules.Add(new gDataRule { ruleName = "file", DataRule = "XPath：//a[@id='f']", dType = cGlobal.GatherDataType.DownLoad });
+            d.gDataRules.Add(new gDataRule { ruleName = "link", DataRule = "XPath：//a[@id='g']", dType = cGlobal.GatherDataType.Link });
             conBrowser b = Run(OpenUrl("files"), Step(cGlobal.Step.GetData, d));
             Assert.Equal(new[] { m_Server.Url + "files/report.txt" }, Column(b, "file"));
             Assert.Equal("report", File.ReadAllText(Path.Combine(m_Work, "report.txt")));
+            Assert.Equal("paper", File.ReadAllText(Path.Combine(m_Work, "files", "paper.doc")));
         }
 
         [Fact]

@@ -79,7 +79,7 @@ namespace pelriVanEngine.Control
                     xPathE.ColIndex = i;
                     if (gData.gDataRules[i].dType == cGlobal.GatherDataType.TextAndImg)
                         xPathE.NodePrty = cGlobalParas.HtmlNodeTextType.HTML;
-                    else if (gData.gDataRules[i].dType == cGlobal.GatherDataType.DownLoad)
+                    else if (gData.gDataRules[i].dType == cGlobal.GatherDataType.DownLoad || gData.gDataRules[i].dType == cGlobal.GatherDataType.Link)
                         xPathE.NodePrty = cGlobalParas.HtmlNodeTextType.HREF;
                     else
                         xPathE.NodePrty = cGlobalParas.HtmlNodeTextType.InnerText;
