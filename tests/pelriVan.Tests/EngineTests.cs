@@ -330,11 +330,13 @@ namespace pelriVan.Tests
                 "n", SoukeyResource.cGlobalParas.FieldRuleType.BASE64编码, "utf-8",
                 "s", SoukeyResource.cGlobalParas.FieldRuleType.替换Unicode编码, "",
                 "m", SoukeyResource.cGlobalParas.FieldRuleType.正则清除, "4",
+                "m", SoukeyResource.cGlobalParas.FieldRuleType.替换字符串, "<替换段>6<换新段><新换段>six",
+                "m", SoukeyResource.cGlobalParas.FieldRuleType.正则执行替换, "<替换段>^2$<换新段><新换段>two",
                 "s", SoukeyResource.cGlobalParas.FieldRuleType.数据过滤, "default");
             Assert.Equal(new[] { "xa]", "b]", "c]" }, Column(b, "a"));
             Assert.Equal(new[] { "MQ==", "Mw==", "NQ==" }, Column(b, "n"));
             Assert.Equal(new[] { "中文", "x", "移动电话" }, Column(b, "s"));
-            Assert.Equal(new[] { "2", "", "6" }, Column(b, "m"));
+            Assert.Equal(new[] { "two", "", "six" }, Column(b, "m"));
         }
 
         [Fact]

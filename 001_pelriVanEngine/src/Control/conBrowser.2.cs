@@ -339,11 +339,11 @@ namespace pelriVanEngine.Control
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
                                                 string rep_txtCtrl_FieldExp = currentTask.Variable[i].varRule[j].FieldRule;
-                                                if (rep_txtCtrl_FieldExp.Length > 22)
+                                                if (rep_txtCtrl_FieldExp.Length > 15)
                                                 {
                                                     string orginStr = rep_txtCtrl_FieldExp;
-                                                    string repOrginStr = orginStr.Substring(orginStr.IndexOf("<替换段>") + 10, orginStr.IndexOf("<换新段>") - 10);
-                                                    string newRepOrginStr = orginStr.Substring(orginStr.IndexOf("<新换段>") + 10, orginStr.Length - orginStr.IndexOf("<新换段>") - 11);
+                                                    string repOrginStr = orginStr.Substring(orginStr.IndexOf("<替换段>") + 5, orginStr.IndexOf("<换新段>") - orginStr.IndexOf("<替换段>") - 5);
+                                                    string newRepOrginStr = orginStr.Substring(orginStr.IndexOf("<新换段>") + 5);
                                                     collectingData.Rows[p][fieldValue] = collectingData.Rows[p][fieldValue].ToString().Replace(repOrginStr, newRepOrginStr);
                                                 }
                                             }
@@ -359,11 +359,11 @@ namespace pelriVanEngine.Control
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
                                                 string txt_FieldExp = currentTask.Variable[i].varRule[j].FieldRule;
-                                                if (txt_FieldExp.Length > 22)
+                                                if (txt_FieldExp.Length > 15)
                                                 {
                                                     string orginStr = txt_FieldExp;
-                                                    string repOrginStr = orginStr.Substring(orginStr.IndexOf("<替换段>") + 10, orginStr.IndexOf("<换新段>") - 10);
-                                                    string newRepOrginStr = orginStr.Substring(orginStr.IndexOf("<新换段>") + 10, orginStr.Length - orginStr.IndexOf("<新换段>") - 11);
+                                                    string repOrginStr = orginStr.Substring(orginStr.IndexOf("<替换段>") + 5, orginStr.IndexOf("<换新段>") - orginStr.IndexOf("<替换段>") - 5);
+                                                    string newRepOrginStr = orginStr.Substring(orginStr.IndexOf("<新换段>") + 5);
                                                     if (newRepOrginStr == "<br>")
                                                     {
                                                         collectingData.Rows[p][fieldValue] = System.Text.RegularExpressions.Regex.Replace(collectingData.Rows[p][fieldValue].ToString(), repOrginStr, "\r",
