@@ -28,6 +28,8 @@ namespace pelriVan
         public frmVariable(int mode)
         {
             m_Mode = mode;
+            // Made here, before the grids fill: Mono makes it on the first combo edit and rebinds gridVar then, which would refill gridRule under the edit.
+            BindingContext = new BindingContext();
             Text = mode == 1 ? "任务变量" : "选择变量";
             ClientSize = new Size(640, mode == 1 ? 460 : 300);
             gridVar.SetBounds(10, 10, 620, 200);
