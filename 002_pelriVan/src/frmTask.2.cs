@@ -30,12 +30,13 @@ namespace pelriVan
             // Makes sure the second panel is visible, since it may have been collapsed.
             splitContainer2.Panel2Collapsed = false;
 
-            // The previously selected node gets the unselected icon before the new node takes the
-            // selection.
+            // The previously selected node gets the unselected icon and gives up the selection, so
+            // the new step's name, set below, does not rename it.
             if (treeStep.SelectedNode != null)
             {
                 treeStep.SelectedNode.ImageIndex = 1;
                 treeStep.SelectedNode.SelectedImageIndex = 1;
+                treeStep.SelectedNode = null;
             }
             //将所有tab页面设为不可见
             SetNullTab();

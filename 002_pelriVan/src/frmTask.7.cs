@@ -192,6 +192,8 @@ namespace pelriVan
         private void UpdateCurTreeNodeName(string str)
         {
             //步骤信息
+            if (treeStep.SelectedNode == null)
+                return;
             string stepNO = treeStep.SelectedNode.Text;
             // Because of \d*, "()" also counts as a prefix.
             Match match = Regex.Match(stepNO, "^\\(\\d*\\)",RegexOptions.Multiline | RegexOptions.IgnoreCase);
