@@ -57,8 +57,9 @@ namespace Gecko
         public void Navigate(string url)
         {
             Uri uri;
-            if (!Uri.TryCreate(url, UriKind.Absolute, out uri))
-                uri = new Uri("http://" + url);
+            // An address that is no URI, even with http:// before it, loads nothing.
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri) && !Uri.TryCreate("http://" + url, UriKind.Absolute, out uri))
+                return;
             Load(uri, null, true);
         }
 

@@ -60,6 +60,25 @@ namespace pelriVan.Tests
         }
 
         [Fact]
+        public void TheEditorsBrowserGoesToAnAddressAndBackAndForward()
+        {
+            using (TestServer server = new TestServer(r => "<html><body>" + r.Url.AbsolutePath + "</body></html>"))
+            using (frmTask f = new frmTask(NewTask()))
+            {
+                ToolStripTextBox nUrl = Field<ToolStripTextBox>(f, "nUrl");
+                foreach (string page in new[] { "a", "b", "not an address" })
+                {
+                    nUrl.Text = page == "not an address" ? page : server.Url + page;
+                    Call(f, "toolMenuGO_Click", null, EventArgs.Empty);
+                }
+                Call(f, "toolMenuBack_Click", null, EventArgs.Empty);
+                Assert.Equal(server.Url + "a", nUrl.Text);
+                Call(f, "toolMenuForward_Click", null, EventArgs.Empty);
+                Assert.Equal(server.Url + "b", nUrl.Text);
+            }
+        }
+
+        [Fact]
         public void MovingAStepUpRenumbersTheSteps()
         {
             string name = NewTask(new cStep { StepIndex = 1, StepName = "open", StepType = cGlobal.Step.OpenUrl, Step = new cStepOpenUrl { Url = "", OverType = cGlobal.PageOverType.Normal } },

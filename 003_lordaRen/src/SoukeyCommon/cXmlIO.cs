@@ -51,7 +51,7 @@ namespace SoukeyCommon
 
         /// <summary>
         /// 返回节点下的数据行：有子元素的元素成为表的行，其余子元素成为列；
-        /// 子表与父表的关系以子表名称命名
+        /// 子表与父表的关系以子表名称命名；节点不存在时为null，节点下无行时为空视图
         /// </summary>
         public DataView GetData(string xpath)
         {
@@ -67,7 +67,7 @@ namespace SoukeyCommon
                     AddRow(ds, child, null, tables);
             if (ds.Tables.Count == 0 && node.SelectSingleNode("*") != null)
                 AddRow(ds, node, null, tables);
-            return ds.Tables.Count == 0 ? null : ds.Tables[0].DefaultView;
+            return ds.Tables.Count == 0 ? new DataTable(node.Name).DefaultView : ds.Tables[0].DefaultView;
         }
 
         private static void AddRow(DataSet ds, XmlNode e, DataRow parent, HashSet<string> tables)
