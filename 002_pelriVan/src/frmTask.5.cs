@@ -518,6 +518,9 @@ namespace pelriVan
 
             treeNode.Text = System.Text.RegularExpressions.Regex.Replace(treeNode.Text, @"(步骤)?\d+", "步骤" + (CurStepIndex - 1).ToString() + "");
             treeNode.Name = (CurStepIndex - 1).ToString();
+            // Child step nodes are named by their step index, so they follow their parent's number.
+            foreach (TreeNode child in treeNode.Nodes) child.Name = System.Text.RegularExpressions.Regex.Replace(child.Name, @"^\d+(?=\.)", treeNode.Name);
+            foreach (TreeNode child in treeStep.Nodes[CurNodeId - 1].Nodes) child.Name = System.Text.RegularExpressions.Regex.Replace(child.Name, @"^\d+(?=\.)", treeStep.Nodes[CurNodeId - 1].Name);
 
             // The insert position assumes a main node's tree position equals its step number minus
             // one, so moving step 3 up puts it at index 1.
@@ -536,15 +539,15 @@ namespace pelriVan
                 {
                     string index = m_Task.steps[i].StepIndex.ToString();
                     int newIndex = int.Parse(index.Substring(0, index.IndexOf(".")));
+                    // Each child step takes its parent's new number once, as the loop reaches
+                    // it, so moving step 3 up turns 3.1 and 3.2 into 2.1 and 2.2, and 2.1 into 3.1.
                     if (newIndex == CurStepIndex)
                     {
-                        // ModifyChildStep renumbers every child of the given parent at once, so
-                        // moving step 3 up turns 3.1 and 3.2 into 2.1 and 2.2.
-                        ModifyChildStep(CurStepIndex, CurStepIndex - 1);
+                        m_Task.steps[i].StepIndex = float.Parse((CurStepIndex - 1) + index.Substring(index.IndexOf(".")));
                     }
                     else if (newIndex == CurStepIndex - 1)
                     {
-                        ModifyChildStep(CurStepIndex - 1, CurStepIndex);
+                        m_Task.steps[i].StepIndex = float.Parse(CurStepIndex + index.Substring(index.IndexOf(".")));
                     }
                 }
 
@@ -629,6 +632,8 @@ namespace pelriVan
 
             treeNode.Text = System.Text.RegularExpressions.Regex.Replace(treeNode.Text, @"(步骤)?\d+", "步骤" + (CurStepIndex + 1).ToString() + "");
             treeNode.Name = (CurStepIndex + 1).ToString();
+            foreach (TreeNode child in treeNode.Nodes) child.Name = System.Text.RegularExpressions.Regex.Replace(child.Name, @"^\d+(?=\.)", treeNode.Name);
+            foreach (TreeNode child in treeStep.Nodes[CurNodeId].Nodes) child.Name = System.Text.RegularExpressions.Regex.Replace(child.Name, @"^\d+(?=\.)", treeStep.Nodes[CurNodeId].Name);
 
             // The moved node goes to index CurStepIndex, one past its old position; step 2 moves
             // from index 1 to index 2 and is named 3.
@@ -646,11 +651,11 @@ namespace pelriVan
                     int newIndex = int.Parse(index.Substring(0, index.IndexOf(".")));
                     if (newIndex == CurStepIndex)
                     {
-                        ModifyChildStep(CurStepIndex, CurStepIndex + 1);
+                        m_Task.steps[i].StepIndex = float.Parse((CurStepIndex + 1) + index.Substring(index.IndexOf(".")));
                     }
                     else if (newIndex == CurStepIndex + 1)
                     {
-                        ModifyChildStep(CurStepIndex + 1, CurStepIndex);
+                        m_Task.steps[i].StepIndex = float.Parse(CurStepIndex + index.Substring(index.IndexOf(".")));
                     }
                 }
                 else

@@ -79,20 +79,22 @@ namespace pelriVan.Tests
         }
 
         [Fact]
-        public void MovingAStepUpRenumbersTheSteps()
+        public void MovingStepsUpAndDownRenumbersThemWithTheirSubSteps()
         {
-            string name = NewTask(new cStep { StepIndex = 1, StepName = "open", StepType = cGlobal.Step.OpenUrl, Step = new cStepOpenUrl { Url = "", OverType = cGlobal.PageOverType.Normal } },
-                new cStep { StepIndex = 2, StepName = "wait", StepType = cGlobal.Step.Pause, Step = new cStepPause() });
+            Func<float, string, cStep> pause = (i, n) => new cStep { StepIndex = i, StepName = n, StepType = cGlobal.Step.Pause, Step = new cStepPause() };
+            string name = NewTask(pause(1, "open"), pause(2, "wait"), pause(2.1f, "w1"), pause(3, "end"), pause(3.1f, "e1"), pause(3.2f, "e2"));
             using (frmTask f = new frmTask(name))
             {
                 TreeView tree = Field<TreeView>(f, "treeStep");
-                tree.SelectedNode = tree.Nodes["2"];
+                tree.SelectedNode = tree.Nodes["3"];
                 Call(f, "toolMenuUpStep_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "2.1", "2.2" }, tree.Nodes["2"].Nodes.Cast<TreeNode>().Select(n => n.Name));
+                tree.SelectedNode = tree.Nodes["1"];
+                Call(f, "toolMenuDownStep_Click", null, EventArgs.Empty);
                 Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
             }
             cTask t = new cTask(AppDomain.CurrentDomain.BaseDirectory, name);
-            Assert.Equal("wait", t.GetStepByIndex(1).StepName);
-            Assert.Equal("open", t.GetStepByIndex(2).StepName);
+            Assert.Equal(new[] { "1 end", "1.1 e1", "1.2 e2", "2 open", "3 wait", "3.1 w1" }, t.steps.OrderBy(s => s.StepIndex).Select(s => s.StepIndex + " " + s.StepName));
         }
     }
 }
