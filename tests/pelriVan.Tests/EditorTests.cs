@@ -60,6 +60,29 @@ namespace pelriVan.Tests
         }
 
         [Fact]
+        public void ViewingAStepLeavesTheTaskSavedAndAnEditMarksItUnsaved()
+        {
+            string name = NewTask(new cStep { StepIndex = 1, StepName = "open", StepType = cGlobal.Step.OpenUrl, Step = new cStepOpenUrl { Url = "http://127.0.0.1/", OverType = cGlobal.PageOverType.Normal } });
+            using (frmTask f = new frmTask(name))
+            {
+                ToolStripTextBox isSave = Field<ToolStripTextBox>(f, "isSave");
+                TreeView tree = Field<TreeView>(f, "treeStep");
+                tree.SelectedNode = tree.Nodes["1"];
+                Call(f, "EditStep");
+                Assert.Equal("http://127.0.0.1/", Field<TextBox>(f, "txtUrl").Text);
+                Assert.NotEqual("true", isSave.Text);
+                Assert.False(Field<ToolStripItem>(f, "toolMenuSave").Enabled);
+                FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                Call(f, "frmTask_FormClosing", f, closing);
+                Assert.False(closing.Cancel);
+
+                Field<TextBox>(f, "txtUrl").Text = "http://127.0.0.1/list";
+                Assert.Equal("true", isSave.Text);
+                Assert.True(Field<ToolStripItem>(f, "toolMenuSave").Enabled);
+            }
+        }
+
+        [Fact]
         public void TheEditorsBrowserGoesToAnAddressAndBackAndForward()
         {
             using (TestServer server = new TestServer(r => "<html><body>" + r.Url.AbsolutePath + "</body></html>"))
