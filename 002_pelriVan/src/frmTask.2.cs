@@ -823,13 +823,17 @@ namespace pelriVan
         private void SaveTask()
         {
             // URLs are copied into the step before m_Task.Save so they are stored with it, and
-            // only when the current step is a list-extraction step. m_CurIndex must be a valid
-            // index into m_Task.steps.
+            // only when the current step is a list-extraction step. The list box holds the step's
+            // whole list, so it replaces the stored one. m_CurIndex must be a valid index into
+            // m_Task.steps.
             if (this.listUrls.Items.Count > 0 && m_Task.steps[m_CurIndex].StepType == lordaRen.cGlobal.Step.GetUrls)
+            {
+                ((lordaRen.Task.cStepGetUrls)m_Task.steps[m_CurIndex].Step).UrlList.Clear();
                 for (int i = 0; i < this.listUrls.Items.Count; i++)
                 {
                     ((lordaRen.Task.cStepGetUrls)m_Task.steps[m_CurIndex].Step).UrlList.Add(this.listUrls.Items[i].ToString());
                 }
+            }
             m_Task.Save();
             // Saving also ends any XPath capture in progress.
             this.CancelCapture();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -57,6 +58,84 @@ namespace pelriVan.Tests
             Assert.Equal(cGlobal.Step.Pause, pause.StepType);
             Assert.Equal("wait", pause.StepName);
             Assert.Equal(3f, ((cStepPause)pause.Step).PauseMaxInterval);
+        }
+
+        private static void Set(frmTask f, string control, object value)
+        {
+            object c = typeof(frmTask).GetField(control, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+            if (c is RadioButton)
+            {
+                ((RadioButton)c).Checked = true;
+                if (typeof(frmTask).GetMethod(control + "_Click", BindingFlags.Instance | BindingFlags.NonPublic) != null)
+                    Call(f, control + "_Click", c, EventArgs.Empty);
+            }
+            else if (c is NumericUpDown)
+                ((NumericUpDown)c).Value = Convert.ToDecimal(value);
+            else
+                ((Control)c).Text = (string)value;
+        }
+
+        [Fact]
+        public void EachStepKindsPageEditsLandInTheSavedTask()
+        {
+            string name = NewTask();
+            using (frmTask f = new frmTask(name))
+            {
+                Action<string, object[]> add = (code, edits) =>
+                {
+                    Call(f, "AddStep", code);
+                    for (int i = 0; i < edits.Length; i += 2)
+                        Set(f, (string)edits[i], edits[i + 1]);
+                };
+                add("1011", new object[] { "txtUrl", "http://127.0.0.1/list?a=1&b=2", "raCustomOverFlag", null, "txtPageOverFlag", "done" });
+                add("1012", new object[] { "raMultiURule", null, "txtNUrlRule", "//li/a" });
+                add("1012", new object[] { "raCustomURule", null });
+                Field<ListBox>(f, "listUrls").Items.Add("http://127.0.0.1/a");
+                Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
+                Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
+                add("1012", new object[] { "raRuleGetUrls", null, "txtIncludeUrl", "item", "txtGetStart", "<ul>", "txtGetEnd", "</ul>", "txtGetRegex", "\\d" });
+                add("1013", new object[] { "txtLoginUrl", "http://127.0.0.1/login", "txtUserXPath", "//input[1]", "txtUser", "bob", "txtPwdXPath", "//input[2]", "txtPwd", "pw", "txtLoginButXpath", "//button" });
+                add("1014", new object[] { "txtGName", "title", "raDownloadData", null, "txtGRule", "//h1" });
+                Call(f, "cmdAddGData_Click", null, EventArgs.Empty);
+                foreach (object[] rule in new[] { new object[] { "txtGName", "head", "raGTextData", null, "raRule", null, "txtStart", "<h1>", "txtEnd", "</h1>" }, new object[] { "txtGName", "num", "raRegex", null, "txtRegex", "\\d+" } })
+                {
+                    for (int i = 0; i < rule.Length; i += 2)
+                        Set(f, (string)rule[i], rule[i + 1]);
+                    Call(f, "cmdAddGData_Click", null, EventArgs.Empty);
+                }
+                add("1015", new object[] { "raClick", null, "txtClickElem", "//a[@id='next']" });
+                add("1015", new object[] { "raInput", null, "txtInputXPath", "//input", "txtInputValue", "abc" });
+                Call(f, "cmdAddElemInput_Click", null, EventArgs.Empty);
+                add("1015", new object[] { "raSelect", null, "txtSelectElem", "//select", "txtSelectValue", "b" });
+                add("1016", new object[] { "raLoopStep", null, "udStartStep", 1, "udEndStep", 3, "udOpStep", 2 });
+                add("1018", new object[] { "raSaveDB", null, "raSqlite", null, "comTableName", "items", "txtInsertSql", "insert into items values (@title)" });
+                add("1022", new object[] { "raPageScrollBottom", null, "udPageScrollCount", 4 });
+                add("1023", new object[] { "raMergeDataPK", null, "nMData1", 2, "nMData2", 3, "txtPK", "id" });
+                Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
+            }
+            cTask t = new cTask(AppDomain.CurrentDomain.BaseDirectory, name);
+            Func<int, object> step = i => t.GetStepByIndex(i).Step;
+            cStepOpenUrl open = (cStepOpenUrl)step(1);
+            Assert.Equal(new object[] { "http://127.0.0.1/list?a=1&b=2", cGlobal.PageOverType.FlagCheck, "done" }, new object[] { open.Url, open.OverType, open.OverFlag });
+            cStepGetUrls urls = (cStepGetUrls)step(2), custom = (cStepGetUrls)step(3), rules = (cStepGetUrls)step(4);
+            Assert.Equal(new object[] { cGlobal.GetUrlType.MultiUrl, "//li/a" }, new object[] { urls.gUrlType, urls.UrlRule });
+            Assert.Equal(cGlobal.GetUrlType.Custom, custom.gUrlType);
+            Assert.Equal(new[] { "http://127.0.0.1/a" }, custom.UrlList);
+            Assert.Equal(new object[] { cGlobal.GetUrlType.Rule, "item", "<ul>", "</ul>", "\\d" }, new object[] { rules.gUrlType, rules.IncludeUrl, rules.GetUrlStart, rules.GetUrlEnd, rules.GetUrlRegex });
+            cStepLogin login = (cStepLogin)step(5);
+            Assert.Equal(new[] { "http://127.0.0.1/login", "//input[1]", "bob", "//input[2]", "pw", "//button" }, new[] { login.LoginUrl, login.xPathUser, login.UserValue, login.xPathPwd, login.PwdValue, login.LoginButXPath });
+            List<gDataRule> gRules = ((cStepGetData)step(6)).gDataRules;
+            Assert.Equal(new[] { "title XPath：//h1 DownLoad", "head 起始规则：regex(<h1>", "num 正则表达式：\\d+ Text" }, gRules.Select(r => r.ruleName + " " + (r.DataRule.StartsWith("起始") ? r.DataRule.Substring(0, 15) : r.DataRule + " " + r.dType)));
+            Assert.Equal(new object[] { cGlobal.ElemOpType.Click, "//a[@id='next']" }, new object[] { ((cStepOpElem)step(7)).opType, ((cStepOpElem)step(7)).elemXPath });
+            Assert.Equal(new object[] { cGlobal.ElemOpType.Input, "//input", "abc" }, new object[] { ((cStepOpElem)step(8)).opType, ((cStepOpElem)step(8)).InputElem.Single().xPath, ((cStepOpElem)step(8)).InputElem.Single().Value });
+            Assert.Equal(new object[] { cGlobal.ElemOpType.Select, "//select", "b" }, new object[] { ((cStepOpElem)step(9)).opType, ((cStepOpElem)step(9)).elemXPath, ((cStepOpElem)step(9)).elemValue });
+            cStepJump jump = (cStepJump)step(10);
+            Assert.Equal(new object[] { cGlobal.StepJumpType.Loop, 1, 3, 2 }, new object[] { jump.jType, jump.StartStep, jump.EndStep, jump.OpStep });
+            cStepSaveDB save = (cStepSaveDB)step(11);
+            Assert.Equal(new object[] { cGlobal.SaveDBType.SaveSqlite, "items", "insert into items values (@title)" }, new object[] { save.dbType, save.tableName, save.Sql });
+            Assert.Equal(new object[] { cGlobal.ScollType.ScollBottom, 4 }, new object[] { ((cStepPageScroll)step(12)).pScrollType, ((cStepPageScroll)step(12)).pScrollCount });
+            cStepMergeData merge = (cStepMergeData)step(13);
+            Assert.Equal(new object[] { cGlobal.MergeType.ByPK, 2, 3, "id" }, new object[] { merge.MergeDataType, merge.Data1, merge.Data2, merge.PK });
         }
 
         [Fact]

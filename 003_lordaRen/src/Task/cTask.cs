@@ -470,7 +470,7 @@ namespace lordaRen.Task
             //加入版本标识
             s.Append(@"<?xml version=""1.0""?>");
             // Values written outside CDATA are not escaped; characters such as '<' or '&' in them
-            // would make the file fail to load.
+            // would make the file fail to load, so addresses and HTML markers go in CDATA.
             s.Append(@"<root>");
             s.Append(@"<version>" + this.taskVersion + @"</version>");//加入文件版本
             s.Append(@"<Name>" + this.TaskName + @"</Name>");
@@ -532,7 +532,7 @@ namespace lordaRen.Task
                 switch (steps[i].StepType)
                 {
                     case cGlobal.Step.OpenUrl:
-                        s.Append(@"<Url>" + ((cStepOpenUrl)steps[i].Step).Url + @"</Url>");
+                        s.Append(@"<Url>" + @"<![CDATA[" + ((cStepOpenUrl)steps[i].Step).Url + @"]]>" + @"</Url>");
                         s.Append(@"<rUrl>" + ((cStepOpenUrl)steps[i].Step).rUrl + @"</rUrl>");
                         s.Append(@"<OverType>" + (int)((cStepOpenUrl)steps[i].Step).OverType + @"</OverType>");
                         s.Append(@"<OverFlag>" + ((cStepOpenUrl)steps[i].Step).OverFlag + @"</OverFlag>");
@@ -558,8 +558,8 @@ namespace lordaRen.Task
                             s.Append(@"<UrlRule>" + @"<![CDATA[" + ((cStepGetUrls)steps[i].Step).UrlRule + @"]]>" + @"</UrlRule>");
                         }
                         s.Append(@"<IncludeUrl>" + ((cStepGetUrls)steps[i].Step).IncludeUrl + @"</IncludeUrl>");
-                        s.Append(@"<GetUrlStart>" + ((cStepGetUrls)steps[i].Step).GetUrlStart + @"</GetUrlStart>");
-                        s.Append(@"<GetUrlEnd>" + ((cStepGetUrls)steps[i].Step).GetUrlEnd + @"</GetUrlEnd>");
+                        s.Append(@"<GetUrlStart>" + @"<![CDATA[" + ((cStepGetUrls)steps[i].Step).GetUrlStart + @"]]>" + @"</GetUrlStart>");
+                        s.Append(@"<GetUrlEnd>" + @"<![CDATA[" + ((cStepGetUrls)steps[i].Step).GetUrlEnd + @"]]>" + @"</GetUrlEnd>");
                         s.Append(@"<GetUrlRegex>" + @"<![CDATA[" + ((cStepGetUrls)steps[i].Step).GetUrlRegex + @"]]>" + @"</GetUrlRegex>");
                         s.Append(@"<OverType>" + (int)((cStepGetUrls)steps[i].Step).OverType + @"</OverType>");
                         s.Append(@"<OverFlag>" + ((cStepGetUrls)steps[i].Step).OverFlag + @"</OverFlag>");
