@@ -167,7 +167,7 @@ namespace pelriVan
                             {
                                 ListViewItem item = new ListViewItem();
                                 item.Text = ((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].ruleName;
-                                // A dType outside these five adds no type cell, so DataRule then
+                                // A dType outside these six adds no type cell, so DataRule then
                                 // lands in the second column.
                                 if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GatherDataType.Text)
                                 {
@@ -176,6 +176,10 @@ namespace pelriVan
                                 else if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GatherDataType.TextAndImg)
                                 {
                                     item.SubItems.Add("HTML");
+                                }
+                                else if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GatherDataType.DownLoad)
+                                {
+                                    item.SubItems.Add(Soukey.Properties.Resources.txt_Download);
                                 }
                                 else if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GatherDataType.Fixed)
                                 {

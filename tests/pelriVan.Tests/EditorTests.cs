@@ -139,9 +139,12 @@ namespace pelriVan.Tests
         }
 
         [Fact]
-        public void ViewingAStepLeavesTheTaskSavedAndAnEditMarksItUnsaved()
+        public void ViewingStepsShowsThemAndLeavesTheTaskSavedWhileAnEditMarksItUnsaved()
         {
-            string name = NewTask(new cStep { StepIndex = 1, StepName = "open", StepType = cGlobal.Step.OpenUrl, Step = new cStepOpenUrl { Url = "http://127.0.0.1/", OverType = cGlobal.PageOverType.Normal } });
+            cStepGetData data = new cStepGetData();
+            data.gDataRules.Add(new gDataRule { ruleName = "file", DataRule = "XPath：//a", dType = cGlobal.GatherDataType.DownLoad });
+            string name = NewTask(new cStep { StepIndex = 1, StepName = "open", StepType = cGlobal.Step.OpenUrl, Step = new cStepOpenUrl { Url = "http://127.0.0.1/", OverType = cGlobal.PageOverType.Normal } },
+                new cStep { StepIndex = 2, StepName = "data", StepType = cGlobal.Step.GetData, Step = data });
             using (frmTask f = new frmTask(name))
             {
                 ToolStripTextBox isSave = Field<ToolStripTextBox>(f, "isSave");
@@ -155,6 +158,13 @@ namespace pelriVan.Tests
                 Call(f, "frmTask_FormClosing", f, closing);
                 Assert.False(closing.Cancel);
 
+                tree.SelectedNode = tree.Nodes["2"];
+                Call(f, "EditStep");
+                Assert.Equal(new[] { "file", "文件下载", "XPath：//a" }, Field<ListView>(f, "listGData").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+                Assert.NotEqual("true", isSave.Text);
+
+                tree.SelectedNode = tree.Nodes["1"];
+                Call(f, "EditStep");
                 Field<TextBox>(f, "txtUrl").Text = "http://127.0.0.1/list";
                 Assert.Equal("true", isSave.Text);
                 Assert.True(Field<ToolStripItem>(f, "toolMenuSave").Enabled);
