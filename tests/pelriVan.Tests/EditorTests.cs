@@ -172,21 +172,31 @@ namespace pelriVan.Tests
         }
 
         [Fact]
-        public void TheEditorsBrowserGoesToAnAddressAndBackAndForward()
+        public void TheEditorsBrowserGoesBackAndForwardAndClearsItsHistoryAndCookies()
         {
-            using (TestServer server = new TestServer(r => "<html><body>" + r.Url.AbsolutePath + "</body></html>"))
+            using (TestServer server = new TestServer(r => "<html><body>" + r.Url.AbsolutePath + (r.Headers["Cookie"] ?? "") + "</body></html>" + (r.Url.AbsolutePath == "/a" ? "|sid=1" : "")))
             using (frmTask f = new frmTask(NewTask()))
             {
                 ToolStripTextBox nUrl = Field<ToolStripTextBox>(f, "nUrl");
-                foreach (string page in new[] { "a", "b", "not an address" })
+                Action<string> go = page =>
                 {
-                    nUrl.Text = page == "not an address" ? page : server.Url + page;
+                    nUrl.Text = page;
                     Call(f, "toolMenuGO_Click", null, EventArgs.Empty);
-                }
+                };
+                go(server.Url + "a");
+                go(server.Url + "b");
+                go("not an address");
                 Call(f, "toolMenuBack_Click", null, EventArgs.Empty);
                 Assert.Equal(server.Url + "a", nUrl.Text);
                 Call(f, "toolMenuForward_Click", null, EventArgs.Empty);
                 Assert.Equal(server.Url + "b", nUrl.Text);
+                Assert.Equal("/bsid=1", Field<Gecko.GeckoWebBrowser>(f, "MyBrowser").Document.Body.TextContent);
+
+                Call(f, "toolMenuClear_Click", null, EventArgs.Empty);
+                Call(f, "toolMenuBack_Click", null, EventArgs.Empty);
+                Assert.Equal(server.Url + "b", nUrl.Text);
+                go(server.Url + "c");
+                Assert.Equal("/c", Field<Gecko.GeckoWebBrowser>(f, "MyBrowser").Document.Body.TextContent);
             }
         }
 
