@@ -238,6 +238,9 @@ namespace pelriVan
             {
                 return;
             }
+            // Answered yes: the edits are saved before the editor closes.
+            if (this.toolMenuSave.Enabled)
+                this.SaveTask();
             base.Close();
         }
 
