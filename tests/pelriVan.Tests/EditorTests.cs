@@ -76,7 +76,7 @@ namespace pelriVan.Tests
         }
 
         [Fact]
-        public void EachStepKindsPageEditsLandInTheSavedTask()
+        public void EachStepKindsPageEditsLandInTheSavedTaskAndShowAgain()
         {
             string name = NewTask();
             using (frmTask f = new frmTask(name))
@@ -136,6 +136,18 @@ namespace pelriVan.Tests
             Assert.Equal(new object[] { cGlobal.ScollType.ScollBottom, 4 }, new object[] { ((cStepPageScroll)step(12)).pScrollType, ((cStepPageScroll)step(12)).pScrollCount });
             cStepMergeData merge = (cStepMergeData)step(13);
             Assert.Equal(new object[] { cGlobal.MergeType.ByPK, 2, 3, "id" }, new object[] { merge.MergeDataType, merge.Data1, merge.Data2, merge.PK });
+
+            using (frmTask f = new frmTask(name))
+            {
+                TreeView tree = Field<TreeView>(f, "treeStep");
+                foreach (TreeNode node in tree.Nodes)
+                {
+                    tree.SelectedNode = node;
+                    Call(f, "EditStep");
+                }
+                Assert.Equal(2m, Field<NumericUpDown>(f, "nMData1").Value);
+                Assert.NotEqual("true", Field<ToolStripTextBox>(f, "isSave").Text);
+            }
         }
 
         [Fact]
