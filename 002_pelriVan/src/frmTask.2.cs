@@ -196,6 +196,8 @@ namespace pelriVan
                 case 1022:
                     this.pageScroll.Parent = this.tabControl1;
                     lordaRen.Task.cStepPageScroll pageScorll = new lordaRen.Task.cStepPageScroll();
+                    // One scroll, the least udPageScrollCount allows, as the page shows below.
+                    pageScorll.pScrollCount = 1;
                     step.StepIndex = m;
                     step.StepType = lordaRen.cGlobal.Step.PageScroll;
                     step.Step = pageScorll;

@@ -109,7 +109,7 @@ namespace pelriVan.Tests
                 add("1015", new object[] { "raSelect", null, "txtSelectElem", "//select", "txtSelectValue", "b" });
                 add("1016", new object[] { "raLoopStep", null, "udStartStep", 1, "udEndStep", 3, "udOpStep", 2 });
                 add("1018", new object[] { "raSaveDB", null, "raSqlite", null, "comTableName", "items", "txtInsertSql", "insert into items values (@title)" });
-                add("1022", new object[] { "raPageScrollBottom", null, "udPageScrollCount", 4 });
+                add("1022", new object[] { "raPageScrollBottom", null, "udPageScrollInterval", 5 });
                 add("1023", new object[] { "raMergeDataPK", null, "nMData1", 2, "nMData2", 3, "txtPK", "id" });
                 Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
             }
@@ -133,7 +133,7 @@ namespace pelriVan.Tests
             Assert.Equal(new object[] { cGlobal.StepJumpType.Loop, 1, 3, 2 }, new object[] { jump.jType, jump.StartStep, jump.EndStep, jump.OpStep });
             cStepSaveDB save = (cStepSaveDB)step(11);
             Assert.Equal(new object[] { cGlobal.SaveDBType.SaveSqlite, "items", "insert into items values (@title)" }, new object[] { save.dbType, save.tableName, save.Sql });
-            Assert.Equal(new object[] { cGlobal.ScollType.ScollBottom, 4 }, new object[] { ((cStepPageScroll)step(12)).pScrollType, ((cStepPageScroll)step(12)).pScrollCount });
+            Assert.Equal(new object[] { cGlobal.ScollType.ScollBottom, 1, 5f }, new object[] { ((cStepPageScroll)step(12)).pScrollType, ((cStepPageScroll)step(12)).pScrollCount, ((cStepPageScroll)step(12)).pScrollInterval });
             cStepMergeData merge = (cStepMergeData)step(13);
             Assert.Equal(new object[] { cGlobal.MergeType.ByPK, 2, 3, "id" }, new object[] { merge.MergeDataType, merge.Data1, merge.Data2, merge.PK });
 
