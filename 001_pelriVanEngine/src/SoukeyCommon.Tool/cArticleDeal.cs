@@ -21,13 +21,7 @@ namespace SoukeyCommon.Tool
         /// </summary>
         public string SynonymsReplace(string text, string dictName)
         {
-            foreach (string line in File.ReadAllLines(Path.Combine(m_WorkPath, "dict", dictName + ".txt"), Encoding.UTF8))
-            {
-                int i = line.IndexOf('=');
-                if (i > 0)
-                    text = text.Replace(line.Substring(0, i), line.Substring(i + 1));
-            }
-            return text;
+            return cTool.ReplaceWords(Path.Combine(m_WorkPath, "dict", dictName + ".txt"), text);
         }
 
         /// <summary>

@@ -89,7 +89,14 @@ namespace SoukeyCommon
         /// </summary>
         public static string ReplaceDict(string dictName, string text)
         {
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dict", dictName + ".txt");
+            return ReplaceWords(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dict", dictName + ".txt"), text);
+        }
+
+        /// <summary>
+        /// 按词表文件替换，每行“原词=新词”
+        /// </summary>
+        public static string ReplaceWords(string file, string text)
+        {
             foreach (string line in File.ReadAllLines(file, Encoding.UTF8))
             {
                 int i = line.IndexOf('=');
