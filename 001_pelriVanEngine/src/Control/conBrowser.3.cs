@@ -339,7 +339,7 @@ namespace pelriVanEngine.Control
         /// <param name="rule">本次数据表示的文件的存储规则。规则不同，表示的地址也不同。</param>
         /// <param name="url">本次下载文件的URL存储地址。当文件已经存在的规则为追加至文件尾部时用到。</param>
         /// <returns>根据文件已经存储的规则，检查文件是否已经存在。如果文件的存放规则是追加至文件尾部，那么会读取url参数值。</returns>
-        private string ResolveFileName(string fpName,SoukeyResource.cGlobalParas.DownloadFileDealType rule,string url)
+        internal static string ResolveFileName(string fpName,SoukeyResource.cGlobalParas.DownloadFileDealType rule,string url)
         {
             //上级目录
             string fDir = "";

@@ -18,25 +18,12 @@ namespace Soukey.Gather
         }
 
         /// <summary>
-        /// 下载文件到指定文件名，文件已存在时按处理方式覆盖、重命名为_n或以网址为文件名；返回保存的文件名
+        /// 下载文件到指定文件名，文件已存在时按处理方式命名（conBrowser.ResolveFileName）；返回保存的文件名
         /// </summary>
         public string DownloadFile(string url, string referer, string fileName, cGlobalParas.DownloadFileDealType dealType, string cookie, string rule, bool isWatermark, string watermark, object state)
         {
-            string dir = Path.GetDirectoryName(fileName);
-            Directory.CreateDirectory(dir);
-            if (File.Exists(fileName))
-            {
-                if (dealType == cGlobalParas.DownloadFileDealType.Rename)
-                {
-                    string name = Path.GetFileNameWithoutExtension(fileName), ext = Path.GetExtension(fileName);
-                    for (int n = 1; File.Exists(fileName); n++)
-                        fileName = Path.Combine(dir, name + "_" + n + ext);
-                }
-                else if (dealType == cGlobalParas.DownloadFileDealType.AppendToEnd)
-                {
-                    fileName = Path.Combine(dir, new Uri(url).GetComponents(UriComponents.HostAndPort | UriComponents.Path, UriFormat.Unescaped).Replace("/", "_").Replace("\\", "_"));
-                }
-            }
+            Directory.CreateDirectory(Path.GetDirectoryName(fileName));
+            fileName = pelriVanEngine.Control.conBrowser.ResolveFileName(fileName, dealType, url);
             using (WebClient client = new WebClient())
             {
                 client.Proxy = null;
