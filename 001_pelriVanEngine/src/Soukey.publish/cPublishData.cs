@@ -36,12 +36,7 @@ namespace Soukey.publish
             switch (type)
             {
                 case cGlobalParas.PublishType.Text:
-                    StringBuilder sb = new StringBuilder();
-                    if (withHeader)
-                        sb.Append(string.Join("\t", Columns(data))).Append("\r\n");
-                    foreach (DataRow r in data.Rows)
-                        sb.Append(string.Join("\t", r.ItemArray)).Append("\r\n");
-                    File.WriteAllText(fileName, sb.ToString(), Encoding.UTF8);
+                    File.WriteAllText(fileName, Delimited(data, withHeader, "\t", v => v), Encoding.UTF8);
                     break;
                 case cGlobalParas.PublishType.XML:
                     DataTable t = data.Copy();
@@ -50,12 +45,7 @@ namespace Soukey.publish
                     t.WriteXml(fileName);
                     break;
                 case cGlobalParas.PublishType.CSV:
-                    StringBuilder csv = new StringBuilder();
-                    if (withHeader)
-                        csv.Append(string.Join(",", Array.ConvertAll(Columns(data), CsvField))).Append("\r\n");
-                    foreach (DataRow r in data.Rows)
-                        csv.Append(string.Join(",", Array.ConvertAll(r.ItemArray, v => CsvField(v.ToString())))).Append("\r\n");
-                    File.WriteAllText(fileName, csv.ToString(), Encoding.UTF8);
+                    File.WriteAllText(fileName, Delimited(data, withHeader, ",", CsvField), Encoding.UTF8);
                     break;
                 case cGlobalParas.PublishType.Html:
                     File.WriteAllText(fileName, HtmlTable(taskName, data), Encoding.UTF8);
@@ -87,6 +77,19 @@ namespace Soukey.publish
                         doc.Write(fs);
                     break;
             }
+        }
+
+        /// <summary>
+        /// 每行一条记录，字段以sep分隔，每个字段经field转换
+        /// </summary>
+        private static string Delimited(DataTable data, bool withHeader, string sep, Converter<string, string> field)
+        {
+            StringBuilder sb = new StringBuilder();
+            if (withHeader)
+                sb.Append(string.Join(sep, Array.ConvertAll(Columns(data), field))).Append("\r\n");
+            foreach (DataRow r in data.Rows)
+                sb.Append(string.Join(sep, Array.ConvertAll(r.ItemArray, v => field(v.ToString())))).Append("\r\n");
+            return sb.ToString();
         }
 
         private static string CsvField(string v)
