@@ -582,31 +582,6 @@ namespace pelriVan
             isSave.Text = "true";
         }
 
-        //调整指定步骤的所有子步骤的stepindex值，从原始序号转向新的序号
-        private void ModifyChildStep(int curIndex, int newIndex)
-        {
-            for (int i = 0; i < m_Task.steps.Count; i++)
-            {
-                float tmpIndex = m_Task.steps[i].StepIndex;
-
-                // Whole-number StepIndex values are main steps and are left alone.
-                if (System.Text.RegularExpressions.Regex.IsMatch(tmpIndex.ToString(), @"^[0-9]+\.[0-9]+$"))
-                {
-
-                    float tmp_i = m_Task.steps[i].StepIndex;
-                    string ParentIndex = tmp_i.ToString().Substring(0, m_Task.steps[i].StepIndex.ToString().IndexOf("."));
-
-                    if (int.Parse(ParentIndex) == curIndex)
-                    {
-                        string sonIndex = m_Task.steps[i].StepIndex.ToString();
-                        // Only the part before the dot is replaced and the fraction is kept:
-                        // newIndex 2 with "3.1" gives "2" + ".1", parsed back to 2.1.
-                        m_Task.steps[i].StepIndex = float.Parse(newIndex + sonIndex.Substring(sonIndex.IndexOf("."), sonIndex.Length - sonIndex.IndexOf(".")));
-                    }
-                }
-            }
-
-        }
         private void DownStep()
         {
             //整数值为treeview的总数的步骤不能下移

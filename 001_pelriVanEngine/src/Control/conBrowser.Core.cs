@@ -53,11 +53,6 @@ namespace pelriVanEngine.Control
             get { return resultData; }
         }
 
-        public bool IsCollecting
-        {
-            get { return isCollecting; }
-        }
-
         public event EventHandler<cDownloadFileArgs> FileDownloadedEvent
         {
             add { lock (eventLock) { FileDownloaded += value; } }
