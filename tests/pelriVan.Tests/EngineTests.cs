@@ -131,6 +131,28 @@ namespace pelriVan.Tests
         }
 
         [Fact]
+        public void RegexAndStartEndRulesFillTheirColumnsByMatch()
+        {
+            cStepGetData d = (cStepGetData)GetData("name", "//li[{1-2}]/a").Step;
+            d.gDataRules.Add(new gDataRule { ruleName = "letter", DataRule = "正则表达式：>(\\w)</a>", dType = cGlobal.GatherDataType.Text });
+            d.gDataRules.Add(new gDataRule { ruleName = "id", DataRule = "起始规则：regex(" + SoukeyCommon.cTool.RegexReplaceTrans("<i>", false) + ")([数字]+?)regex(" + SoukeyCommon.cTool.RegexReplaceTrans("</i>", false) + ")", dType = cGlobal.GatherDataType.Text });
+            d.gDataRules.Add(new gDataRule { ruleName = "none", DataRule = "起始规则：regex(<a)([数字]+?)regex(>)", dType = cGlobal.GatherDataType.Text });
+            conBrowser b = Run(OpenUrl("list"), Step(cGlobal.Step.GetData, d));
+            Assert.Equal(new[] { "A", "B" }, Column(b, "letter"));
+            Assert.Equal(new[] { "1", "2" }, Column(b, "id"));
+            Assert.Equal(new[] { "", "" }, Column(b, "none"));
+        }
+
+        [Fact]
+        public void GetUrlsFollowsACustomListOfPickedLinks()
+        {
+            cStepGetUrls custom = new cStepGetUrls { gUrlType = cGlobal.GetUrlType.Custom, OverType = cGlobal.PageOverType.Normal };
+            custom.UrlList.AddRange(new[] { "/html/body/ul/li[2]/a", "/html/body/ul/li[1]/a" });
+            conBrowser b = Run(OpenUrl("list"), Step(cGlobal.Step.GetUrls, custom), GetData("title", "//h1"));
+            Assert.Equal(new[] { "Item B", "Item A" }, Column(b, "title"));
+        }
+
+        [Fact]
         public void LoginFillsTheFormAndThePageBehindItIsRead()
         {
             conBrowser b = Run(Login(), OpenUrl("secret"), GetData("who", "//p"));
@@ -163,6 +185,16 @@ namespace pelriVan.Tests
             conBrowser b = Run(OpenUrl("page?n=1"), GetData("title", "//h1"),
                 Step(cGlobal.Step.JumpStep, new cStepJump { jType = cGlobal.StepJumpType.Loop, StartStep = 2, EndStep = 2, OpStep = 2, oType = cGlobal.ElemOpType.Click, elemXPath = "//a[@id='next']", elemValue = "", jCondition = cGlobal.JumpCondition.SpecifyCount, SpecifyCount = 2 }));
             Assert.Equal(new[] { "Page 1", "Page 2", "Page 3" }, Column(b, "title"));
+        }
+
+        [Fact]
+        public void ALoopWithAnInputOperationTypesItsValue()
+        {
+            conBrowser b = Run(OpenUrl("form"),
+                Step(cGlobal.Step.ElementOP, new cStepOpElem { opType = cGlobal.ElemOpType.Click, elemXPath = "//input[@id='go']", elemValue = "", elemIframe = "" }),
+                GetData("query", "//p"),
+                Step(cGlobal.Step.JumpStep, new cStepJump { jType = cGlobal.StepJumpType.Loop, StartStep = 2, EndStep = 3, OpStep = 2, oType = cGlobal.ElemOpType.Input, elemXPath = "//form/input", elemValue = "x", inputType = cGlobal.InputValueType.Value, jCondition = cGlobal.JumpCondition.SpecifyCount, SpecifyCount = 1 }));
+            Assert.Equal(new[] { "?q=&s=a", "?q=x&s=a" }, Column(b, "query"));
         }
 
         [Fact]

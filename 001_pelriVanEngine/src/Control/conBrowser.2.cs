@@ -11,6 +11,26 @@ namespace pelriVanEngine.Control
 {
     public partial class conBrowser : UserControl
     {
+        /// <summary>
+        /// 将编辑器的起始规则 regex(起始)([字符类型]+?)regex(结束) 转为正则表达式，取起始与结束之间所选类型的文字
+        /// </summary>
+        private string StartEndRuleRegex(string rule)
+        {
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(rule, @"^regex\((.*)\)\(\[(.*)\]\+\?\)regex\((.*)\)$", System.Text.RegularExpressions.RegexOptions.Singleline);
+            string kinds = m.Groups[2].Value;
+            string letters = "";
+            if (kinds.IndexOf("自定义: ") >= 0)
+            {
+                foreach (char c in kinds.Substring(kinds.IndexOf("自定义: ") + 5))
+                    letters = letters + "\\u" + ((int)c).ToString("x4");
+                kinds = kinds.Substring(0, kinds.IndexOf("自定义: "));
+            }
+            if (kinds == ".+?")
+                kinds = "\\s\\S";
+            kinds = kinds.Replace("数字", "0-9").Replace("大写字母", "A-Z").Replace("小写字母", "a-z").Replace("特殊字符", "\\p{P}\\p{S}").Replace("汉字", "\\u4e00-\\u9fa5");
+            return m.Groups[1].Value + "((?-i)[" + kinds + letters + "]+?)" + m.Groups[3].Value;
+        }
+
         private DataTable ExtractDataTable(string address, Gecko.GeckoDocument doc, cStepGetData gData)
         {
             DataTable collectingData = new DataTable();
@@ -21,6 +41,7 @@ namespace pelriVanEngine.Control
             bool haveXpath = false;
             List<Soukey.Gather.cXPathExpression> xpath_rule_list = new List<Soukey.Gather.cXPathExpression>();
             bool ReservePath = false;
+            Dictionary<int, string> regex_rule_list = new Dictionary<int, string>();
 
             for (i = 0; i < gData.gDataRules.Count; i++)
                 collectingData.Columns.Add(new DataColumn(gData.gDataRules[i].ruleName, typeof(string)));
@@ -86,6 +107,11 @@ namespace pelriVanEngine.Control
                     xpath_rule_list.Add(xPathE);
                     continue;
                 }
+
+                if (gData.gDataRules[i].DataRule.StartsWith("正则表达式："))
+                    regex_rule_list.Add(i, gData.gDataRules[i].DataRule.Substring(6));
+                else if (gData.gDataRules[i].DataRule.StartsWith("起始规则："))
+                    regex_rule_list.Add(i, StartEndRuleRegex(gData.gDataRules[i].DataRule.Substring(5)));
             }
 
             int xmlColumns = gData.gDataRules.Count;
@@ -161,6 +187,18 @@ namespace pelriVanEngine.Control
             catch (Exception ex)
             {
                 throw new SoukeyCommon.SoukeyException("获取XPATH节点内容出错：" + ex.Message);
+            }
+
+            //正则表达式和起始规则：每个匹配为该列的一行，有分组时取第一个分组
+            foreach (KeyValuePair<int, string> regexRule in regex_rule_list)
+            {
+                matches = MatchWithTimeout(regexRule.Value, doc.Body.OuterHtml);
+                for (i = 0; matches != null && i < matches.Count; i++)
+                {
+                    if (i == collectingData.Rows.Count)
+                        collectingData.Rows.Add(collectingData.NewRow());
+                    collectingData.Rows[i][regexRule.Key] = matches[i].Groups.Count > 1 ? matches[i].Groups[1].Value : matches[i].Value;
+                }
             }
 
             i = 0;

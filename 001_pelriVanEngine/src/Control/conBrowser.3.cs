@@ -744,6 +744,7 @@ namespace pelriVanEngine.Control
                     xlistd.Value = executeObj.elemValue;
                     xlistd.inputType=executeObj.inputType;
                     List<InputElem> inputValues = new System.Collections.Generic.List<InputElem>();
+                    inputValues.Add(xlistd);
                     this.FillInputs(this.GetDocument(), inputValues, -1);
                     
                     break;

@@ -65,14 +65,14 @@ namespace pelriVanEngine.Control
         public void RunTask(string workPath, string taskName)
         {
             currentUrl = workPath;
-            currentTask = new cTask(workPath, taskName);
-            currentTask.steps.Sort();
             resultData = new DataSet();
             isCollecting = true;
             if (TaskStarted != null) TaskStarted(this, new cTaskEventArgs(taskName, false));
             bool ok = true;
             try
             {
+                currentTask = new cTask(workPath, taskName);
+                currentTask.steps.Sort();
                 ok = ExecuteStepRange(int.MinValue, int.MaxValue, true, 0, 0);
             }
             catch (Exception ex)

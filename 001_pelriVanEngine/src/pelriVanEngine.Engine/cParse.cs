@@ -22,7 +22,7 @@ namespace pelriVanEngine.Engine
 
         /// <summary>
         /// SingleUrl：param是一个链接的XPath；MultiUrl：param是链接的列表XPath（如li[{1-9}]/a）；
-        /// Custom：param是以“@”分隔的网址；Rule：param是以换行分隔的“包含文字、开始标记、结束标记、正则”，
+        /// Custom：param是以“@”分隔的链接XPath（编辑器中点选所得）或网址；Rule：param是以换行分隔的“包含文字、开始标记、结束标记、正则”，
         /// 取开始与结束标记之间、地址包含该文字并符合该正则的链接。
         /// </summary>
         public string[] GetUrls(string pageUrl, GeckoDocument doc, cGlobal.GetUrlType type, string param, int loopIndex)
@@ -41,7 +41,13 @@ namespace pelriVanEngine.Engine
                     }
                     break;
                 case cGlobal.GetUrlType.Custom:
-                    urls.AddRange(param.Split('@').Where(u => u.Trim() != ""));
+                    foreach (string u in param.Split('@'))
+                    {
+                        if (u.StartsWith("/"))
+                            urls.AddRange(GetUrls(pageUrl, doc, cGlobal.GetUrlType.SingleUrl, u, loopIndex));
+                        else if (u.Trim() != "")
+                            urls.Add(u);
+                    }
                     break;
                 case cGlobal.GetUrlType.Rule:
                     string[] p = (param + "\n\n\n").Split('\n');

@@ -59,6 +59,8 @@ namespace pelriVanEngine
 
         private void ShowData()
         {
+            //合并数据后表格增加了列，重新绑定才显示
+            m_Data.DataSource = null;
             m_Data.DataSource = m_Browser.ResultData.Tables.Count > 0 ? m_Browser.ResultData.Tables[0] : null;
         }
 

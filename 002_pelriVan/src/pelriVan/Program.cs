@@ -59,6 +59,8 @@ namespace pelriVan
                     tree.DelTask();
                     break;
                 case "RunTask":
+                    if ((string)e.Args[0] == "root")
+                        break;
                     pelriVanEngine.frmGather gather = new pelriVanEngine.frmGather(getPrjPath(), g_xulPath, 0);
                     gather.Show();
                     gather.StartTask((string)e.Args[0], (cGlobal.RunType)e.Args[1]);
