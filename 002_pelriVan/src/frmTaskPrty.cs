@@ -96,6 +96,7 @@ namespace pelriVan
                         default:
                             break;
                     }
+                    WeeklyRunTime.Value = DateTime.Parse(m_Task.RunWeeklyTime);
                     // Checking raWeekly runs raWeekly_CheckedChanged, which enables the weekday
                     // and time pickers.
                     this.raWeekly.Checked = true;
@@ -241,9 +242,10 @@ namespace pelriVan
 
         private void frmTaskPrty_Load(object sender, EventArgs e)
         {
-            // Load fires after the constructor, so this replaces the save path copied from the
-            // task.
-            this.txtSavePath.Text = pelriVan.Program.getPrjPath() + localResource.getValue("Parent.Input.DataBase.Path");
+            // Load fires after the constructor; only a new task, or one with no save path yet,
+            // gets the default path.
+            if (this.m_fsTate == cGlobalParas.FormState.Normal || this.txtSavePath.Text == "")
+                this.txtSavePath.Text = pelriVan.Program.getPrjPath() + localResource.getValue("Parent.Input.DataBase.Path");
         }
 
         private void raNormal_CheckedChanged(object sender, EventArgs e)

@@ -213,6 +213,21 @@ namespace pelriVan.Tests
         }
 
         [Fact]
+        public void ThePropertiesOfASavedWeeklyTaskKeepItsSavePathAndTime()
+        {
+            string name = NewTask();
+            cTask task = new cTask(AppDomain.CurrentDomain.BaseDirectory, name) { SavePath = "/tmp/out", rType = cGlobal.RunType.Plan, planType = cGlobal.PlanType.Weekly, RunWeekly = 3, RunWeeklyTime = "11:30:00" };
+            task.Save();
+            task = new cTask(AppDomain.CurrentDomain.BaseDirectory, name);
+            using (frmTaskPrty f = new frmTaskPrty(task, SoukeyResource.cGlobalParas.FormState.Modify))
+            {
+                f.Show();
+                typeof(frmTaskPrty).GetMethod("cmdOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal(new object[] { "/tmp/out", 3, "11:30:00" }, new object[] { task.SavePath, task.RunWeekly, task.RunWeeklyTime });
+        }
+
+        [Fact]
         public void MovingStepsUpAndDownRenumbersThemWithTheirSubSteps()
         {
             Func<float, string, cStep> pause = (i, n) => new cStep { StepIndex = i, StepName = n, StepType = cGlobal.Step.Pause, Step = new cStepPause() };

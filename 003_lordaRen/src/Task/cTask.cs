@@ -469,13 +469,13 @@ namespace lordaRen.Task
             StringBuilder s = new StringBuilder();
             //加入版本标识
             s.Append(@"<?xml version=""1.0""?>");
-            // Values written outside CDATA are not escaped; characters such as '<' or '&' in them
-            // would make the file fail to load, so addresses and HTML markers go in CDATA.
+            // Text values go in CDATA, so characters such as '<' or '&' in them keep the file
+            // loadable.
             s.Append(@"<root>");
             s.Append(@"<version>" + this.taskVersion + @"</version>");//加入文件版本
-            s.Append(@"<Name>" + this.TaskName + @"</Name>");
+            s.Append(@"<Name>" + @"<![CDATA[" + this.TaskName + @"]]>" + @"</Name>");
             s.Append(@"<ThreadCount>" + this.ThreadCount + @"</ThreadCount>");
-            s.Append(@"<SavePath>" + this.SavePath + @"</SavePath>");
+            s.Append(@"<SavePath>" + @"<![CDATA[" + this.SavePath + @"]]>" + @"</SavePath>");
             s.Append(@"<RunType>" + (int)rType + @"</RunType>");
             // LastRunTime is written as the current time in the local culture's default format,
             // not the loaded LastRunTime property. Loading reads it back with DateTime.Parse, so
@@ -497,13 +497,13 @@ namespace lordaRen.Task
             {
                 s.Append(@"<item>");
                 s.Append(@"<type>" + (int)Variable[i].vType + @"</type>");
-                s.Append(@"<name>" + Variable[i].vName + @"</name>");
-                s.Append(@"<value>" + Variable[i].vValue + @"</value>");
+                s.Append(@"<name>" + @"<![CDATA[" + Variable[i].vName + @"]]>" + @"</name>");
+                s.Append(@"<value>" + @"<![CDATA[" + Variable[i].vValue + @"]]>" + @"</value>");
                 s.Append(@"<FieldRules>");
                 for(int j=0;j< Variable[i].varRule.Count;j++)
                 {
                     s.Append(@"<FieldRule>");
-                    s.Append(@"<name>"+Variable[i].varRule[j].Field+@"</name>"); ;
+                    s.Append(@"<name>" + @"<![CDATA[" + Variable[i].varRule[j].Field + @"]]>" + @"</name>"); ;
                     s.Append(@"<FieldType>" + Variable[i].varRule[j].FieldRuleType+ @"</FieldType>");
                     // The inner FieldRule element has the same name as its parent; loading reads
                     // it through the FieldRule child view as a column.
@@ -522,7 +522,7 @@ namespace lordaRen.Task
             for (int i = 0; i < steps.Count; i++)
             {
                 s.Append(@"<item>");
-                s.Append(@"<Name>" + steps[i].StepName + @"</Name>");
+                s.Append(@"<Name>" + @"<![CDATA[" + steps[i].StepName + @"]]>" + @"</Name>");
                 s.Append(@"<Index>" + steps[i].StepIndex + @"</Index>");
                 s.Append(@"<StepType>" + (int)steps[i].StepType + @"</StepType>");
                 // Every step writes a Step element, even when it is empty (as for ClearCookie), so
@@ -533,9 +533,9 @@ namespace lordaRen.Task
                 {
                     case cGlobal.Step.OpenUrl:
                         s.Append(@"<Url>" + @"<![CDATA[" + ((cStepOpenUrl)steps[i].Step).Url + @"]]>" + @"</Url>");
-                        s.Append(@"<rUrl>" + ((cStepOpenUrl)steps[i].Step).rUrl + @"</rUrl>");
+                        s.Append(@"<rUrl>" + @"<![CDATA[" + ((cStepOpenUrl)steps[i].Step).rUrl + @"]]>" + @"</rUrl>");
                         s.Append(@"<OverType>" + (int)((cStepOpenUrl)steps[i].Step).OverType + @"</OverType>");
-                        s.Append(@"<OverFlag>" + ((cStepOpenUrl)steps[i].Step).OverFlag + @"</OverFlag>");
+                        s.Append(@"<OverFlag>" + @"<![CDATA[" + ((cStepOpenUrl)steps[i].Step).OverFlag + @"]]>" + @"</OverFlag>");
                         break;
                     case cGlobal.Step.GetUrls:
                         s.Append(@"<gType>" + (int)((cStepGetUrls)steps[i].Step).gUrlType + @"</gType>");
@@ -557,12 +557,12 @@ namespace lordaRen.Task
                         {
                             s.Append(@"<UrlRule>" + @"<![CDATA[" + ((cStepGetUrls)steps[i].Step).UrlRule + @"]]>" + @"</UrlRule>");
                         }
-                        s.Append(@"<IncludeUrl>" + ((cStepGetUrls)steps[i].Step).IncludeUrl + @"</IncludeUrl>");
+                        s.Append(@"<IncludeUrl>" + @"<![CDATA[" + ((cStepGetUrls)steps[i].Step).IncludeUrl + @"]]>" + @"</IncludeUrl>");
                         s.Append(@"<GetUrlStart>" + @"<![CDATA[" + ((cStepGetUrls)steps[i].Step).GetUrlStart + @"]]>" + @"</GetUrlStart>");
                         s.Append(@"<GetUrlEnd>" + @"<![CDATA[" + ((cStepGetUrls)steps[i].Step).GetUrlEnd + @"]]>" + @"</GetUrlEnd>");
                         s.Append(@"<GetUrlRegex>" + @"<![CDATA[" + ((cStepGetUrls)steps[i].Step).GetUrlRegex + @"]]>" + @"</GetUrlRegex>");
                         s.Append(@"<OverType>" + (int)((cStepGetUrls)steps[i].Step).OverType + @"</OverType>");
-                        s.Append(@"<OverFlag>" + ((cStepGetUrls)steps[i].Step).OverFlag + @"</OverFlag>");
+                        s.Append(@"<OverFlag>" + @"<![CDATA[" + ((cStepGetUrls)steps[i].Step).OverFlag + @"]]>" + @"</OverFlag>");
 
                         break;
                     case cGlobal.Step.GetData:
@@ -571,7 +571,7 @@ namespace lordaRen.Task
                         for (int ii = 0; ii < count; ii++)
                         {
                             s.Append(@"<gDataRule>");
-                            s.Append(@"<name>" + ((cStepGetData)steps[i].Step).gDataRules[ii].ruleName + @"</name>");
+                            s.Append(@"<name>" + @"<![CDATA[" + ((cStepGetData)steps[i].Step).gDataRules[ii].ruleName + @"]]>" + @"</name>");
                             s.Append(@"<DataRule>" + @"<![CDATA[" + ((cStepGetData)steps[i].Step).gDataRules[ii].DataRule + @"]]>" + @"</DataRule>");
                             s.Append(@"<type>" + (int)((cStepGetData)steps[i].Step).gDataRules[ii].dType + @"</type>");
                             s.Append(@"</gDataRule>");
@@ -615,7 +615,7 @@ namespace lordaRen.Task
                         s.Append(@"<dbConn>" + @"<![CDATA[" + ((cStepSaveDB)steps[i].Step).dbConn + @"]]>" + @"</dbConn>");
                         s.Append(@"<tableName>" + @"<![CDATA["+((cStepSaveDB)steps[i].Step).tableName + @"]]>" + @"</tableName>");
                         s.Append(@"<Sql>" + @"<![CDATA[" + ((cStepSaveDB)steps[i].Step).Sql + @"]]>" + @"</Sql>");
-                        s.Append(@"<fileName>" + ((cStepSaveDB)steps[i].Step).fileName + @"</fileName>");
+                        s.Append(@"<fileName>" + @"<![CDATA[" + ((cStepSaveDB)steps[i].Step).fileName + @"]]>" + @"</fileName>");
                         break;
 
 
@@ -643,15 +643,12 @@ namespace lordaRen.Task
                     case cGlobal.Step.PageScroll:
                         s.Append(@"<pScrollType>" + (int)((cStepPageScroll)steps[i].Step).pScrollType + @"</pScrollType>");
                         s.Append(@"<pScrollCount>" + (int)((cStepPageScroll)steps[i].Step).pScrollCount + @"</pScrollCount>");
-                        // pScrollInterval is cast to int here, though loading parses it as a
-                        // float; 1.5 is saved as 1, so fractional intervals do not survive a save
-                        // and reload.
-                        s.Append(@"<pScrollInterval>" + (int)((cStepPageScroll)steps[i].Step).pScrollInterval + @"</pScrollInterval>");
+                        s.Append(@"<pScrollInterval>" + ((cStepPageScroll)steps[i].Step).pScrollInterval + @"</pScrollInterval>");
                         break;
                     case cGlobal.Step.MergeData:
                         s.Append(@"<MergeDataType>" + (int)((cStepMergeData)steps[i].Step).MergeDataType + @"</MergeDataType>");
-                        s.Append(@"<Data1>" + ((cStepMergeData)steps[i].Step).Data1 + @"</Data1>");
-                        s.Append(@"<Data2>" + ((cStepMergeData)steps[i].Step).Data2 + @"</Data2>");
+                        s.Append(@"<Data1>" + @"<![CDATA[" + ((cStepMergeData)steps[i].Step).Data1 + @"]]>" + @"</Data1>");
+                        s.Append(@"<Data2>" + @"<![CDATA[" + ((cStepMergeData)steps[i].Step).Data2 + @"]]>" + @"</Data2>");
                         s.Append(@"<PK>" + @"<![CDATA[" + ((cStepMergeData)steps[i].Step).PK + @"]]>" + @"</PK>");
                         break;
 
