@@ -489,6 +489,7 @@ namespace pelriVan
                 if (c.GetType().Name.ToLower() == "listbox")
                 {
                     ((ListBox)c).Items.Add(xpath);
+                    ((lordaRen.Task.cStepGetUrls)m_Task.steps[m_CurIndex].Step).UrlList.Add(xpath);
                     isSave.Text = "true";
                 }
             }

@@ -61,7 +61,7 @@ namespace pelriVan
                 this.toolMenuUpStep.Enabled = false;
                 this.toolMenuDownStep.Enabled = false;
             }
-            else if (Regex.IsMatch(this.treeStep.SelectedNode.Name, "^[-+]?/d*//.{0,1}/d+$"))
+            else if (Regex.IsMatch(this.treeStep.SelectedNode.Name, @"^[-+]?\d*\.\d+$"))
             {
                 this.toolMenuDelStep.Enabled = false;
                 this.toolMenuUpStep.Enabled = false;
@@ -143,35 +143,33 @@ namespace pelriVan
 
         /// <summary>
         /// Only nodes named above index are decremented, in both name and label. For example,
-        /// deleting step 2 turns node "3" into "2". A node with children is not renamed here. Only
-        /// its children are renamed, and only renamed children are searched further.
+        /// deleting step 2 turns node "3" into "2", and its sub-step "3.1" into "2.1".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ModifyTreeviewNodes(TreeNode node, int index)
         {
             int num;
-            if (node.GetNodeCount(false) <= 0)
+            if (int.Parse(node.Name) > index)
             {
-                if (int.Parse(node.Name) > index)
-                {
-                    num = int.Parse(node.Name);
-                    node.Text = Regex.Replace(node.Text, "(?:\x6b65\x9aa4[0-9])", "步骤" + (num - 1).ToString());
-                    node.Name = (num - 1).ToString();
-                }
+                num = int.Parse(node.Name);
+                node.Text = Regex.Replace(node.Text, "(?:\x6b65\x9aa4[0-9])", "步骤" + (num - 1).ToString());
+                node.Name = (num - 1).ToString();
             }
-            else
+            foreach (TreeNode node2 in node.Nodes)
             {
-                foreach (TreeNode node2 in node.Nodes)
+                // The pattern check comes first, so sub-step names are never passed to
+                // int.Parse; they follow their step's number.
+                if (!Regex.IsMatch(node2.Name, @"^[-+]?\d*\.\d+$") && (int.Parse(node2.Name) > index))
                 {
-                    // The pattern check comes first, so matching names are never passed to
-                    // int.Parse.
-                    if (!Regex.IsMatch(node2.Name, "^[-+]?/d*//.{0,1}/d+$") && (int.Parse(node2.Name) > index))
-                    {
-                        num = int.Parse(node2.Name);
-                        node2.Text = Regex.Replace(node2.Text, "(?:\x6b65\x9aa4[0-9])", "步骤" + (num - 1).ToString());
-                        node2.Name = (num - 1).ToString();
-                        this.ModifyTreeviewNodes(node2, index);
-                    }
+                    num = int.Parse(node2.Name);
+                    node2.Text = Regex.Replace(node2.Text, "(?:\x6b65\x9aa4[0-9])", "步骤" + (num - 1).ToString());
+                    node2.Name = (num - 1).ToString();
+                    this.ModifyTreeviewNodes(node2, index);
+                }
+                else if (!node2.Name.StartsWith(node.Name + "."))
+                {
+                    node2.Text = node2.Text.Replace(node2.Name, node.Name + node2.Name.Substring(node2.Name.IndexOf(".")));
+                    node2.Name = node.Name + node2.Name.Substring(node2.Name.IndexOf("."));
                 }
             }
         }

@@ -250,6 +250,7 @@ namespace pelriVan
                                 this.panelInput.Visible = false;
                                 this.panelSelect.Visible = true;
 
+                                raSelect.Checked = true;
                                 txtSelectElem.Text = ((cStepOpElem)m_Task.steps[i].Step).elemXPath;
                                 txtSelectValue.Text = ((cStepOpElem)m_Task.steps[i].Step).elemValue;
                                
@@ -497,6 +498,7 @@ namespace pelriVan
                             break;
                         case cGlobal.Step.PageScroll://页面滚动
                             this.pageScroll.Parent = this.tabControl1;
+                            txtPageScrollStepName.Text = m_Task.steps[i].StepName;
                             if (((cStepPageScroll)m_Task.steps[i].Step).pScrollType == cGlobal.ScollType.ScollMiddle)
                                 this.raPageScrollMiddle.Checked = true;
                             else if (((cStepPageScroll)m_Task.steps[i].Step).pScrollType == cGlobal.ScollType.ScollBottom)
@@ -507,6 +509,7 @@ namespace pelriVan
                             break;
                         case cGlobal.Step.MergeData://合并列表
                             this.pageMergeData.Parent = this.tabControl1;
+                            txtMergeDataStepName.Text = m_Task.steps[i].StepName;
                             // A MergeDataType other than these three leaves all merge radios
                             // unchanged.
                             if (((cStepMergeData)m_Task.steps[i].Step).MergeDataType == cGlobal.MergeType.GatherData)
@@ -515,6 +518,9 @@ namespace pelriVan
                                 this.raMergeDataNormal.Checked = true;
                             else if (((cStepMergeData)m_Task.steps[i].Step).MergeDataType == cGlobal.MergeType.ByPK)
                                 this.raMergeDataPK.Checked = true;
+                            // The data indexes are used by a normal or key merge, the key only by a key merge.
+                            this.nMData1.Enabled = this.nMData2.Enabled = !this.raMergeGatherData.Checked;
+                            this.txtPK.Enabled = this.raMergeDataPK.Checked;
 
                             this.nMData1.Value = (decimal)(((cStepMergeData)m_Task.steps[i].Step).Data1);
                             this.nMData2.Value = (decimal)(((cStepMergeData)m_Task.steps[i].Step).Data2);

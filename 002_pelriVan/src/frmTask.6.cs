@@ -403,9 +403,9 @@ namespace pelriVan
         {
             GeckoWebBrowser gv = (GeckoWebBrowser)sender;
             if (gv.CanGoForward)
-                toolMenuGO.Enabled = true;
+                toolMenuForward.Enabled = true;
             else
-                toolMenuGO.Enabled = false;
+                toolMenuForward.Enabled = false;
         }
 
         private void MyBrowser_Navigating(object sender, Gecko.Events.GeckoNavigatingEventArgs e)

@@ -298,6 +298,7 @@ namespace pelriVan
         {
             if (e.KeyCode == Keys.Delete)
             {
+                ((lordaRen.Task.cStepGetUrls)m_Task.steps[m_CurIndex].Step).UrlList.Remove((string)listUrls.SelectedItem);
                 listUrls.Items.Remove(listUrls.SelectedItem);
                 isSave.Text = "true";
             }

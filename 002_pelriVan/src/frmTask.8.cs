@@ -29,18 +29,21 @@ namespace pelriVan
                     e.Cancel = true;
                 }
         }
+        /// <summary>
+        /// The value is written when the selection changes, while the current step is a jump
+        /// step (IniData selects the first item before any step is shown).
+        /// </summary>
         private void comJumpInputType_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (m_CurIndex < m_Task.steps.Count && m_Task.steps[m_CurIndex].Step is cStepJump)
+            {
+                ((cStepJump)m_Task.steps[m_CurIndex].Step).inputType = (cGlobal.InputValueType)cGlobal.ConvertID(comJumpInputType.Text);
+                isSave.Text = "true";
+            }
         }
 
-        /// <summary>
-        /// The value is written on Click, not in the empty SelectedIndexChanged handler. The
-        /// current step must be a cStepJump, or the cast throws.
-        /// </summary>
         private void comJumpInputType_Click(object sender, EventArgs e)
         {
-            ((cStepJump)m_Task.steps[m_CurIndex].Step).inputType = (cGlobal.InputValueType)cGlobal.ConvertID(comJumpInputType.Text);
-            isSave.Text = "true";
         }
         #endregion
         #endregion
@@ -450,13 +453,13 @@ namespace pelriVan
                     // in the text box.
                     txtGRule.Text = tempStr.Replace("XPath：", "").Replace("全部", "");
                 }
-                else if (tempStr.StartsWith("规则"))
+                else if (tempStr.StartsWith("起始规则："))
                 {
                     raRule.Checked = true;
                     panelXPath.Visible = false;
                     panelNormal.Visible = true;
                     panelRegex.Visible = false;
-                    tempStr.Replace("规则", "").Replace("NCh", "");
+                    txtGRule.Text = tempStr.Replace("起始规则：", "");
                 }
                 else if (tempStr.StartsWith("正则表达式："))
                 {

@@ -457,9 +457,9 @@ namespace pelriVan
                 // treeStep.Nodes.
                 mNode.Name = m_Task.steps[i].StepIndex.ToString();
                 int m;
-                // A step index that is a single digit shows only the step name. Any other index
-                // text gets the loop-end prefix from the resources put in front.
-                if (Regex.IsMatch(m_Task.steps[i].StepIndex.ToString(), @"^\d{1}$"))
+                // A whole step number shows only the step name. A sub-step index gets the loop-end
+                // prefix from the resources put in front.
+                if (Regex.IsMatch(m_Task.steps[i].StepIndex.ToString(), @"^\d+$"))
                 {
                     mNode.Text = m_Task.steps[i].StepName;
                 }

@@ -28,6 +28,10 @@ namespace lordaRen
                 case (int)VariableType.Custom: return ResourceLoader.GetString("cGlobal_CustomData");
                 case (int)VariableType.Dict: return ResourceLoader.GetString("cGlobal_DictoryData");
 
+                case (int)InputValueType.Value: return "联合查询";
+                case (int)InputValueType.InnerHtml: return "以指定主键作为关联条件";
+                case (int)InputValueType.TextContent: return "仅采集数据合并";
+
                 default: return "";
             }
         }

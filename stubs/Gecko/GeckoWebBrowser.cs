@@ -27,8 +27,12 @@ namespace Gecko
             m_View.HideSelection = false;
             m_View.MouseMove += View_MouseMove;
             m_View.MouseDown += View_MouseDown;
+            m_View.MouseClick += View_MouseClick;
             Controls.Add(m_View);
             History = new GeckoSessionHistory(this);
+            // A browser starts on an empty page.
+            Url = new Uri("about:blank");
+            Document = new GeckoDocument(this, Url, "<html><head></head><body></body></html>");
         }
 
         public GeckoDocument Document { get; private set; }
@@ -69,6 +73,7 @@ namespace Gecko
                 return false;
             m_HistoryIndex--;
             Load(new Uri(m_History[m_HistoryIndex]), null, false);
+            RaiseHistoryChanged();
             return true;
         }
 
@@ -78,6 +83,7 @@ namespace Gecko
                 return false;
             m_HistoryIndex++;
             Load(new Uri(m_History[m_HistoryIndex]), null, false);
+            RaiseHistoryChanged();
             return true;
         }
 
@@ -256,6 +262,17 @@ namespace Gecko
             DomMouseEventArgs args = MouseArgs(e, out node);
             if (args != null && DomMouseDown != null)
                 DomMouseDown(this, args);
+        }
+
+        /// <summary>A click on an element inside a link or on a button does what a click does in a browser.</summary>
+        private void View_MouseClick(object sender, MouseEventArgs e)
+        {
+            TreeNode node = m_View.GetNodeAt(e.Location);
+            if (node == null || Document == null)
+                return;
+            HtmlNode target = ((HtmlNode)node.Tag).AncestorsAndSelf().FirstOrDefault(n => n.Name == "a" || n.Name == "button" || n.Name == "input");
+            if (target != null)
+                ((GeckoHtmlElement)Document.Wrap(target)).Click();
         }
     }
 

@@ -34,6 +34,17 @@ namespace pelriVan.Tests
             return (T)typeof(frmTask).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
         }
 
+        /// <summary>
+        /// Clicks the element at the XPath in the editor's browser, as a pick does.
+        /// </summary>
+        private static void Pick(frmTask f, string xpath)
+        {
+            Gecko.GeckoWebBrowser browser = Field<Gecko.GeckoWebBrowser>(f, "MyBrowser");
+            Gecko.GeckoNode node = browser.Document.EvaluateXPath(xpath).GetNodes().First();
+            object args = Activator.CreateInstance(typeof(Gecko.DomMouseEventArgs), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { node.GetEventTarget() }, null);
+            ((Delegate)typeof(Gecko.GeckoWebBrowser).GetField("DomMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(browser)).DynamicInvoke(browser, args);
+        }
+
         [Fact]
         public void AStepAddedAndEditedIsSavedAndLoadsBack()
         {
@@ -90,7 +101,13 @@ namespace pelriVan.Tests
                 add("1011", new object[] { "txtUrl", "http://127.0.0.1/list?a=1&b=2", "raCustomOverFlag", null, "txtPageOverFlag", "done" });
                 add("1012", new object[] { "raMultiURule", null, "txtNUrlRule", "//li/a" });
                 add("1012", new object[] { "raCustomURule", null });
-                Field<ListBox>(f, "listUrls").Items.Add("http://127.0.0.1/a");
+                string page = Path.Combine(Path.GetTempPath(), name + ".html");
+                File.WriteAllText(page, "<html><body><a href='a'>a</a><a href='b'>b</a></body></html>");
+                Field<ToolStripTextBox>(f, "nUrl").Text = new Uri(page).ToString();
+                Call(f, "toolMenuGO_Click", null, EventArgs.Empty);
+                Call(f, "button2_Click", null, EventArgs.Empty);
+                Pick(f, "//a[2]");
+                Pick(f, "//a[1]");
                 Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
                 Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
                 add("1012", new object[] { "raRuleGetUrls", null, "txtIncludeUrl", "item", "txtGetStart", "<ul>", "txtGetEnd", "</ul>", "txtGetRegex", "\\d" });
@@ -108,6 +125,7 @@ namespace pelriVan.Tests
                 Call(f, "cmdAddElemInput_Click", null, EventArgs.Empty);
                 add("1015", new object[] { "raSelect", null, "txtSelectElem", "//select", "txtSelectValue", "b" });
                 add("1016", new object[] { "raLoopStep", null, "udStartStep", 1, "udEndStep", 3, "udOpStep", 2 });
+                Field<ComboBox>(f, "comJumpInputType").SelectedIndex = 2;
                 add("1018", new object[] { "raSaveDB", null, "raSqlite", null, "comTableName", "items", "txtInsertSql", "insert into items values (@title)" });
                 add("1022", new object[] { "raPageScrollBottom", null, "udPageScrollInterval", 5 });
                 add("1023", new object[] { "raMergeDataPK", null, "nMData1", 2, "nMData2", 3, "txtPK", "id" });
@@ -120,7 +138,7 @@ namespace pelriVan.Tests
             cStepGetUrls urls = (cStepGetUrls)step(2), custom = (cStepGetUrls)step(3), rules = (cStepGetUrls)step(4);
             Assert.Equal(new object[] { cGlobal.GetUrlType.MultiUrl, "//li/a" }, new object[] { urls.gUrlType, urls.UrlRule });
             Assert.Equal(cGlobal.GetUrlType.Custom, custom.gUrlType);
-            Assert.Equal(new[] { "http://127.0.0.1/a" }, custom.UrlList);
+            Assert.Equal(new[] { "/html[1]/body[1]/a[2]", "/html[1]/body[1]/a[1]" }, custom.UrlList);
             Assert.Equal(new object[] { cGlobal.GetUrlType.Rule, "item", "<ul>", "</ul>", "\\d" }, new object[] { rules.gUrlType, rules.IncludeUrl, rules.GetUrlStart, rules.GetUrlEnd, rules.GetUrlRegex });
             cStepLogin login = (cStepLogin)step(5);
             Assert.Equal(new[] { "http://127.0.0.1/login", "//input[1]", "bob", "//input[2]", "pw", "//button" }, new[] { login.LoginUrl, login.xPathUser, login.UserValue, login.xPathPwd, login.PwdValue, login.LoginButXPath });
@@ -130,7 +148,7 @@ namespace pelriVan.Tests
             Assert.Equal(new object[] { cGlobal.ElemOpType.Input, "//input", "abc" }, new object[] { ((cStepOpElem)step(8)).opType, ((cStepOpElem)step(8)).InputElem.Single().xPath, ((cStepOpElem)step(8)).InputElem.Single().Value });
             Assert.Equal(new object[] { cGlobal.ElemOpType.Select, "//select", "b" }, new object[] { ((cStepOpElem)step(9)).opType, ((cStepOpElem)step(9)).elemXPath, ((cStepOpElem)step(9)).elemValue });
             cStepJump jump = (cStepJump)step(10);
-            Assert.Equal(new object[] { cGlobal.StepJumpType.Loop, 1, 3, 2 }, new object[] { jump.jType, jump.StartStep, jump.EndStep, jump.OpStep });
+            Assert.Equal(new object[] { cGlobal.StepJumpType.Loop, 1, 3, 2, cGlobal.InputValueType.TextContent }, new object[] { jump.jType, jump.StartStep, jump.EndStep, jump.OpStep, jump.inputType });
             cStepSaveDB save = (cStepSaveDB)step(11);
             Assert.Equal(new object[] { cGlobal.SaveDBType.SaveSqlite, "items", "insert into items values (@title)" }, new object[] { save.dbType, save.tableName, save.Sql });
             Assert.Equal(new object[] { cGlobal.ScollType.ScollBottom, 1, 5f }, new object[] { ((cStepPageScroll)step(12)).pScrollType, ((cStepPageScroll)step(12)).pScrollCount, ((cStepPageScroll)step(12)).pScrollInterval });
@@ -140,13 +158,26 @@ namespace pelriVan.Tests
             using (frmTask f = new frmTask(name))
             {
                 TreeView tree = Field<TreeView>(f, "treeStep");
-                foreach (TreeNode node in tree.Nodes)
+                Func<string, string, string> show = (node, control) =>
                 {
-                    tree.SelectedNode = node;
+                    tree.SelectedNode = tree.Nodes[node];
                     Call(f, "EditStep");
-                }
-                Assert.Equal(2m, Field<NumericUpDown>(f, "nMData1").Value);
+                    object c = Field<object>(f, control);
+                    return c is RadioButton ? ((RadioButton)c).Checked.ToString() : c is ListBox ? string.Join(" ", ((ListBox)c).Items.Cast<string>()) : c is ComboBox ? ((ComboBox)c).SelectedIndex.ToString() : c is ListView ? ((ListView)c).Items.Count.ToString() : ((Control)c).Text;
+                };
+                Assert.Equal(new[] { "done", "//li/a", "/html[1]/body[1]/a[2] /html[1]/body[1]/a[1]", "item", "bob", "3", "//a[@id='next']", "1", "True", "2", "insert into items values (@title)", t.GetStepByIndex(12).StepName, t.GetStepByIndex(13).StepName },
+                    new[] { show("1", "txtPageOverFlag"), show("2", "txtNUrlRule"), show("3", "listUrls"), show("4", "txtIncludeUrl"), show("5", "txtUser"), show("6", "listGData"),
+                        show("7", "txtClickElem"), show("8", "listElemInput"), show("9", "raSelect"), show("10", "comJumpInputType"), show("11", "txtInsertSql"), show("12", "txtPageScrollStepName"), show("13", "txtMergeDataStepName") });
+                Assert.True(Field<TextBox>(f, "txtPK").Enabled);
+                Assert.Equal(t.GetStepByIndex(10).StepName, tree.Nodes["10"].Text.Trim());
                 Assert.NotEqual("true", Field<ToolStripTextBox>(f, "isSave").Text);
+
+                show("6", "listGData");
+                f.Show();
+                Field<ListView>(f, "listGData").Items[1].Selected = true;
+                Call(f, "listGData_Click", null, EventArgs.Empty);
+                Assert.True(Field<RadioButton>(f, "raRule").Checked);
+                Assert.StartsWith("regex(", Field<TextBox>(f, "txtGRule").Text);
             }
         }
 
@@ -189,6 +220,8 @@ namespace pelriVan.Tests
             using (TestServer server = new TestServer(r => "<html><body>" + r.Url.AbsolutePath + (r.Headers["Cookie"] ?? "") + "</body></html>" + (r.Url.AbsolutePath == "/a" ? "|sid=1" : "")))
             using (frmTask f = new frmTask(NewTask()))
             {
+                Call(f, "toolMenuSource_Click", null, EventArgs.Empty);
+                Assert.Contains(Application.OpenForms.Cast<Form>(), w => w is frmWebSource && w.Controls[0].Text.Contains("<body></body>"));
                 ToolStripTextBox nUrl = Field<ToolStripTextBox>(f, "nUrl");
                 Action<string> go = page =>
                 {
@@ -200,8 +233,10 @@ namespace pelriVan.Tests
                 go("not an address");
                 Call(f, "toolMenuBack_Click", null, EventArgs.Empty);
                 Assert.Equal(server.Url + "a", nUrl.Text);
+                Assert.True(Field<ToolStripItem>(f, "toolMenuForward").Enabled && Field<ToolStripItem>(f, "toolMenuGO").Enabled);
                 Call(f, "toolMenuForward_Click", null, EventArgs.Empty);
                 Assert.Equal(server.Url + "b", nUrl.Text);
+                Assert.False(Field<ToolStripItem>(f, "toolMenuForward").Enabled);
                 Assert.Equal("/bsid=1", Field<Gecko.GeckoWebBrowser>(f, "MyBrowser").Document.Body.TextContent);
 
                 Call(f, "toolMenuClear_Click", null, EventArgs.Empty);
@@ -227,8 +262,28 @@ namespace pelriVan.Tests
             Assert.Equal(new object[] { "/tmp/out", 3, "11:30:00" }, new object[] { task.SavePath, task.RunWeekly, task.RunWeeklyTime });
         }
 
+        /// <summary>
+        /// Answers the next message box with the button whose text contains the given word.
+        /// </summary>
+        private static void Answer(string button)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                    foreach (Control c in form.Controls)
+                        if (c is Button && c.Text.Contains(button))
+                        {
+                            timer.Stop();
+                            ((Button)c).PerformClick();
+                            return;
+                        }
+            };
+            timer.Start();
+        }
+
         [Fact]
-        public void MovingStepsUpAndDownRenumbersThemWithTheirSubSteps()
+        public void MovingAndDeletingStepsRenumbersThemWithTheirSubSteps()
         {
             Func<float, string, cStep> pause = (i, n) => new cStep { StepIndex = i, StepName = n, StepType = cGlobal.Step.Pause, Step = new cStepPause() };
             string name = NewTask(pause(1, "open"), pause(2, "wait"), pause(2.1f, "w1"), pause(3, "end"), pause(3.1f, "e1"), pause(3.2f, "e2"));
@@ -240,10 +295,13 @@ namespace pelriVan.Tests
                 Assert.Equal(new[] { "2.1", "2.2" }, tree.Nodes["2"].Nodes.Cast<TreeNode>().Select(n => n.Name));
                 tree.SelectedNode = tree.Nodes["1"];
                 Call(f, "toolMenuDownStep_Click", null, EventArgs.Empty);
-                Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
+                tree.SelectedNode = tree.Nodes["2"];
+                Answer("Yes");
+                Call(f, "toolMenuDelStep_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "1 1.1,1.2", "2 2.1" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Name + " " + string.Join(",", n.Nodes.Cast<TreeNode>().Select(c => c.Name))));
             }
             cTask t = new cTask(AppDomain.CurrentDomain.BaseDirectory, name);
-            Assert.Equal(new[] { "1 end", "1.1 e1", "1.2 e2", "2 open", "3 wait", "3.1 w1" }, t.steps.OrderBy(s => s.StepIndex).Select(s => s.StepIndex + " " + s.StepName));
+            Assert.Equal(new[] { "1 end", "1.1 e1", "1.2 e2", "2 wait", "2.1 w1" }, t.steps.OrderBy(s => s.StepIndex).Select(s => s.StepIndex + " " + s.StepName));
         }
     }
 }
