@@ -140,22 +140,25 @@ namespace pelriVanEngine.Control
                     break;
                 case cGlobal.Step.GetUrls:
                     cStepGetUrls getUrls = (cStepGetUrls)step.Step;
-                    cStepGetUrlsOutput pages = input as cStepGetUrlsOutput ?? CurrentPage();
+                    cStepGetUrlsOutput pages = input as cStepGetUrlsOutput;
+                    if (pages == null)
+                        pages = CurrentPage();
                     cStepGetUrlsOutput found = new cStepGetUrlsOutput();
-                    string param = getUrls.gUrlType == cGlobal.GetUrlType.Custom ? string.Join("@", getUrls.UrlList.ToArray())
-                        : getUrls.gUrlType == cGlobal.GetUrlType.Rule ? getUrls.IncludeUrl + "\n" + getUrls.GetUrlStart + "\n" + getUrls.GetUrlEnd + "\n" + getUrls.GetUrlRegex
-                        : getUrls.UrlRule;
+                    string param = getUrls.UrlRule;
+                    if (getUrls.gUrlType == cGlobal.GetUrlType.Custom)
+                        param = string.Join("@", getUrls.UrlList.ToArray());
+                    else if (getUrls.gUrlType == cGlobal.GetUrlType.Rule)
+                        param = getUrls.IncludeUrl + "\n" + getUrls.GetUrlStart + "\n" + getUrls.GetUrlEnd + "\n" + getUrls.GetUrlRegex;
                     foreach (cStepGetUrlsPara page in pages.urls)
                     {
-                        string[] urls = ParseUrls(page.url, page.htmlDoc ?? GetDocument(), getUrls.gUrlType, param, currPage);
-                        if (urls.Length == 0 && getUrls.gUrlType == cGlobal.GetUrlType.SingleUrl)
-                        {
-                            // 链接没有地址（如脚本链接）时点击它，取打开的页面
-                            found.urls.AddRange(ClickAndCollectUrls(page.url, getUrls.UrlRule, string.Empty).urls);
-                            continue;
-                        }
+                        string[] urls = ParseUrls(page.url, page.htmlDoc == null ? GetDocument() : page.htmlDoc, getUrls.gUrlType, param, currPage);
                         foreach (string u in urls)
-                            found.urls.Add(new cStepGetUrlsPara { url = u, OverFlag = getUrls.OverType == cGlobal.PageOverType.FlagCheck ? getUrls.OverFlag : string.Empty });
+                        {
+                            cStepGetUrlsPara para = new cStepGetUrlsPara();
+                            para.url = u;
+                            para.OverFlag = getUrls.OverType == cGlobal.PageOverType.FlagCheck ? getUrls.OverFlag : string.Empty;
+                            found.urls.Add(para);
+                        }
                     }
                     getUrls.OutputPara = found;
                     break;
@@ -163,7 +166,8 @@ namespace pelriVanEngine.Control
                     RunLoginStep(input, step.Step);
                     break;
                 case cGlobal.Step.GetData:
-                    CollectStepData(input as cStepGetUrlsOutput ?? CurrentPage(), step.Step, step.StepIndex);
+                    cStepGetUrlsOutput dataPages = input as cStepGetUrlsOutput;
+                    CollectStepData(dataPages == null ? CurrentPage() : dataPages, step.Step, step.StepIndex);
                     if (DataReady != null) DataReady(this, new GDataArgs(resultData));
                     break;
                 case cGlobal.Step.ElementOP:
@@ -222,7 +226,10 @@ namespace pelriVanEngine.Control
         private cStepGetUrlsOutput CurrentPage()
         {
             cStepGetUrlsOutput o = new cStepGetUrlsOutput();
-            o.urls.Add(new cStepGetUrlsPara { url = GetUrl(), htmlDoc = GetDocument() });
+            cStepGetUrlsPara page = new cStepGetUrlsPara();
+            page.url = GetUrl();
+            page.htmlDoc = GetDocument();
+            o.urls.Add(page);
             return o;
         }
 

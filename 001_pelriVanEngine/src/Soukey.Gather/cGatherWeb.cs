@@ -10,11 +10,8 @@ namespace Soukey.Gather
     /// </summary>
     public class cGatherWeb
     {
-        private string m_WorkPath;
-
         public cGatherWeb(string workPath)
         {
-            m_WorkPath = workPath;
         }
 
         /// <summary>
@@ -24,14 +21,19 @@ namespace Soukey.Gather
         {
             Directory.CreateDirectory(Path.GetDirectoryName(fileName));
             fileName = pelriVanEngine.Control.conBrowser.ResolveFileName(fileName, dealType, url);
-            using (WebClient client = new WebClient())
+            WebClient client = new WebClient();
+            client.Proxy = null;
+            if (!string.IsNullOrEmpty(referer))
+                client.Headers[HttpRequestHeader.Referer] = referer;
+            if (!string.IsNullOrEmpty(cookie))
+                client.Headers[HttpRequestHeader.Cookie] = cookie;
+            try
             {
-                client.Proxy = null;
-                if (!string.IsNullOrEmpty(referer))
-                    client.Headers[HttpRequestHeader.Referer] = referer;
-                if (!string.IsNullOrEmpty(cookie))
-                    client.Headers[HttpRequestHeader.Cookie] = cookie;
                 client.DownloadFile(url, fileName);
+            }
+            finally
+            {
+                client.Dispose();
             }
             return fileName;
         }

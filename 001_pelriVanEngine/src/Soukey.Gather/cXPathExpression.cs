@@ -7,8 +7,26 @@ namespace Soukey.Gather
     /// </summary>
     public class cXPathExpression
     {
-        public string XPath { get; set; }
-        public int ColIndex { get; set; }
-        public cGlobalParas.HtmlNodeTextType NodePrty { get; set; }
+        private string _XPath;
+        private int _ColIndex;
+        private cGlobalParas.HtmlNodeTextType _NodePrty;
+
+        public string XPath
+        {
+            get { return _XPath; }
+            set { _XPath = value; }
+        }
+
+        public int ColIndex
+        {
+            get { return _ColIndex; }
+            set { _ColIndex = value; }
+        }
+
+        public cGlobalParas.HtmlNodeTextType NodePrty
+        {
+            get { return _NodePrty; }
+            set { _NodePrty = value; }
+        }
     }
 }

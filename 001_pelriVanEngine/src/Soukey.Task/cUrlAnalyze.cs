@@ -9,11 +9,8 @@ namespace Soukey.Task
     /// </summary>
     public class cUrlAnalyze
     {
-        private string m_WorkPath;
-
         public cUrlAnalyze(string workPath)
         {
-            m_WorkPath = workPath;
         }
 
         public List<string> SplitWebUrl(string url)

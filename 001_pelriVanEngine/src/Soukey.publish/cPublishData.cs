@@ -17,11 +17,8 @@ namespace Soukey.publish
     /// </summary>
     public class cPublishData
     {
-        private string m_WorkPath;
-
         public cPublishData(string workPath)
         {
-            m_WorkPath = workPath;
         }
 
         /// <summary>
@@ -36,7 +33,7 @@ namespace Soukey.publish
             switch (type)
             {
                 case cGlobalParas.PublishType.Text:
-                    File.WriteAllText(fileName, Delimited(data, withHeader, "\t", v => v), Encoding.UTF8);
+                    File.WriteAllText(fileName, Delimited(data, withHeader, "\t", false), Encoding.UTF8);
                     break;
                 case cGlobalParas.PublishType.XML:
                     DataTable t = data.Copy();
@@ -45,7 +42,7 @@ namespace Soukey.publish
                     t.WriteXml(fileName);
                     break;
                 case cGlobalParas.PublishType.CSV:
-                    File.WriteAllText(fileName, Delimited(data, withHeader, ",", CsvField), Encoding.UTF8);
+                    File.WriteAllText(fileName, Delimited(data, withHeader, ",", true), Encoding.UTF8);
                     break;
                 case cGlobalParas.PublishType.Html:
                     File.WriteAllText(fileName, HtmlTable(taskName, data), Encoding.UTF8);
@@ -62,8 +59,15 @@ namespace Soukey.publish
                         for (int c = 0; c < data.Columns.Count; c++)
                             row.CreateCell(c).SetCellValue(data.Rows[i][c].ToString());
                     }
-                    using (FileStream fs = File.Create(fileName))
-                        book.Write(fs);
+                    FileStream xls = File.Create(fileName);
+                    try
+                    {
+                        book.Write(xls);
+                    }
+                    finally
+                    {
+                        xls.Close();
+                    }
                     break;
                 case cGlobalParas.PublishType.Word:
                     XWPFDocument doc = new XWPFDocument();
@@ -73,28 +77,40 @@ namespace Soukey.publish
                     for (int i = 0; i < data.Rows.Count; i++)
                         for (int c = 0; c < data.Columns.Count; c++)
                             table.GetRow(i + 1).GetCell(c).SetText(data.Rows[i][c].ToString());
-                    using (FileStream fs = File.Create(fileName))
-                        doc.Write(fs);
+                    FileStream docx = File.Create(fileName);
+                    try
+                    {
+                        doc.Write(docx);
+                    }
+                    finally
+                    {
+                        docx.Close();
+                    }
                     break;
             }
         }
 
         /// <summary>
-        /// 每行一条记录，字段以sep分隔，每个字段经field转换
+        /// 每行一条记录，字段以sep分隔；CSV的字段含分隔符、引号或换行时加引号
         /// </summary>
-        private static string Delimited(DataTable data, bool withHeader, string sep, Converter<string, string> field)
+        private static string Delimited(DataTable data, bool withHeader, string sep, bool isCsv)
         {
             StringBuilder sb = new StringBuilder();
             if (withHeader)
-                sb.Append(string.Join(sep, Array.ConvertAll(Columns(data), field))).Append("\r\n");
+                sb.Append(DelimitedLine(Columns(data), sep, isCsv));
             foreach (DataRow r in data.Rows)
-                sb.Append(string.Join(sep, Array.ConvertAll(r.ItemArray, v => field(v.ToString())))).Append("\r\n");
+                sb.Append(DelimitedLine(Array.ConvertAll<object, string>(r.ItemArray, Convert.ToString), sep, isCsv));
             return sb.ToString();
         }
 
-        private static string CsvField(string v)
+        private static string DelimitedLine(string[] fields, string sep, bool isCsv)
         {
-            return v.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? v : "\"" + v.Replace("\"", "\"\"") + "\"";
+            for (int i = 0; isCsv && i < fields.Length; i++)
+            {
+                if (fields[i].IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0)
+                    fields[i] = "\"" + fields[i].Replace("\"", "\"\"") + "\"";
+            }
+            return string.Join(sep, fields) + "\r\n";
         }
 
         private static string[] Columns(DataTable data)
@@ -133,50 +149,106 @@ namespace Soukey.publish
 
         public void NewSqliteTable(DataColumnCollection columns, string connString, string tableName)
         {
-            using (DbConnection conn = Sqlite(connString))
+            DbConnection conn = Sqlite(connString);
+            try
+            {
                 NewTable(conn, columns, tableName, "\"", "\"");
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         public void NewMySqlTable(DataColumnCollection columns, string connString, string tableName)
         {
-            using (DbConnection conn = new MySqlConnector.MySqlConnection(connString))
+            DbConnection conn = new MySqlConnector.MySqlConnection(connString);
+            try
+            {
                 NewTable(conn, columns, tableName, "`", "`");
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         public void NewMSSqlServerTable(DataColumnCollection columns, string connString, string tableName)
         {
-            using (DbConnection conn = new System.Data.SqlClient.SqlConnection(connString))
+            DbConnection conn = new System.Data.SqlClient.SqlConnection(connString);
+            try
+            {
                 NewTable(conn, columns, tableName, "[", "]");
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         public void NewOracleTable(DataColumnCollection columns, string connString, string tableName)
         {
-            using (DbConnection conn = new System.Data.OracleClient.OracleConnection(connString))
+            DbConnection conn = new System.Data.OracleClient.OracleConnection(connString);
+            try
+            {
                 NewTable(conn, columns, tableName, "\"", "\"");
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         public void ExportSqlite(DataColumnCollection columns, object rowValues, string connString, string sql, string tableName, bool isTrans)
         {
-            using (DbConnection conn = Sqlite(connString))
+            DbConnection conn = Sqlite(connString);
+            try
+            {
                 Insert(conn, columns, (object[])rowValues, sql);
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         public void ExportMySql(DataColumnCollection columns, object rowValues, string connString, string sql, string tableName, bool isTrans)
         {
-            using (DbConnection conn = new MySqlConnector.MySqlConnection(connString))
+            DbConnection conn = new MySqlConnector.MySqlConnection(connString);
+            try
+            {
                 Insert(conn, columns, (object[])rowValues, sql);
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         public void ExportMSSql(DataColumnCollection columns, object rowValues, string connString, string sql, string tableName, bool isTrans)
         {
-            using (DbConnection conn = new System.Data.SqlClient.SqlConnection(connString))
+            DbConnection conn = new System.Data.SqlClient.SqlConnection(connString);
+            try
+            {
                 Insert(conn, columns, (object[])rowValues, sql);
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         public void ExportOracle(DataColumnCollection columns, object rowValues, string connString, string sql, string tableName, bool isTrans)
         {
-            using (DbConnection conn = new System.Data.OracleClient.OracleConnection(connString))
+            DbConnection conn = new System.Data.OracleClient.OracleConnection(connString);
+            try
+            {
                 Insert(conn, columns, (object[])rowValues, sql);
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         /// <summary>

@@ -15,29 +15,15 @@ namespace pelriVanEngine.Control
         public delegate void ReturnVCode(string code, string xPath);
         public ReturnVCode RVCode;
 
-        private PictureBox picVCode = new PictureBox();
-        private TextBox txtVCode = new TextBox();
-        private Button cmdOK = new Button();
-        private Button cmdCancel = new Button();
+        private PictureBox picVCode;
+        private TextBox txtVCode;
+        private Button cmdOK;
+        private Button cmdCancel;
         private string m_xPath;
 
         public frmInputVCode()
         {
-            Text = "输入验证码";
-            ClientSize = new Size(260, 120);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            picVCode.SetBounds(10, 10, 160, 50);
-            picVCode.SizeMode = PictureBoxSizeMode.Zoom;
-            txtVCode.SetBounds(10, 70, 160, 20);
-            cmdOK.SetBounds(180, 10, 70, 25);
-            cmdOK.Text = "确定";
-            cmdOK.Click += cmdOK_Click;
-            cmdCancel.SetBounds(180, 45, 70, 25);
-            cmdCancel.Text = "取消";
-            cmdCancel.DialogResult = DialogResult.Cancel;
-            Controls.AddRange(new System.Windows.Forms.Control[] { picVCode, txtVCode, cmdOK, cmdCancel });
-            AcceptButton = cmdOK;
-            CancelButton = cmdCancel;
+            this.InitializeComponent();
         }
 
         /// <summary>
@@ -48,27 +34,63 @@ namespace pelriVanEngine.Control
             m_xPath = xPath;
             Match m = Regex.Match(imgHtml, @"src\s*=\s*[""']?([^""'\s>]+)", RegexOptions.IgnoreCase);
             string url = m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value) : imgHtml.Trim();
+            WebClient client = new WebClient();
             try
             {
-                using (WebClient client = new WebClient())
-                {
-                    client.Proxy = null;
-                    client.Headers[HttpRequestHeader.Cookie] = cookie;
-                    picVCode.Image = Image.FromStream(new MemoryStream(client.DownloadData(url)));
-                }
+                client.Proxy = null;
+                client.Headers[HttpRequestHeader.Cookie] = cookie;
+                picVCode.Image = Image.FromStream(new MemoryStream(client.DownloadData(url)));
             }
             catch (Exception)
             {
                 picVCode.Image = null;
             }
+            client.Dispose();
         }
 
         private void cmdOK_Click(object sender, EventArgs e)
         {
             if (RVCode != null)
                 RVCode(txtVCode.Text, m_xPath);
-            DialogResult = DialogResult.OK;
-            Close();
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
+        private void InitializeComponent()
+        {
+            this.picVCode = new PictureBox();
+            this.txtVCode = new TextBox();
+            this.cmdOK = new Button();
+            this.cmdCancel = new Button();
+            this.SuspendLayout();
+
+            this.picVCode.Location = new Point(10, 10);
+            this.picVCode.Size = new Size(160, 50);
+            this.picVCode.SizeMode = PictureBoxSizeMode.Zoom;
+
+            this.txtVCode.Location = new Point(10, 70);
+            this.txtVCode.Size = new Size(160, 20);
+
+            this.cmdOK.Location = new Point(180, 10);
+            this.cmdOK.Size = new Size(70, 25);
+            this.cmdOK.Text = "确定";
+            this.cmdOK.Click += new EventHandler(this.cmdOK_Click);
+
+            this.cmdCancel.DialogResult = DialogResult.Cancel;
+            this.cmdCancel.Location = new Point(180, 45);
+            this.cmdCancel.Size = new Size(70, 25);
+            this.cmdCancel.Text = "取消";
+
+            this.AcceptButton = this.cmdOK;
+            this.CancelButton = this.cmdCancel;
+            this.ClientSize = new Size(260, 120);
+            this.Controls.Add(this.picVCode);
+            this.Controls.Add(this.txtVCode);
+            this.Controls.Add(this.cmdOK);
+            this.Controls.Add(this.cmdCancel);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.Text = "输入验证码";
+            this.ResumeLayout(false);
         }
     }
 }

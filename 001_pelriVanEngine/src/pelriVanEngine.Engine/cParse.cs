@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text.RegularExpressions;
 using Gecko;
 using lordaRen;
@@ -34,7 +33,12 @@ namespace pelriVanEngine.Engine
                 case cGlobal.GetUrlType.MultiUrl:
                     foreach (string xpath in new cUrlAnalyze(m_WorkPath).SplitWebUrl(param))
                     {
-                        GeckoHtmlElement a = doc.EvaluateXPath(xpath).GetNodes().FirstOrDefault() as GeckoHtmlElement;
+                        GeckoHtmlElement a = null;
+                        foreach (GeckoNode node in doc.EvaluateXPath(xpath).GetNodes())
+                        {
+                            a = node as GeckoHtmlElement;
+                            break;
+                        }
                         string href = a == null ? null : Href(a.OuterHtml);
                         if (href != null)
                             urls.Add(new Uri(doc.Url, href).ToString());

@@ -39,12 +39,17 @@ namespace SoukeyControl.CustomControl
 
     public class cCloseTabEvent : EventArgs
     {
+        private int _Index;
+
         public cCloseTabEvent(int index)
         {
-            Index = index;
+            this._Index = index;
         }
 
-        public int Index { get; private set; }
+        public int Index
+        {
+            get { return this._Index; }
+        }
     }
 
     /// <summary>

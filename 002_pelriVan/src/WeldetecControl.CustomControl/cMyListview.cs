@@ -27,11 +27,16 @@ namespace WeldetecControl.CustomControl
 
     public class cImageClickEvent : EventArgs
     {
+        private int _Index;
+
         public cImageClickEvent(int index)
         {
-            Index = index;
+            this._Index = index;
         }
 
-        public int Index { get; private set; }
+        public int Index
+        {
+            get { return this._Index; }
+        }
     }
 }

@@ -26,27 +26,30 @@ namespace pelriVan
         {
             Application.EnableVisualStyles();
             frmTreeMenu tree = new frmTreeMenu();
-            tree.ExcuteFunction += (s, e) => ExcuteFunction(tree, e);
-            tree.TreeNodeDoubleClick += (s, e) =>
-            {
-                if (e.Node != null && e.Node.Name != "root")
-                    new frmTask(e.Node.Name).Show();
-            };
+            tree.ExcuteFunction += new EventHandler<ExcuteFunctionEvent>(tree_ExcuteFunction);
+            tree.TreeNodeDoubleClick += new EventHandler<TreeNodeDoubleClick>(tree_TreeNodeDoubleClick);
             Application.Run(tree);
         }
 
-        static void ExcuteFunction(frmTreeMenu tree, ExcuteFunctionEvent e)
+        static void tree_TreeNodeDoubleClick(object sender, TreeNodeDoubleClick e)
         {
+            if (e.Node != null && e.Node.Name != "root")
+                new frmTask(e.Node.Name).Show();
+        }
+
+        static void tree_ExcuteFunction(object sender, ExcuteFunctionEvent e)
+        {
+            frmTreeMenu tree = (frmTreeMenu)sender;
             switch (e.FunctionName)
             {
                 case "newTask":
                     cTask task = new cTask(getPrjPath());
                     task.eState = cGlobal.EditState.Add;
-                    using (frmTaskPrty f = new frmTaskPrty(task, cGlobalParas.FormState.Normal))
-                    {
-                        if (f.ShowDialog(tree) != DialogResult.OK)
-                            return;
-                    }
+                    frmTaskPrty f = new frmTaskPrty(task, cGlobalParas.FormState.Normal);
+                    DialogResult result = f.ShowDialog(tree);
+                    f.Dispose();
+                    if (result != DialogResult.OK)
+                        return;
                     task.Save();
                     tree.AddNewTask(task.TaskName);
                     new frmTask(task.TaskName).Show();

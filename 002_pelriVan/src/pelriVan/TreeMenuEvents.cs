@@ -9,12 +9,20 @@ namespace pelriVan
     /// </summary>
     public class TreeNodeDoubleClick : EventArgs
     {
+        private TreeNode _Node;
+
         public TreeNodeDoubleClick(TreeNode node)
         {
-            Node = node;
+            this._Node = node;
         }
 
-        public TreeNode Node { get; private set; }
+        public TreeNode Node
+        {
+            get
+            {
+                return this._Node;
+            }
+        }
     }
 
     /// <summary>
@@ -22,14 +30,30 @@ namespace pelriVan
     /// </summary>
     public class ExcuteFunctionEvent : EventArgs
     {
+        private string _FunctionName;
+        private object[] _Args;
+
         public ExcuteFunctionEvent(string functionName, object[] args)
         {
-            FunctionName = functionName;
-            Args = args;
+            this._FunctionName = functionName;
+            this._Args = args;
         }
 
-        public string FunctionName { get; private set; }
-        public object[] Args { get; private set; }
+        public string FunctionName
+        {
+            get
+            {
+                return this._FunctionName;
+            }
+        }
+
+        public object[] Args
+        {
+            get
+            {
+                return this._Args;
+            }
+        }
     }
 
     /// <summary>
@@ -37,12 +61,20 @@ namespace pelriVan
     /// </summary>
     public class SetToolbarStateEvent : EventArgs
     {
+        private cGlobalParas.TaskState _State;
+
         public SetToolbarStateEvent(cGlobalParas.TaskState state)
         {
-            State = state;
+            this._State = state;
         }
 
-        public cGlobalParas.TaskState State { get; private set; }
+        public cGlobalParas.TaskState State
+        {
+            get
+            {
+                return this._State;
+            }
+        }
     }
 
     public class SetControlPropertyEvent : EventArgs

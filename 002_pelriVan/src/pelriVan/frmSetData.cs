@@ -1,5 +1,4 @@
 using System;
-using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -14,39 +13,28 @@ namespace pelriVan
         public ReturnDataSource rDataSource;
         public int FormState;
 
-        private TextBox txtHost = new TextBox();
-        private TextBox txtPort = new TextBox();
-        private TextBox txtUser = new TextBox();
-        private TextBox txtPwd = new TextBox();
-        private TextBox txtDataBase = new TextBox();
+        private TextBox txtHost;
+        private TextBox txtPort;
+        private TextBox txtUser;
+        private TextBox txtPwd;
+        private TextBox txtDataBase;
+        private Button cmdOK;
+        private Button cmdCancel;
 
         public frmSetData()
         {
-            Text = "数据库连接";
-            ClientSize = new Size(330, 220);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            string[] labels = { "服务器", "端口", "用户名", "密码", "数据库" };
-            TextBox[] boxes = { txtHost, txtPort, txtUser, txtPwd, txtDataBase };
-            for (int i = 0; i < boxes.Length; i++)
-            {
-                Controls.Add(new Label { Text = labels[i], Location = new Point(10, 13 + i * 30), AutoSize = true });
-                boxes[i].SetBounds(80, 10 + i * 30, 240, 20);
-                Controls.Add(boxes[i]);
-            }
-            txtPwd.UseSystemPasswordChar = true;
-            Button cmdTest = new Button { Text = "测试连接", Location = new Point(80, 180), Width = 75 };
-            Button cmdOK = new Button { Text = "确定", Location = new Point(165, 180), Width = 75 };
-            Button cmdCancel = new Button { Text = "取消", Location = new Point(245, 180), Width = 75, DialogResult = DialogResult.Cancel };
-            cmdTest.Click += cmdTest_Click;
-            cmdOK.Click += cmdOK_Click;
-            Controls.AddRange(new Control[] { cmdTest, cmdOK, cmdCancel });
-            CancelButton = cmdCancel;
-            Load += (s, e) =>
-            {
-                txtHost.Text = FormState == 0 ? "" : "127.0.0.1";
-                txtPort.Text = new[] { "", "1433", "3306", "1521" }[FormState];
-                txtHost.Enabled = txtPort.Enabled = txtUser.Enabled = txtPwd.Enabled = FormState != 0;
-            };
+            this.InitializeComponent();
+        }
+
+        private void frmSetData_Load(object sender, EventArgs e)
+        {
+            string[] ports = { "", "1433", "3306", "1521" };
+            txtHost.Text = FormState == 0 ? "" : "127.0.0.1";
+            txtPort.Text = ports[FormState];
+            txtHost.Enabled = FormState != 0;
+            txtPort.Enabled = FormState != 0;
+            txtUser.Enabled = FormState != 0;
+            txtPwd.Enabled = FormState != 0;
         }
 
         private string ConnectionString()
@@ -60,30 +48,58 @@ namespace pelriVan
             }
         }
 
-        private void cmdTest_Click(object sender, EventArgs e)
-        {
-            string conn = ConnectionString();
-            try
-            {
-                using (DbConnection c = FormState == 0 ? new Mono.Data.Sqlite.SqliteConnection(conn)
-                    : FormState == 1 ? new System.Data.SqlClient.SqlConnection(conn)
-                    : FormState == 2 ? new MySqlConnector.MySqlConnection(conn)
-                    : (DbConnection)new System.Data.OracleClient.OracleConnection(conn))
-                    c.Open();
-                MessageBox.Show("连接成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("连接失败：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
         private void cmdOK_Click(object sender, EventArgs e)
         {
             if (rDataSource != null)
                 rDataSource(ConnectionString());
-            DialogResult = DialogResult.OK;
-            Close();
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
+        private void InitializeComponent()
+        {
+            this.txtHost = new TextBox();
+            this.txtPort = new TextBox();
+            this.txtUser = new TextBox();
+            this.txtPwd = new TextBox();
+            this.txtDataBase = new TextBox();
+            this.cmdOK = new Button();
+            this.cmdCancel = new Button();
+            this.SuspendLayout();
+
+            string[] labels = { "服务器", "端口", "用户名", "密码", "数据库" };
+            TextBox[] boxes = { this.txtHost, this.txtPort, this.txtUser, this.txtPwd, this.txtDataBase };
+            for (int i = 0; i < boxes.Length; i++)
+            {
+                Label label = new Label();
+                label.Text = labels[i];
+                label.Location = new Point(10, 13 + i * 30);
+                label.AutoSize = true;
+                this.Controls.Add(label);
+                boxes[i].Location = new Point(80, 10 + i * 30);
+                boxes[i].Size = new Size(240, 20);
+                this.Controls.Add(boxes[i]);
+            }
+            this.txtPwd.UseSystemPasswordChar = true;
+
+            this.cmdOK.Location = new Point(165, 180);
+            this.cmdOK.Text = "确定";
+            this.cmdOK.Width = 75;
+            this.cmdOK.Click += new EventHandler(this.cmdOK_Click);
+
+            this.cmdCancel.DialogResult = DialogResult.Cancel;
+            this.cmdCancel.Location = new Point(245, 180);
+            this.cmdCancel.Text = "取消";
+            this.cmdCancel.Width = 75;
+
+            this.ClientSize = new Size(330, 220);
+            this.Controls.Add(this.cmdOK);
+            this.Controls.Add(this.cmdCancel);
+            this.CancelButton = this.cmdCancel;
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.Text = "数据库连接";
+            this.Load += new EventHandler(this.frmSetData_Load);
+            this.ResumeLayout(false);
         }
     }
 }

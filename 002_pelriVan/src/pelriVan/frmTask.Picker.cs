@@ -21,8 +21,9 @@ namespace pelriVan
             if (elem == null)
                 return;
             Point p = GetScreenCordinates(elem);
-            using (Graphics g = MyBrowser.CreateGraphics())
-                g.DrawRectangle(m_browserPen, p.X, p.Y, MyBrowser.Width - p.X - 2, 18);
+            Graphics g = MyBrowser.CreateGraphics();
+            g.DrawRectangle(m_browserPen, p.X, p.Y, MyBrowser.Width - p.X - 2, 18);
+            g.Dispose();
         }
     }
 }

@@ -5,8 +5,26 @@ namespace Soukey.Task
     /// </summary>
     public class cFieldRule
     {
-        public string Field { get; set; }
-        public int FieldRuleType { get; set; }
-        public string FieldRule { get; set; }
+        private string _Field;
+        private int _FieldRuleType;
+        private string _FieldRule;
+
+        public string Field
+        {
+            get { return _Field; }
+            set { _Field = value; }
+        }
+
+        public int FieldRuleType
+        {
+            get { return _FieldRuleType; }
+            set { _FieldRuleType = value; }
+        }
+
+        public string FieldRule
+        {
+            get { return _FieldRule; }
+            set { _FieldRule = value; }
+        }
     }
 }

@@ -14,12 +14,12 @@ namespace SoukeyCommon
     {
         public static string Base64Encoding(string s)
         {
-            return Convert.ToBase64String(Encoding.UTF8.GetBytes(s ?? ""));
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(s == null ? "" : s));
         }
 
         public static string Base64Decoding(string s)
         {
-            return Encoding.UTF8.GetString(Convert.FromBase64String(s ?? ""));
+            return Encoding.UTF8.GetString(Convert.FromBase64String(s == null ? "" : s));
         }
 
         public static string ConvertJsonUrl(string url)
@@ -78,7 +78,9 @@ namespace SoukeyCommon
             {
                 byte[] b = gb.GetBytes(c.ToString());
                 int code = b.Length == 2 ? b[0] * 256 + b[1] : 0;
-                int i = Array.FindLastIndex(m_PinYinCodes, x => x <= code);
+                int i = m_PinYinCodes.Length - 1;
+                while (i >= 0 && m_PinYinCodes[i] > code)
+                    i--;
                 sb.Append(code >= m_PinYinCodes[0] && code < m_PinYinCodes[m_PinYinCodes.Length - 1] ? m_PinYinLetters[i] : c);
             }
             return sb.ToString();
@@ -111,11 +113,16 @@ namespace SoukeyCommon
         /// </summary>
         public static string ConvertToAbsoluteUrls(string html, Uri baseUri)
         {
-            return Regex.Replace(html, @"(\s(?:href|src)\s*=\s*[""']?)([^""'\s>]+)", m =>
+            StringBuilder sb = new StringBuilder();
+            int last = 0;
+            foreach (Match m in Regex.Matches(html, @"(\s(?:href|src)\s*=\s*[""']?)([^""'\s>]+)", RegexOptions.IgnoreCase))
             {
                 Uri u;
-                return Uri.TryCreate(baseUri, m.Groups[2].Value, out u) ? m.Groups[1].Value + u.ToString() : m.Value;
-            }, RegexOptions.IgnoreCase);
+                sb.Append(html, last, m.Index - last);
+                sb.Append(Uri.TryCreate(baseUri, m.Groups[2].Value, out u) ? m.Groups[1].Value + u.ToString() : m.Value);
+                last = m.Index + m.Length;
+            }
+            return sb.Append(html, last, html.Length - last).ToString();
         }
 
         /// <summary>

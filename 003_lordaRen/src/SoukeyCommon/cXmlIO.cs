@@ -45,8 +45,9 @@ namespace SoukeyCommon
 
         public void Save()
         {
-            using (StreamWriter w = new StreamWriter(m_FileName, false, Encoding.UTF8))
-                m_Doc.Save(w);
+            StreamWriter w = new StreamWriter(m_FileName, false, Encoding.UTF8);
+            m_Doc.Save(w);
+            w.Close();
         }
 
         /// <summary>
