@@ -56,7 +56,7 @@ namespace pelriVan
 
                             txtOpenUrlName.Text = m_Task.steps[i].StepName;
                             txtUrl.Text = ((cStepOpenUrl)m_Task.steps[i].Step).Url;
-                            // An OverType other than DEFAULT or FLAG leaves both radios and the
+                            // An OverType other than Normal or FlagCheck leaves both radios and the
                             // flag box as they were. The flag text is still copied below.
                             if (((cStepOpenUrl)m_Task.steps[i].Step).OverType == cGlobal.PageOverType.Normal)
                             {
@@ -76,7 +76,7 @@ namespace pelriVan
 
                             
                             txtGetUrlName.Text = m_Task.steps[i].StepName;
-                            // SINGLEURL and MULTIURL share panelOneUrl and txtNUrlRule and differ
+                            // SingleUrl and MultiUrl share panelOneUrl and txtNUrlRule and differ
                             // only in the radio checked.
                             switch(((cStepGetUrls)m_Task.steps[i].Step).gUrlType)
                             {
@@ -206,7 +206,7 @@ namespace pelriVan
                             if (m_Task.steps[i].Step == null)
                                 continue;
 
-                            // An opType other than CLICK, INPUT or SELECT leaves all three panels
+                            // An opType other than Click, Input or Select leaves all three panels
                             // as they were.
                             cGlobal.ElemOpType eType = ((cStepOpElem)m_Task.steps[i].Step).opType;
                             if (eType == cGlobal.ElemOpType.Click)//点击元素
@@ -286,7 +286,7 @@ namespace pelriVan
 
                             switch (((cStepJump)m_Task.steps[i].Step).oType)
                             {
-                                // panel4 is enabled only for CLICK and INPUT. INPUTLIST and SELECT
+                                // panel4 is enabled only for Click and Input. LoopInputVariable and Select
                                 // disable it, and other values leave it unchanged.
                                 case cGlobal.ElemOpType.Click:
                                     raJumpClick.Checked = true;
@@ -311,7 +311,7 @@ namespace pelriVan
                             switch (((cStepJump)m_Task.steps[i].Step).jCondition)
                             {
                                 // udSpecifyCount is enabled only when the condition is
-                                // OVERSPECIFYCOUNT.
+                                // SpecifyCount.
                                 case cGlobal.JumpCondition.ErrorJump:
                                     raJumpErrNextStep.Checked = true;
                                     udSpecifyCount.Enabled = false;
@@ -338,7 +338,7 @@ namespace pelriVan
                             switch (((cStepSaveDB)m_Task.steps[i].Step).dbType)
                             {
                                 // File types show panelSaveFile, database types show panelSaveDB,
-                                // and PLUGIN shows panelSavePlugin. Each case sets all three
+                                // and SavePlugin shows panelSavePlugin. Each case sets all three
                                 // panels so only one stays visible.
                                 case cGlobal.SaveDBType.SaveTxt:
                                     raSaveFile.Checked = true;
@@ -442,7 +442,7 @@ namespace pelriVan
                             txtPwdXPath.Text = ((cStepLogin)m_Task.steps[i].Step).xPathPwd;
                             txtPwd.Text = ((cStepLogin)m_Task.steps[i].Step).PwdValue;
 
-                            // Set before the switch because the CUSTOM case reads
+                            // Set before the switch because the Custom case reads
                             // isClickVCode.Checked to enable the click-to-get controls.
                             isClickVCode.Checked = ((cStepLogin)m_Task.steps[i].Step).isClickVCode;
                             txtClickGetVCode.Text = ((cStepLogin)m_Task.steps[i].Step).ClickVCodeXPath;
@@ -453,7 +453,7 @@ namespace pelriVan
 
                             switch (((cStepLogin)m_Task.steps[i].Step).gVCodeType)
                             {
-                                // NONE disables every captcha control. PLUGIN only checks its
+                                // NoneVCode disables every captcha control. Plugin only checks its
                                 // radio and leaves the enabled states as they were.
                                 case cGlobal.GetVCodeType.NoneVCode:
                                     raNoneVCode.Checked = true;
@@ -466,7 +466,7 @@ namespace pelriVan
                                     butSelectVCodeXPath.Enabled = false;
                                     break;
                                 // The click-to-get XPath controls follow the checkbox. The image
-                                // and code controls are always enabled for CUSTOM.
+                                // and code controls are always enabled for Custom.
                                 case cGlobal.GetVCodeType.Custom:
                                     raCustomVCode.Checked = true;
                                     isClickVCode.Enabled = true;

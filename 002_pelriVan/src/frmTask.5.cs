@@ -135,7 +135,7 @@ namespace pelriVan
                 lordaRen.Task.gDataRule gRule = new lordaRen.Task.gDataRule();
                 gRule.ruleName = txtGName.Text.Trim();
                 gRule.DataRule = "列表采集规则（列表循环部分XPath，循环区中结构一致数据项XPath）";
-                // DataGuding marks the rule as a list rule.
+                // ChildTable marks the rule as a list rule.
                 gRule.dType = cGlobal.GatherDataType.ChildTable;
 
                 //0表示添加，1表示修改
@@ -243,7 +243,7 @@ namespace pelriVan
             // No rule is selected for editing after the reset.
             cmdEditGData.Enabled = false;
 
-            // "1" in isSave marks unsaved changes; toolMenuTest_Click refuses a test run while it
+            // "true" in isSave marks unsaved changes; toolMenuTest_Click refuses a test run while it
             // is set.
             isSave.Text = "true";
         }

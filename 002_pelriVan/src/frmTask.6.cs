@@ -34,7 +34,7 @@ namespace pelriVan
                 panelSaveFile.Visible = true;
                 panelSaveDB.Visible = false;
                 panelSavePlugin.Visible = false;
-                // Exactly one of the three save panels is shown. The asterisk marks the task as
+                // Exactly one of the three save panels is shown. "true" marks the task as
                 // having unsaved changes.
                 isSave.Text = "true";
             }

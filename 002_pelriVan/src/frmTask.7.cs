@@ -40,7 +40,7 @@ namespace pelriVan
         /// <summary>
         /// Like the other step-field handlers here, this casts the current step to one type. It
         /// throws InvalidCastException if m_CurIndex points at a step of another type. Every edit
-        /// writes straight into the step object and sets isSave.Text to "SaveTask".
+        /// writes straight into the step object and sets isSave.Text to "true".
         /// </summary>
         private void txtFileName_TextChanged(object sender, EventArgs e)
         {
@@ -66,12 +66,12 @@ namespace pelriVan
                         f += fieldName + ",";
                         d += "@" + fieldName + ",";
                     }
-                    // Any later stpGetData steps are ignored.
+                    // Any later GetData steps are ignored.
                     break;
                 }
             }
 
-            // This drops the trailing comma. With no rules, or no stpGetData step, both lists stay
+            // This drops the trailing comma. With no rules, or no GetData step, both lists stay
             // empty and the result is "insert into 'T' () values ()".
             if (f.Length > 0)
                 f = f.Substring(0, f.Length - 1);

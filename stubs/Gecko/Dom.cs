@@ -383,7 +383,6 @@ namespace Gecko.DOM
 
         public int SelectedIndex
         {
-            get { return Options.FindIndex(o => o.Attributes["selected"] != null); }
             set
             {
                 List<HtmlNode> options = Options;

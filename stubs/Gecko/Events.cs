@@ -25,11 +25,8 @@ namespace Gecko
 
     public class nsIDOMEvent
     {
-        public string Type { get; private set; }
-
         public void InitEvent(nsAStringBase type, bool canBubble, bool cancelable)
         {
-            Type = type.ToString();
         }
     }
 
@@ -112,12 +109,6 @@ namespace Gecko.Events
 {
     public class GeckoNavigatingEventArgs : CancelEventArgs
     {
-        internal GeckoNavigatingEventArgs(Uri uri)
-        {
-            Uri = uri;
-        }
-
-        public Uri Uri { get; private set; }
     }
 }
 

@@ -147,7 +147,7 @@ namespace Gecko
 
         private void Load(Uri uri, string postBody, bool addToHistory)
         {
-            GeckoNavigatingEventArgs navigating = new GeckoNavigatingEventArgs(uri);
+            GeckoNavigatingEventArgs navigating = new GeckoNavigatingEventArgs();
             if (Navigating != null)
                 Navigating(this, navigating);
             if (navigating.Cancel)

@@ -342,7 +342,7 @@ namespace pelriVanEngine.Control
                                     txtValue = currentTask.Variable[k].vValue;
                                     break;
                                 case cGlobal.VariableType.Gather:
-                                    // A DataColumn variable reads the row numbered loopindex from
+                                    // A Gather variable reads the row numbered loopindex from
                                     // the first result table. Running past the last row returns
                                     // false, and RunStepOp passes this back to its caller.
                                     if (loopindex < resultData.Tables[0].Rows.Count)
