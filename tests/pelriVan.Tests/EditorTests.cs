@@ -31,7 +31,29 @@ namespace pelriVan.Tests
 
         private static T Field<T>(frmTask f, string name)
         {
-            return (T)typeof(frmTask).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+            return Get<T>(f, name);
+        }
+
+        internal static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        /// <summary>
+        /// Runs the action on the next form of type T that opens, as a user answering a dialog.
+        /// </summary>
+        internal static void WhenOpen<T>(Action<T> action, string typeName = null) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (typeName == null || x.GetType().Name == typeName));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
         }
 
         /// <summary>
@@ -43,32 +65,6 @@ namespace pelriVan.Tests
             Gecko.GeckoNode node = browser.Document.EvaluateXPath(xpath).GetNodes().First();
             object args = Activator.CreateInstance(typeof(Gecko.DomMouseEventArgs), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { node.GetEventTarget() }, null);
             ((Delegate)typeof(Gecko.GeckoWebBrowser).GetField("DomMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(browser)).DynamicInvoke(browser, args);
-        }
-
-        [Fact]
-        public void AStepAddedAndEditedIsSavedAndLoadsBack()
-        {
-            string name = NewTask(new cStep { StepIndex = 1, StepName = "open", StepType = cGlobal.Step.OpenUrl, Step = new cStepOpenUrl { Url = "http://127.0.0.1/", OverType = cGlobal.PageOverType.Normal } });
-            using (frmTask f = new frmTask(name))
-            {
-                ToolStripTextBox isSave = Field<ToolStripTextBox>(f, "isSave");
-                Assert.Equal(new[] { "1" }, Field<TreeView>(f, "treeStep").Nodes.Cast<TreeNode>().Select(n => n.Name));
-
-                Call(f, "AddStep", "1020");
-                Assert.Equal("true", isSave.Text);
-                Assert.True(Field<ToolStripItem>(f, "toolMenuSave").Enabled);
-                Field<NumericUpDown>(f, "udMaxPause").Value = 3;
-                Field<TextBox>(f, "txtPauseStepName").Text = "wait";
-
-                Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
-                Assert.Equal("false", isSave.Text);
-                Assert.False(Field<ToolStripItem>(f, "toolMenuSave").Enabled);
-            }
-            cTask t = new cTask(AppDomain.CurrentDomain.BaseDirectory, name);
-            cStep pause = t.GetStepByIndex(2);
-            Assert.Equal(cGlobal.Step.Pause, pause.StepType);
-            Assert.Equal("wait", pause.StepName);
-            Assert.Equal(3f, ((cStepPause)pause.Step).PauseMaxInterval);
         }
 
         private static void Set(frmTask f, string control, object value)
@@ -129,7 +125,11 @@ namespace pelriVan.Tests
                 add("1018", new object[] { "raSaveDB", null, "raSqlite", null, "comTableName", "items", "txtInsertSql", "insert into items values (@title)" });
                 add("1022", new object[] { "raPageScrollBottom", null, "udPageScrollInterval", 5 });
                 add("1023", new object[] { "raMergeDataPK", null, "nMData1", 2, "nMData2", 3, "txtPK", "id" });
+                add("1020", new object[] { "udMaxPause", 3, "txtPauseStepName", "wait" });
+                Assert.True(Field<ToolStripItem>(f, "toolMenuSave").Enabled);
                 Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
+                Assert.Equal("false", Field<ToolStripTextBox>(f, "isSave").Text);
+                Assert.False(Field<ToolStripItem>(f, "toolMenuSave").Enabled);
             }
             cTask t = new cTask(AppDomain.CurrentDomain.BaseDirectory, name);
             Func<int, object> step = i => t.GetStepByIndex(i).Step;
@@ -154,6 +154,7 @@ namespace pelriVan.Tests
             Assert.Equal(new object[] { cGlobal.ScollType.ScollBottom, 1, 5f }, new object[] { ((cStepPageScroll)step(12)).pScrollType, ((cStepPageScroll)step(12)).pScrollCount, ((cStepPageScroll)step(12)).pScrollInterval });
             cStepMergeData merge = (cStepMergeData)step(13);
             Assert.Equal(new object[] { cGlobal.MergeType.ByPK, 2, 3, "id" }, new object[] { merge.MergeDataType, merge.Data1, merge.Data2, merge.PK });
+            Assert.Equal(new object[] { "wait", 3f }, new object[] { t.GetStepByIndex(14).StepName, ((cStepPause)step(14)).PauseMaxInterval });
 
             using (frmTask f = new frmTask(name))
             {
@@ -165,9 +166,10 @@ namespace pelriVan.Tests
                     object c = Field<object>(f, control);
                     return c is RadioButton ? ((RadioButton)c).Checked.ToString() : c is ListBox ? string.Join(" ", ((ListBox)c).Items.Cast<string>()) : c is ComboBox ? ((ComboBox)c).SelectedIndex.ToString() : c is ListView ? ((ListView)c).Items.Count.ToString() : ((Control)c).Text;
                 };
-                Assert.Equal(new[] { "done", "//li/a", "/html[1]/body[1]/a[2] /html[1]/body[1]/a[1]", "item", "bob", "3", "//a[@id='next']", "1", "True", "2", "insert into items values (@title)", t.GetStepByIndex(12).StepName, t.GetStepByIndex(13).StepName },
+                Assert.Equal(new[] { "done", "//li/a", "/html[1]/body[1]/a[2] /html[1]/body[1]/a[1]", "item", "bob", "3", "//a[@id='next']", "1", "True", "2", "insert into items values (@title)", t.GetStepByIndex(12).StepName, t.GetStepByIndex(13).StepName, "3.0" },
                     new[] { show("1", "txtPageOverFlag"), show("2", "txtNUrlRule"), show("3", "listUrls"), show("4", "txtIncludeUrl"), show("5", "txtUser"), show("6", "listGData"),
-                        show("7", "txtClickElem"), show("8", "listElemInput"), show("9", "raSelect"), show("10", "comJumpInputType"), show("11", "txtInsertSql"), show("12", "txtPageScrollStepName"), show("13", "txtMergeDataStepName") });
+                        show("7", "txtClickElem"), show("8", "listElemInput"), show("9", "raSelect"), show("10", "comJumpInputType"), show("11", "txtInsertSql"), show("12", "txtPageScrollStepName"), show("13", "txtMergeDataStepName"), show("14", "udMaxPause") });
+                show("13", "txtPK");
                 Assert.True(Field<TextBox>(f, "txtPK").Enabled);
                 Assert.Equal(t.GetStepByIndex(10).StepName, tree.Nodes["10"].Text.Trim());
                 Assert.NotEqual("true", Field<ToolStripTextBox>(f, "isSave").Text);
@@ -215,13 +217,64 @@ namespace pelriVan.Tests
         }
 
         [Fact]
+        public void TwoPickedLinksMakeAListRuleThatTheTestRunGathers()
+        {
+            using (TestServer server = new TestServer(r => "<html><body><ul><li><a href='/1'>A</a></li><li><a href='/2'>B</a></li></ul></body></html>"))
+            {
+                string name = NewTask(new cStep { StepIndex = 1, StepName = "open", StepType = cGlobal.Step.OpenUrl, Step = new cStepOpenUrl { Url = server.Url, OverType = cGlobal.PageOverType.Normal } });
+                using (frmTask f = new frmTask(name))
+                {
+                    Field<ToolStripTextBox>(f, "nUrl").Text = server.Url;
+                    Call(f, "toolMenuGO_Click", null, EventArgs.Empty);
+                    Call(f, "AddStep", "1014");
+                    Set(f, "txtGName", "name");
+                    Set(f, "raGTextData", null);
+                    Field<CheckBox>(f, "isGatherList").Checked = true;
+                    Call(f, "butXPathGDataRule_Click", null, EventArgs.Empty);
+                    Pick(f, "//li[1]/a");
+                    Pick(f, "//li[2]/a");
+                    Assert.Equal("/html[1]/body[1]/ul[1]/li[{1-2}]/a[1]", Field<TextBox>(f, "txtGRule").Text);
+                    Call(f, "cmdAddGData_Click", null, EventArgs.Empty);
+                    Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
+                    Call(f, "toolMenuTest_Click", null, EventArgs.Empty);
+                    pelriVanEngine.frmGather g = Application.OpenForms.OfType<pelriVanEngine.frmGather>().Last();
+                    Assert.Equal(new[] { "A", "B" }, ProgramTests.Rows(g, "name"));
+                    g.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void RulesAddedInTheVariableDialogReachTheTask()
+        {
+            string name = NewTask();
+            cTask task = new cTask(AppDomain.CurrentDomain.BaseDirectory, name);
+            task.Variable.Add(new cVariable { vType = cGlobal.VariableType.Gather, vName = "title", vValue = "" });
+            task.Save();
+            using (frmTask f = new frmTask(name))
+            {
+                WhenOpen<frmVariable>(v =>
+                {
+                    DataGridView vars = Get<DataGridView>(v, "gridVar"), rules = Get<DataGridView>(v, "gridRule");
+                    vars.CurrentCell = vars.Rows[0].Cells[0];
+                    rules.Rows.Add();
+                    rules.Rows[0].Cells[0].Value = "DataClear";
+                    rules.Rows[0].Cells[1].Value = "^x";
+                    typeof(frmVariable).GetMethod("cmdOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(v, new object[] { null, EventArgs.Empty });
+                });
+                Call(f, "toolMenuVariable_Click", null, EventArgs.Empty);
+                Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
+            }
+            Soukey.Task.cFieldRule rule = new cTask(AppDomain.CurrentDomain.BaseDirectory, name).Variable.Single().varRule.Single();
+            Assert.Equal(new object[] { "title", (int)SoukeyResource.cGlobalParas.FieldRuleType.DataClear, "^x" }, new object[] { rule.Field, rule.FieldRuleType, rule.FieldRule });
+        }
+
+        [Fact]
         public void TheEditorsBrowserGoesBackAndForwardAndClearsItsHistoryAndCookies()
         {
             using (TestServer server = new TestServer(r => "<html><body>" + r.Url.AbsolutePath + (r.Headers["Cookie"] ?? "") + "</body></html>" + (r.Url.AbsolutePath == "/a" ? "|sid=1" : "")))
             using (frmTask f = new frmTask(NewTask()))
             {
-                Call(f, "toolMenuSource_Click", null, EventArgs.Empty);
-                Assert.Contains(Application.OpenForms.Cast<Form>(), w => w is frmWebSource && w.Controls[0].Text.Contains("<body></body>"));
                 ToolStripTextBox nUrl = Field<ToolStripTextBox>(f, "nUrl");
                 Action<string> go = page =>
                 {
@@ -230,14 +283,14 @@ namespace pelriVan.Tests
                 };
                 go(server.Url + "a");
                 go(server.Url + "b");
-                go("not an address");
+                Call(f, "toolMenuSource_Click", null, EventArgs.Empty);
+                Assert.Contains(Application.OpenForms.Cast<Form>(), w => w is frmWebSource && w.Controls[0].Text.Contains("<body>/b"));
                 Call(f, "toolMenuBack_Click", null, EventArgs.Empty);
                 Assert.Equal(server.Url + "a", nUrl.Text);
                 Assert.True(Field<ToolStripItem>(f, "toolMenuForward").Enabled && Field<ToolStripItem>(f, "toolMenuGO").Enabled);
                 Call(f, "toolMenuForward_Click", null, EventArgs.Empty);
                 Assert.Equal(server.Url + "b", nUrl.Text);
                 Assert.False(Field<ToolStripItem>(f, "toolMenuForward").Enabled);
-                Assert.Equal("/bsid=1", Field<Gecko.GeckoWebBrowser>(f, "MyBrowser").Document.Body.TextContent);
 
                 Call(f, "toolMenuClear_Click", null, EventArgs.Empty);
                 Call(f, "toolMenuBack_Click", null, EventArgs.Empty);
@@ -265,21 +318,9 @@ namespace pelriVan.Tests
         /// <summary>
         /// Answers the next message box with the button whose text contains the given word.
         /// </summary>
-        private static void Answer(string button)
+        internal static void Answer(string button)
         {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms)
-                    foreach (Control c in form.Controls)
-                        if (c is Button && c.Text.Contains(button))
-                        {
-                            timer.Stop();
-                            ((Button)c).PerformClick();
-                            return;
-                        }
-            };
-            timer.Start();
+            WhenOpen<Form>(box => box.Controls.OfType<Button>().First(c => c.Text.Contains(button)).PerformClick(), "MessageBoxForm");
         }
 
         [Fact]

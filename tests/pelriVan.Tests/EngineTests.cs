@@ -115,17 +115,15 @@ namespace pelriVan.Tests
         [Fact]
         public void OpenUrlAndGetDataCollectRowsByTheEditorsListXPath()
         {
-            string list = SoukeyCommon.cTool.GetXpathParaString("/html/body/ul/li[1]/a", "/html/body/ul/li[2]/a");
-            conBrowser b = Run(OpenUrl("list"), GetData("name", list));
+            conBrowser b = Run(OpenUrl("list"), GetData("name", "/html/body/ul/li[{1-2}]/a"));
             Assert.Equal(new[] { "A", "B" }, Column(b, "name"));
         }
 
         [Fact]
         public void GetUrlsCollectsTheLinksAndGetDataGathersFromEach()
         {
-            string list = SoukeyCommon.cTool.GetXpathParaString("/html/body/ul/li[1]/a", "/html/body/ul/li[2]/a");
             conBrowser b = Run(OpenUrl("list"),
-                Step(cGlobal.Step.GetUrls, new cStepGetUrls { gUrlType = cGlobal.GetUrlType.MultiUrl, UrlRule = list, OverType = cGlobal.PageOverType.Normal }),
+                Step(cGlobal.Step.GetUrls, new cStepGetUrls { gUrlType = cGlobal.GetUrlType.MultiUrl, UrlRule = "/html/body/ul/li[{1-2}]/a", OverType = cGlobal.PageOverType.Normal }),
                 GetData("title", "//h1"));
             Assert.Equal(new[] { "Item A", "Item B" }, Column(b, "title"));
         }
@@ -200,9 +198,13 @@ namespace pelriVan.Tests
         [Fact]
         public void PauseWaitsItsInterval()
         {
+            Run(OpenUrl("list"));
             Stopwatch w = Stopwatch.StartNew();
             Run(OpenUrl("list"), Step(cGlobal.Step.Pause, new cStepPause { PauseMinInterval = 0.6f, PauseMaxInterval = 0.6f }));
-            Assert.True(w.ElapsedMilliseconds >= 600);
+            long paused = w.ElapsedMilliseconds;
+            w.Restart();
+            Run(OpenUrl("list"));
+            Assert.True(paused - w.ElapsedMilliseconds >= 500);
         }
 
         [Fact]
@@ -264,14 +266,26 @@ namespace pelriVan.Tests
         }
 
         [Fact]
-        public void SaveDBWritesTextAndCsvFilesWithTheRows()
+        public void SaveDBWritesEachFileTypeWithTheRows()
         {
             string txt = Path.Combine(m_Work, "out", "rows{Date}.txt");
             string csv = Path.Combine(m_Work, "out", "rows.csv");
+            Func<string, string> file = ext => Path.Combine(m_Work, "out", "rows." + ext);
             Run(OpenUrl("list"), GetData("name", "//li[{1-2}]/a", "id", "//li[{1-2}]/i"),
-                SaveDB(cGlobal.SaveDBType.SaveTxt, "", "", "", txt), SaveDB(cGlobal.SaveDBType.SaveCSV, "", "", "", csv));
+                SaveDB(cGlobal.SaveDBType.SaveTxt, "", "", "", txt), SaveDB(cGlobal.SaveDBType.SaveCSV, "", "", "", csv),
+                SaveDB(cGlobal.SaveDBType.SaveExcel, "", "", "", file("xls")), SaveDB(cGlobal.SaveDBType.SaveWord, "", "", "", file("docx")),
+                SaveDB(cGlobal.SaveDBType.XML, "", "", "", file("xml")), SaveDB(cGlobal.SaveDBType.HTML, "", "", "", file("html")));
             Assert.Equal(new[] { "name\tid", "A\t1", "B\t2" }, File.ReadAllLines(txt.Replace("{Date}", DateTime.Now.ToString("yyyyMMdd"))));
             Assert.Equal(new[] { "name,id", "A,1", "B,2" }, File.ReadAllLines(csv));
+
+            NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(File.OpenRead(file("xls"))).GetSheetAt(0);
+            Assert.Equal(new[] { "name", "A", "B" }, Enumerable.Range(0, 3).Select(r => sheet.GetRow(r).GetCell(0).StringCellValue));
+            NPOI.XWPF.UserModel.XWPFTable table = new NPOI.XWPF.UserModel.XWPFDocument(File.OpenRead(file("docx"))).Tables[0];
+            Assert.Equal(new[] { "id", "1", "2" }, Enumerable.Range(0, 3).Select(r => table.GetRow(r).GetCell(1).GetText()));
+            DataSet xml = new DataSet();
+            xml.ReadXml(file("xml"));
+            Assert.Equal(new[] { "A", "B" }, xml.Tables[0].Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
+            Assert.Contains("<tr><td>B</td><td>2</td></tr>", File.ReadAllText(file("html")));
         }
 
         [Fact]

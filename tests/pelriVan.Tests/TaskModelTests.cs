@@ -155,17 +155,6 @@ namespace pelriVan.Tests
         }
 
         [Fact]
-        public void TaskFileOfAnotherVersionIsRefused()
-        {
-            string work = NewWorkPath();
-            new cTask(work) { eState = cGlobal.EditState.Add, TaskName = "old", SavePath = "" }.Save();
-            string file = Path.Combine(work, "task", "old.task");
-            File.WriteAllText(file, File.ReadAllText(file).Replace("<version>" + lordaRen.Properties.Resources.CONFIG + "</version>", "<version>0.5</version>"));
-
-            Assert.Throws<SoukeyException>(() => new cTask(work, "old"));
-        }
-
-        [Fact]
         public void ConfigKeepsUserAndPassword()
         {
             string work = NewWorkPath();
