@@ -149,106 +149,42 @@ namespace Soukey.publish
 
         public void NewSqliteTable(DataColumnCollection columns, string connString, string tableName)
         {
-            DbConnection conn = Sqlite(connString);
-            try
-            {
-                NewTable(conn, columns, tableName, "\"", "\"");
-            }
-            finally
-            {
-                conn.Close();
-            }
+            NewTable(Sqlite(connString), columns, tableName, "\"", "\"");
         }
 
         public void NewMySqlTable(DataColumnCollection columns, string connString, string tableName)
         {
-            DbConnection conn = new MySqlConnector.MySqlConnection(connString);
-            try
-            {
-                NewTable(conn, columns, tableName, "`", "`");
-            }
-            finally
-            {
-                conn.Close();
-            }
+            NewTable(new MySqlConnector.MySqlConnection(connString), columns, tableName, "`", "`");
         }
 
         public void NewMSSqlServerTable(DataColumnCollection columns, string connString, string tableName)
         {
-            DbConnection conn = new System.Data.SqlClient.SqlConnection(connString);
-            try
-            {
-                NewTable(conn, columns, tableName, "[", "]");
-            }
-            finally
-            {
-                conn.Close();
-            }
+            NewTable(new System.Data.SqlClient.SqlConnection(connString), columns, tableName, "[", "]");
         }
 
         public void NewOracleTable(DataColumnCollection columns, string connString, string tableName)
         {
-            DbConnection conn = new System.Data.OracleClient.OracleConnection(connString);
-            try
-            {
-                NewTable(conn, columns, tableName, "\"", "\"");
-            }
-            finally
-            {
-                conn.Close();
-            }
+            NewTable(new System.Data.OracleClient.OracleConnection(connString), columns, tableName, "\"", "\"");
         }
 
         public void ExportSqlite(DataColumnCollection columns, object rowValues, string connString, string sql, string tableName, bool isTrans)
         {
-            DbConnection conn = Sqlite(connString);
-            try
-            {
-                Insert(conn, columns, (object[])rowValues, sql);
-            }
-            finally
-            {
-                conn.Close();
-            }
+            Insert(Sqlite(connString), columns, (object[])rowValues, sql);
         }
 
         public void ExportMySql(DataColumnCollection columns, object rowValues, string connString, string sql, string tableName, bool isTrans)
         {
-            DbConnection conn = new MySqlConnector.MySqlConnection(connString);
-            try
-            {
-                Insert(conn, columns, (object[])rowValues, sql);
-            }
-            finally
-            {
-                conn.Close();
-            }
+            Insert(new MySqlConnector.MySqlConnection(connString), columns, (object[])rowValues, sql);
         }
 
         public void ExportMSSql(DataColumnCollection columns, object rowValues, string connString, string sql, string tableName, bool isTrans)
         {
-            DbConnection conn = new System.Data.SqlClient.SqlConnection(connString);
-            try
-            {
-                Insert(conn, columns, (object[])rowValues, sql);
-            }
-            finally
-            {
-                conn.Close();
-            }
+            Insert(new System.Data.SqlClient.SqlConnection(connString), columns, (object[])rowValues, sql);
         }
 
         public void ExportOracle(DataColumnCollection columns, object rowValues, string connString, string sql, string tableName, bool isTrans)
         {
-            DbConnection conn = new System.Data.OracleClient.OracleConnection(connString);
-            try
-            {
-                Insert(conn, columns, (object[])rowValues, sql);
-            }
-            finally
-            {
-                conn.Close();
-            }
+            Insert(new System.Data.OracleClient.OracleConnection(connString), columns, (object[])rowValues, sql);
         }
 
         /// <summary>
@@ -256,22 +192,29 @@ namespace Soukey.publish
         /// </summary>
         private static void NewTable(DbConnection conn, DataColumnCollection columns, string tableName, string q1, string q2)
         {
-            conn.Open();
-            DbCommand cmd = conn.CreateCommand();
-            cmd.CommandText = "select * from " + q1 + tableName + q2 + " where 1=0";
             try
             {
+                conn.Open();
+                DbCommand cmd = conn.CreateCommand();
+                cmd.CommandText = "select * from " + q1 + tableName + q2 + " where 1=0";
+                try
+                {
+                    cmd.ExecuteNonQuery();
+                    return;
+                }
+                catch (DbException)
+                {
+                }
+                StringBuilder sb = new StringBuilder("create table " + q1 + tableName + q2 + " (");
+                for (int i = 0; i < columns.Count; i++)
+                    sb.Append(i == 0 ? "" : ", ").Append(q1 + columns[i].ColumnName + q2).Append(" varchar(4000)");
+                cmd.CommandText = sb.Append(")").ToString();
                 cmd.ExecuteNonQuery();
-                return;
             }
-            catch (DbException)
+            finally
             {
+                conn.Close();
             }
-            StringBuilder sb = new StringBuilder("create table " + q1 + tableName + q2 + " (");
-            for (int i = 0; i < columns.Count; i++)
-                sb.Append(i == 0 ? "" : ", ").Append(q1 + columns[i].ColumnName + q2).Append(" varchar(4000)");
-            cmd.CommandText = sb.Append(")").ToString();
-            cmd.ExecuteNonQuery();
         }
 
         /// <summary>
@@ -279,19 +222,26 @@ namespace Soukey.publish
         /// </summary>
         private static void Insert(DbConnection conn, DataColumnCollection columns, object[] values, string sql)
         {
-            conn.Open();
-            DbCommand cmd = conn.CreateCommand();
-            cmd.CommandText = sql;
-            for (int i = 0; i < columns.Count; i++)
+            try
             {
-                if (!Regex.IsMatch(sql, "@" + Regex.Escape(columns[i].ColumnName) + @"\b"))
-                    continue;
-                DbParameter p = cmd.CreateParameter();
-                p.ParameterName = "@" + columns[i].ColumnName;
-                p.Value = values[i];
-                cmd.Parameters.Add(p);
+                conn.Open();
+                DbCommand cmd = conn.CreateCommand();
+                cmd.CommandText = sql;
+                for (int i = 0; i < columns.Count; i++)
+                {
+                    if (!Regex.IsMatch(sql, "@" + Regex.Escape(columns[i].ColumnName) + @"\b"))
+                        continue;
+                    DbParameter p = cmd.CreateParameter();
+                    p.ParameterName = "@" + columns[i].ColumnName;
+                    p.Value = values[i];
+                    cmd.Parameters.Add(p);
+                }
+                cmd.ExecuteNonQuery();
             }
-            cmd.ExecuteNonQuery();
+            finally
+            {
+                conn.Close();
+            }
         }
     }
 }
