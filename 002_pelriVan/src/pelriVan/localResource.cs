@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace pelriVan
 {
     /// <summary>
@@ -7,25 +5,24 @@ namespace pelriVan
     /// </summary>
     public static class localResource
     {
-        private static readonly Dictionary<string, string> m_Values = new Dictionary<string, string>
-        {
-            { "Parent.taskPrty.WeeklySelect.Monday", "星期一" },
-            { "Parent.taskPrty.WeeklySelect.Tuesday", "星期二" },
-            { "Parent.taskPrty.WeeklySelect.Wednesday", "星期三" },
-            { "Parent.taskPrty.WeeklySelect.Thursday", "星期四" },
-            { "Parent.taskPrty.WeeklySelect.Friday", "星期五" },
-            { "Parent.taskPrty.WeeklySelect.Saturday", "星期六" },
-            { "Parent.taskPrty.WeeklySelect.Sunday", "星期日" },
-            { "Parent.taskPrty.Message.TaskNameNULL", "任务名称不能为空！" },
-            { "Parent.taskPrty.Message.TaskNameExist", "任务名称已经存在！" },
-            { "Parent.taskPrty.Message.TaskSaveNULL", "数据保存路径不能为空！" },
-            { "Global.ConfirmTitle", "提示" },
-            { "Parent.Input.DataBase.Path", "data" },
-        };
-
         public static string getValue(string key)
         {
-            return m_Values[key];
+            switch (key)
+            {
+                case "Parent.taskPrty.WeeklySelect.Monday": return "星期一";
+                case "Parent.taskPrty.WeeklySelect.Tuesday": return "星期二";
+                case "Parent.taskPrty.WeeklySelect.Wednesday": return "星期三";
+                case "Parent.taskPrty.WeeklySelect.Thursday": return "星期四";
+                case "Parent.taskPrty.WeeklySelect.Friday": return "星期五";
+                case "Parent.taskPrty.WeeklySelect.Saturday": return "星期六";
+                case "Parent.taskPrty.WeeklySelect.Sunday": return "星期日";
+                case "Parent.taskPrty.Message.TaskNameNULL": return "任务名称不能为空！";
+                case "Parent.taskPrty.Message.TaskNameExist": return "任务名称已经存在！";
+                case "Parent.taskPrty.Message.TaskSaveNULL": return "数据保存路径不能为空！";
+                case "Global.ConfirmTitle": return "提示";
+                case "Parent.Input.DataBase.Path": return "data";
+                default: throw new System.Collections.Generic.KeyNotFoundException(key);
+            }
         }
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace SoukeyResource
 {
     /// <summary>
@@ -7,30 +5,28 @@ namespace SoukeyResource
     /// </summary>
     public static class ResourceLoader
     {
-        private static readonly Dictionary<string, string> m_Strings = new Dictionary<string, string>
-        {
-            { "cGlobal_OpenUrl", "打开网页" },
-            { "cGlobal_WaKaUrl", "识别列表" },
-            { "cGlobal_Login", "登录步骤" },
-            { "cGlobal_WaKaData", "采集数据" },
-            { "cGlobal_OperatorElem", "元素操作" },
-            { "cGlobal_ControlFlow", "跳转步骤" },
-            { "cGlobal_JumpSetting", "跳转设置" },
-            { "cGlobal_SaveDB", "保存数据" },
-            { "cGlobal_PublishData", "发布数据" },
-            { "cGlobal_Pause", "暂停" },
-            { "cGlobal_ClearCookie", "清除Cookie" },
-            { "cGlobal_PageScroll", "页面滚动" },
-            { "cGlobal_MergeData", "数据合并" },
-            { "cGlobal_CollectData", "采集数据" },
-            { "cGlobal_CustomData", "自定义数据" },
-            { "cGlobal_DictoryData", "字典数据" },
-        };
-
         public static string GetString(string key)
         {
-            string value;
-            return m_Strings.TryGetValue(key, out value) ? value : key;
+            switch (key)
+            {
+                case "cGlobal_OpenUrl": return "打开网页";
+                case "cGlobal_WaKaUrl": return "识别列表";
+                case "cGlobal_Login": return "登录步骤";
+                case "cGlobal_WaKaData": return "采集数据";
+                case "cGlobal_OperatorElem": return "元素操作";
+                case "cGlobal_ControlFlow": return "跳转步骤";
+                case "cGlobal_JumpSetting": return "跳转设置";
+                case "cGlobal_SaveDB": return "保存数据";
+                case "cGlobal_PublishData": return "发布数据";
+                case "cGlobal_Pause": return "暂停";
+                case "cGlobal_ClearCookie": return "清除Cookie";
+                case "cGlobal_PageScroll": return "页面滚动";
+                case "cGlobal_MergeData": return "数据合并";
+                case "cGlobal_CollectData": return "采集数据";
+                case "cGlobal_CustomData": return "自定义数据";
+                case "cGlobal_DictoryData": return "字典数据";
+                default: return key;
+            }
         }
     }
 }
