@@ -166,10 +166,12 @@ namespace pelriVan
                     node2.Name = (num - 1).ToString();
                     this.ModifyTreeviewNodes(node2, index);
                 }
-                else if (!node2.Name.StartsWith(node.Name + "."))
+                else
                 {
-                    node2.Text = node2.Text.Replace(node2.Name, node.Name + node2.Name.Substring(node2.Name.IndexOf(".")));
-                    node2.Name = node.Name + node2.Name.Substring(node2.Name.IndexOf("."));
+                    // As in UpStep, the part before the dot becomes the step's number.
+                    string subName = Regex.Replace(node2.Name, @"^\d+(?=\.)", node.Name);
+                    node2.Text = node2.Text.Replace(node2.Name, subName);
+                    node2.Name = subName;
                 }
             }
         }

@@ -42,9 +42,6 @@ namespace pelriVan
             }
         }
 
-        private void comJumpInputType_Click(object sender, EventArgs e)
-        {
-        }
         #endregion
         #endregion
         #endregion

@@ -857,7 +857,6 @@ namespace pelriVan
             this.comJumpInputType.Size = new System.Drawing.Size(610, 20);
             this.comJumpInputType.TabIndex = 9;
             this.comJumpInputType.SelectedIndexChanged += new System.EventHandler(this.comJumpInputType_SelectedIndexChanged);
-            this.comJumpInputType.Click += new System.EventHandler(this.comJumpInputType_Click);
             // 
             // label54
             // 
