@@ -40,6 +40,8 @@ namespace pelriVan.Tests
             {
                 case "/list":
                     return "<html><body><ul><li><a href='/item1'>A</a><i>1</i></li><li><a href='/item2'>B</a><i>2</i></li></ul></body></html>";
+                case "/gaps":
+                    return "<html><body><ul><li><a>A</a><i>1</i></li><li><i>2</i></li><li><a>C</a><i>3</i></li></ul></body></html>";
                 case "/prices":
                     return "<html><body><ul><li><i>2</i><b>20</b></li><li><i>1</i><b>10</b></li></ul></body></html>";
                 case "/item1":
@@ -220,9 +222,8 @@ namespace pelriVan.Tests
         [Fact]
         public void AMissingNodeGivesAnEmptyValueAndTheRunGoesOn()
         {
-            conBrowser b = Run(OpenUrl("list"), GetData("name", "//li[{1-2}]/a", "none", "//li[{1-2}]/em"), OpenUrl("item1"), GetData("title", "//h1"));
-            Assert.Equal(new[] { "A", "B" }, Column(b, "name"));
-            Assert.Equal(new[] { "", "" }, Column(b, "none"));
+            conBrowser b = Run(OpenUrl("gaps"), GetData("name", "//li[{1-3}]/a", "price", "//li[{1-3}]/i", "none", "//li[{1-3}]/em"), OpenUrl("item1"), GetData("title", "//h1"));
+            Assert.Equal(new[] { "A 1 ", " 2 ", "C 3 " }, b.ResultData.Tables[0].Rows.Cast<DataRow>().Select(r => r["name"] + " " + r["price"] + " " + r["none"]));
             Assert.Equal(new[] { "Item A" }, b.ResultData.Tables["4"].Rows.Cast<DataRow>().Select(r => r["title"].ToString()));
         }
 

@@ -528,7 +528,7 @@ namespace pelriVanEngine.Control
                     {
                         string sValue = ExtractNodeText(htmlDoc, paths[j], xPaths[i].NodePrty);
                         // Empty values are skipped and their cell stays DBNull. While the table is
-                        // still short, a later value is placed in the next new row, not in row j.
+                        // still short, empty rows are added up to row j, so the value lands in row j.
                         if (!string.IsNullOrEmpty(sValue))
                         {
                             if (j < dt.Rows.Count)
@@ -537,6 +537,10 @@ namespace pelriVanEngine.Control
                             }
                             else
                             {
+                                while (dt.Rows.Count < j)
+                                {
+                                    dt.Rows.Add(dt.NewRow());
+                                }
                                 DataRow dr = dt.NewRow();
                                 dr[i] = sValue;
                                 dt.Rows.Add(dr);
