@@ -198,6 +198,7 @@ namespace pelriVan
                     lordaRen.Task.cStepPageScroll pageScorll = new lordaRen.Task.cStepPageScroll();
                     // One scroll, the least udPageScrollCount allows, as the page shows below.
                     pageScorll.pScrollCount = 1;
+                    pageScorll.pScrollType = lordaRen.cGlobal.ScollType.ScollMiddle;
                     step.StepIndex = m;
                     step.StepType = lordaRen.cGlobal.Step.PageScroll;
                     step.Step = pageScorll;

@@ -110,13 +110,12 @@ namespace pelriVan
                 {
                     // The node name must parse as an integer StepIndex, or int.Parse throws.
                     int result = int.Parse(this.treeStep.SelectedNode.Name);
-                    // Only the first step with this index is removed.
-                    for (int index = 0; index < this.m_Task.steps.Count; index++)
+                    // The step is removed with its sub-steps, whose whole part is its number.
+                    for (int index = this.m_Task.steps.Count - 1; index >= 0; index--)
                     {
-                        if (result == this.m_Task.steps[index].StepIndex)
+                        if (result == (int)this.m_Task.steps[index].StepIndex)
                         {
                             this.m_Task.steps.Remove(this.m_Task.steps[index]);
-                            break;
                         }
                     }
                     // Later steps shift down by one so the indices stay contiguous. For example,
@@ -152,7 +151,7 @@ namespace pelriVan
             if (int.Parse(node.Name) > index)
             {
                 num = int.Parse(node.Name);
-                node.Text = Regex.Replace(node.Text, "(?:\x6b65\x9aa4[0-9])", "步骤" + (num - 1).ToString());
+                node.Text = Regex.Replace(node.Text, "(?:\x6b65\x9aa4[0-9]+)", "步骤" + (num - 1).ToString());
                 node.Name = (num - 1).ToString();
             }
             foreach (TreeNode node2 in node.Nodes)
@@ -162,7 +161,7 @@ namespace pelriVan
                 if (!Regex.IsMatch(node2.Name, @"^[-+]?\d*\.\d+$") && (int.Parse(node2.Name) > index))
                 {
                     num = int.Parse(node2.Name);
-                    node2.Text = Regex.Replace(node2.Text, "(?:\x6b65\x9aa4[0-9])", "步骤" + (num - 1).ToString());
+                    node2.Text = Regex.Replace(node2.Text, "(?:\x6b65\x9aa4[0-9]+)", "步骤" + (num - 1).ToString());
                     node2.Name = (num - 1).ToString();
                     this.ModifyTreeviewNodes(node2, index);
                 }

@@ -167,7 +167,7 @@ namespace pelriVan
                             {
                                 ListViewItem item = new ListViewItem();
                                 item.Text = ((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].ruleName;
-                                // A dType outside these six adds no type cell, so DataRule then
+                                // A dType outside these seven adds no type cell, so DataRule then
                                 // lands in the second column.
                                 if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GatherDataType.Text)
                                 {
@@ -193,6 +193,10 @@ namespace pelriVan
                                 else if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GatherDataType.Plugin)
                                 {
                                     item.SubItems.Add("插件");
+                                }
+                                else if (((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].dType == cGlobal.GatherDataType.ChildTable)
+                                {
+                                    item.SubItems.Add(Soukey.Properties.Resources.frmTask_GatherListDataTitle);
                                 }
                                 item.SubItems.Add(((cStepGetData)m_Task.steps[i].Step).gDataRules[tempi].DataRule);
                                 this.listGData.Items.Add(item);
@@ -283,6 +287,7 @@ namespace pelriVan
                             udStartStep.Value = (decimal)((cStepJump)m_Task.steps[i].Step).StartStep;
                             udEndStep.Value = (decimal)((cStepJump)m_Task.steps[i].Step).EndStep;
                             udOpStep.Value = (decimal)((cStepJump)m_Task.steps[i].Step).OpStep;
+                            udSpecifyCount.Value = (decimal)((cStepJump)m_Task.steps[i].Step).SpecifyCount;
 
                             switch (((cStepJump)m_Task.steps[i].Step).oType)
                             {

@@ -194,9 +194,11 @@ namespace pelriVan
                     string tmp_Index = string.Empty;
                     for (int i = 0; i < treeStep.SelectedNode.Nodes.Count; i++)
                     {
-                        // Same lookup by the old name among the child nodes; tmp_name receives
-                        // that child's name, which is its step number as text.
-                        if (treeStep.SelectedNode.Nodes[i].Text == txtGName.Tag.ToString())
+                        // Same lookup by the old name among the child nodes, shown as added or
+                        // with the label a reopened task gives a sub-step (frmTask.cs); tmp_name
+                        // receives that child's name, which is its step number as text.
+                        if (treeStep.SelectedNode.Nodes[i].Text == txtGName.Tag.ToString()
+                            || treeStep.SelectedNode.Nodes[i].Text == SoukeyResource.cResource.frmTask_Str005 + treeStep.SelectedNode.Nodes[i].Name + SoukeyResource.cResource.frmTask_Str006 + txtGName.Tag.ToString())
                         {
                             treeStep.SelectedNode.Nodes[i].Text = txtGName.Text;
                             tmp_name = treeStep.SelectedNode.Nodes[i].Name;
@@ -570,14 +572,12 @@ namespace pelriVan
 
             }
 
-            //将步骤重新选中
-            treeStep.SelectedNode = treeNode;
-
             //重新对step排序
             m_Task.steps.Sort();
 
-            //修改m_CurIndex为新步骤号
-            m_CurIndex = int.Parse(treeStep.SelectedNode.Name) - 1;
+            //将步骤重新选中
+            // Selected after the sort, so EditStep sets m_CurIndex to its place in the sorted list.
+            treeStep.SelectedNode = treeNode;
 
             isSave.Text = "true";
         }
@@ -646,14 +646,12 @@ namespace pelriVan
                 }
             }
 
-            //将步骤重新选中
-            treeStep.SelectedNode = treeNode;
-
             //重新对step排序
             m_Task.steps.Sort();
 
-            //修改m_CurIndex为新步骤号
-            m_CurIndex = int.Parse(treeStep.SelectedNode.Name) - 1;
+            //将步骤重新选中
+            // Selected after the sort, so EditStep sets m_CurIndex to its place in the sorted list.
+            treeStep.SelectedNode = treeNode;
 
             isSave.Text = "true";
         }

@@ -417,8 +417,8 @@ namespace pelriVan
 
         private void treeStep_KeyDown(object sender, KeyEventArgs e)
         {
-            // Pressing Delete on the step tree removes a step.
-            if (e.KeyCode == Keys.Delete)
+            // Pressing Delete on the step tree removes a step, where the toolbar's delete may.
+            if (e.KeyCode == Keys.Delete && toolMenuDelStep.Enabled)
                 DelStep();
         }
         private void raXPath_Click(object sender, EventArgs e)

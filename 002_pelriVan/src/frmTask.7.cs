@@ -175,7 +175,9 @@ namespace pelriVan
         //删除步骤信息
         private void rmenuDelStep_Click(object sender, EventArgs e)
         {
-            DelStepInfo();
+            // As the toolbar's delete, which a sub-step disables.
+            if (toolMenuDelStep.Enabled)
+                DelStepInfo();
         }
 
         private void rmenuAddStep_Click(object sender, EventArgs e)

@@ -110,7 +110,7 @@ namespace pelriVan.Tests
                 add("1013", new object[] { "txtLoginUrl", "http://127.0.0.1/login", "txtUserXPath", "//input[1]", "txtUser", "bob", "txtPwdXPath", "//input[2]", "txtPwd", "pw", "txtLoginButXpath", "//button" });
                 add("1014", new object[] { "txtGName", "title", "raDownloadData", null, "txtGRule", "//h1" });
                 Call(f, "cmdAddGData_Click", null, EventArgs.Empty);
-                foreach (object[] rule in new[] { new object[] { "txtGName", "head", "raGTextData", null, "raRule", null, "txtStart", "<h1>", "txtEnd", "</h1>" }, new object[] { "txtGName", "num", "raRegex", null, "txtRegex", "\\d+" } })
+                foreach (object[] rule in new[] { new object[] { "txtGName", "head", "raGTextData", null, "raRule", null, "txtStart", "<h1>", "txtEnd", "</h1>" }, new object[] { "txtGName", "num", "raRegex", null, "txtRegex", "\\d+" }, new object[] { "txtGName", "list", "raGatherTable", null } })
                 {
                     for (int i = 0; i < rule.Length; i += 2)
                         Set(f, (string)rule[i], rule[i + 1]);
@@ -120,12 +120,13 @@ namespace pelriVan.Tests
                 add("1015", new object[] { "raInput", null, "txtInputXPath", "//input", "txtInputValue", "abc" });
                 Call(f, "cmdAddElemInput_Click", null, EventArgs.Empty);
                 add("1015", new object[] { "raSelect", null, "txtSelectElem", "//select", "txtSelectValue", "b" });
-                add("1016", new object[] { "raLoopStep", null, "udStartStep", 1, "udEndStep", 3, "udOpStep", 2 });
+                add("1016", new object[] { "raLoopStep", null, "udStartStep", 1, "udEndStep", 3, "udOpStep", 2, "raJumpSpecifyCount", null, "udSpecifyCount", 3 });
                 Field<ComboBox>(f, "comJumpInputType").SelectedIndex = 2;
                 add("1018", new object[] { "raSaveDB", null, "raSqlite", null, "comTableName", "items", "txtInsertSql", "insert into items values (@title)" });
                 add("1022", new object[] { "raPageScrollBottom", null, "udPageScrollInterval", 5 });
                 add("1023", new object[] { "raMergeDataPK", null, "nMData1", 2, "nMData2", 3, "txtPK", "id" });
                 add("1020", new object[] { "udMaxPause", 3, "txtPauseStepName", "wait" });
+                add("1022", new object[0]);
                 Assert.True(Field<ToolStripItem>(f, "toolMenuSave").Enabled);
                 Call(f, "toolMenuSave_Click", null, EventArgs.Empty);
                 Assert.Equal("false", Field<ToolStripTextBox>(f, "isSave").Text);
@@ -143,7 +144,7 @@ namespace pelriVan.Tests
             cStepLogin login = (cStepLogin)step(5);
             Assert.Equal(new[] { "http://127.0.0.1/login", "//input[1]", "bob", "//input[2]", "pw", "//button" }, new[] { login.LoginUrl, login.xPathUser, login.UserValue, login.xPathPwd, login.PwdValue, login.LoginButXPath });
             List<gDataRule> gRules = ((cStepGetData)step(6)).gDataRules;
-            Assert.Equal(new[] { "title XPath：//h1 DownLoad", "head 起始规则：regex(<h1>", "num 正则表达式：\\d+ Text" }, gRules.Select(r => r.ruleName + " " + (r.DataRule.StartsWith("起始") ? r.DataRule.Substring(0, 15) : r.DataRule + " " + r.dType)));
+            Assert.Equal(new[] { "title XPath：//h1 DownLoad", "head 起始规则：regex(<h1>", "num 正则表达式：\\d+ Text" }, gRules.Take(3).Select(r => r.ruleName + " " + (r.DataRule.StartsWith("起始") ? r.DataRule.Substring(0, 15) : r.DataRule + " " + r.dType)));
             Assert.Equal(new object[] { cGlobal.ElemOpType.Click, "//a[@id='next']" }, new object[] { ((cStepOpElem)step(7)).opType, ((cStepOpElem)step(7)).elemXPath });
             Assert.Equal(new object[] { cGlobal.ElemOpType.Input, "//input", "abc" }, new object[] { ((cStepOpElem)step(8)).opType, ((cStepOpElem)step(8)).InputElem.Single().xPath, ((cStepOpElem)step(8)).InputElem.Single().Value });
             Assert.Equal(new object[] { cGlobal.ElemOpType.Select, "//select", "b" }, new object[] { ((cStepOpElem)step(9)).opType, ((cStepOpElem)step(9)).elemXPath, ((cStepOpElem)step(9)).elemValue });
@@ -155,6 +156,7 @@ namespace pelriVan.Tests
             cStepMergeData merge = (cStepMergeData)step(13);
             Assert.Equal(new object[] { cGlobal.MergeType.ByPK, 2, 3, "id" }, new object[] { merge.MergeDataType, merge.Data1, merge.Data2, merge.PK });
             Assert.Equal(new object[] { "wait", 3f }, new object[] { t.GetStepByIndex(14).StepName, ((cStepPause)step(14)).PauseMaxInterval });
+            Assert.Equal(cGlobal.ScollType.ScollMiddle, ((cStepPageScroll)step(15)).pScrollType);
 
             using (frmTask f = new frmTask(name))
             {
@@ -166,9 +168,9 @@ namespace pelriVan.Tests
                     object c = Field<object>(f, control);
                     return c is RadioButton ? ((RadioButton)c).Checked.ToString() : c is ListBox ? string.Join(" ", ((ListBox)c).Items.Cast<string>()) : c is ComboBox ? ((ComboBox)c).SelectedIndex.ToString() : c is ListView ? ((ListView)c).Items.Count.ToString() : ((Control)c).Text;
                 };
-                Assert.Equal(new[] { "done", "//li/a", "/html[1]/body[1]/a[2] /html[1]/body[1]/a[1]", "item", "bob", "3", "//a[@id='next']", "1", "True", "2", "insert into items values (@title)", t.GetStepByIndex(12).StepName, t.GetStepByIndex(13).StepName, "3.0" },
+                Assert.Equal(new[] { "done", "//li/a", "/html[1]/body[1]/a[2] /html[1]/body[1]/a[1]", "item", "bob", "4", "//a[@id='next']", "1", "True", "2", "3", "insert into items values (@title)", t.GetStepByIndex(12).StepName, t.GetStepByIndex(13).StepName, "3.0", "True" },
                     new[] { show("1", "txtPageOverFlag"), show("2", "txtNUrlRule"), show("3", "listUrls"), show("4", "txtIncludeUrl"), show("5", "txtUser"), show("6", "listGData"),
-                        show("7", "txtClickElem"), show("8", "listElemInput"), show("9", "raSelect"), show("10", "comJumpInputType"), show("11", "txtInsertSql"), show("12", "txtPageScrollStepName"), show("13", "txtMergeDataStepName"), show("14", "udMaxPause") });
+                        show("7", "txtClickElem"), show("8", "listElemInput"), show("9", "raSelect"), show("10", "comJumpInputType"), show("10", "udSpecifyCount"), show("11", "txtInsertSql"), show("12", "txtPageScrollStepName"), show("13", "txtMergeDataStepName"), show("14", "udMaxPause"), show("15", "raPageScrollMiddle") });
                 show("13", "txtPK");
                 Assert.True(Field<TextBox>(f, "txtPK").Enabled);
                 Assert.Equal(t.GetStepByIndex(10).StepName, tree.Nodes["10"].Text.Trim());
@@ -180,6 +182,11 @@ namespace pelriVan.Tests
                 Call(f, "listGData_Click", null, EventArgs.Empty);
                 Assert.True(Field<RadioButton>(f, "raRule").Checked);
                 Assert.StartsWith("regex(", Field<TextBox>(f, "txtGRule").Text);
+                Field<ListView>(f, "listGData").Items[3].Selected = true;
+                Call(f, "listGData_Click", null, EventArgs.Empty);
+                Assert.True(Field<RadioButton>(f, "raGatherTable").Checked);
+                Call(f, "cmdEditGData_Click", null, EventArgs.Empty);
+                Assert.Equal(cGlobal.GatherDataType.ChildTable, ((cStepGetData)Field<cTask>(f, "m_Task").GetStepByIndex(6).Step).gDataRules[3].dType);
             }
         }
 
@@ -327,7 +334,7 @@ namespace pelriVan.Tests
         public void MovingAndDeletingStepsRenumbersThemWithTheirSubSteps()
         {
             Func<float, string, cStep> pause = (i, n) => new cStep { StepIndex = i, StepName = n, StepType = cGlobal.Step.Pause, Step = new cStepPause() };
-            string name = NewTask(pause(1, "open"), pause(2, "wait"), pause(2.1f, "w1"), pause(3, "end"), pause(3.1f, "e1"), pause(3.2f, "e2"));
+            string name = NewTask(new[] { pause(1, "open"), pause(2, "wait"), pause(2.1f, "w1"), pause(3, "end"), pause(3.1f, "e1"), pause(3.2f, "e2") }.Concat(Enumerable.Range(4, 9).Select(i => pause(i, "步骤" + i))).ToArray());
             using (frmTask f = new frmTask(name))
             {
                 TreeView tree = Field<TreeView>(f, "treeStep");
@@ -336,13 +343,19 @@ namespace pelriVan.Tests
                 Assert.Equal(new[] { "2.1", "2.2" }, tree.Nodes["2"].Nodes.Cast<TreeNode>().Select(n => n.Name));
                 tree.SelectedNode = tree.Nodes["1"];
                 Call(f, "toolMenuDownStep_Click", null, EventArgs.Empty);
-                tree.SelectedNode = tree.Nodes["2"];
+                Set(f, "udMinPause", 2);
+                tree.SelectedNode = tree.Nodes["1"].Nodes[0];
                 Answer("Yes");
+                Call(f, "treeStep_KeyDown", null, new KeyEventArgs(Keys.Delete));
+                Call(f, "rmenuDelStep_Click", null, EventArgs.Empty);
+                tree.SelectedNode = tree.Nodes["3"];
                 Call(f, "toolMenuDelStep_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "1 1.1,1.2", "2 2.1" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Name + " " + string.Join(",", n.Nodes.Cast<TreeNode>().Select(c => c.Name))));
+                Assert.Equal(new[] { "1 1.1,1.2", "2 ", "3 " }, tree.Nodes.Cast<TreeNode>().Take(3).Select(n => n.Name + " " + string.Join(",", n.Nodes.Cast<TreeNode>().Select(c => c.Name))));
+                Assert.Equal("步骤11", tree.Nodes["11"].Text);
             }
             cTask t = new cTask(AppDomain.CurrentDomain.BaseDirectory, name);
-            Assert.Equal(new[] { "1 end", "1.1 e1", "1.2 e2", "2 wait", "2.1 w1" }, t.steps.OrderBy(s => s.StepIndex).Select(s => s.StepIndex + " " + s.StepName));
+            Assert.Equal(new[] { "1 end", "1.1 e1", "1.2 e2", "2 open", "3 步骤4" }, t.steps.OrderBy(s => s.StepIndex).Take(5).Select(s => s.StepIndex + " " + s.StepName));
+            Assert.Equal(new object[] { 13, 2f }, new object[] { t.steps.Count, ((cStepPause)t.GetStepByIndex(2).Step).PauseMinInterval });
         }
     }
 }
