@@ -524,7 +524,8 @@ namespace pelriVan
                             else if (((cStepMergeData)m_Task.steps[i].Step).MergeDataType == cGlobal.MergeType.ByPK)
                                 this.raMergeDataPK.Checked = true;
                             // The data indexes are used by a normal or key merge, the key only by a key merge.
-                            this.nMData1.Enabled = this.nMData2.Enabled = !this.raMergeGatherData.Checked;
+                            this.nMData1.Enabled = !this.raMergeGatherData.Checked;
+                            this.nMData2.Enabled = !this.raMergeGatherData.Checked;
                             this.txtPK.Enabled = this.raMergeDataPK.Checked;
 
                             this.nMData1.Value = (decimal)(((cStepMergeData)m_Task.steps[i].Step).Data1);

@@ -15,7 +15,7 @@ namespace Soukey.Plugin
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins", pluginName + ".dll");
             foreach (Type t in Assembly.LoadFrom(file).GetExportedTypes())
             {
-                MethodInfo m = t.GetMethod("DealData", new[] { typeof(DataTable) });
+                MethodInfo m = t.GetMethod("DealData", new Type[] { typeof(DataTable) });
                 if (m != null)
                     return (DataTable)m.Invoke(m.IsStatic ? null : Activator.CreateInstance(t), new object[] { data });
             }

@@ -12,11 +12,8 @@ namespace pelriVanEngine.Engine
     /// </summary>
     public class cParse
     {
-        private string m_WorkPath;
-
         public cParse(string workPath)
         {
-            m_WorkPath = workPath;
         }
 
         /// <summary>
@@ -31,7 +28,7 @@ namespace pelriVanEngine.Engine
             {
                 case cGlobal.GetUrlType.SingleUrl:
                 case cGlobal.GetUrlType.MultiUrl:
-                    foreach (string xpath in new cUrlAnalyze(m_WorkPath).SplitWebUrl(param))
+                    foreach (string xpath in new cUrlAnalyze(pageUrl).SplitWebUrl(param))
                     {
                         GeckoHtmlElement a = null;
                         foreach (GeckoNode node in doc.EvaluateXPath(xpath).GetNodes())

@@ -38,20 +38,6 @@ namespace pelriVan
             // Made here, before the grids fill: Mono makes it on the first combo edit and rebinds gridVar then, which would refill gridRule under the edit.
             this.BindingContext = new BindingContext();
             this.InitializeComponent();
-
-            this.gridVar.ReadOnly = mode != 1;
-            this.gridVar.AllowUserToAddRows = mode == 1;
-            if (mode == 1)
-            {
-                this.Text = "任务变量";
-                this.ClientSize = new Size(640, 460);
-                this.Controls.Add(this.gridRule);
-                this.gridVar.CurrentCellChanged += new EventHandler(this.gridVar_CurrentCellChanged);
-                this.gridRule.CellValueChanged += new DataGridViewCellEventHandler(this.gridRule_CellValueChanged);
-                this.gridRule.UserDeletedRow += new DataGridViewRowEventHandler(this.gridRule_UserDeletedRow);
-            }
-            this.cmdOK.Location = new Point(470, this.ClientSize.Height - 35);
-            this.cmdCancel.Location = new Point(555, this.ClientSize.Height - 35);
         }
 
         public void Ini(string taskName, List<cVariable> variables)
@@ -186,6 +172,8 @@ namespace pelriVan
             this.gridVar.Size = new Size(620, 200);
             this.gridVar.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.gridVar.MultiSelect = false;
+            this.gridVar.ReadOnly = m_Mode != 1;
+            this.gridVar.AllowUserToAddRows = m_Mode == 1;
 
             this.colRuleType.Name = "ruleType";
             this.colRuleType.HeaderText = "加工规则";
@@ -206,12 +194,27 @@ namespace pelriVan
             this.cmdCancel.Width = 75;
             this.cmdCancel.DialogResult = DialogResult.Cancel;
 
-            this.ClientSize = new Size(640, 300);
             this.Controls.Add(this.gridVar);
             this.Controls.Add(this.cmdOK);
             this.Controls.Add(this.cmdCancel);
             this.CancelButton = this.cmdCancel;
-            this.Text = "选择变量";
+            // Mode 1 edits the variables and their rules; mode 2 only picks a variable.
+            if (m_Mode == 1)
+            {
+                this.gridVar.CurrentCellChanged += new EventHandler(this.gridVar_CurrentCellChanged);
+                this.gridRule.CellValueChanged += new DataGridViewCellEventHandler(this.gridRule_CellValueChanged);
+                this.gridRule.UserDeletedRow += new DataGridViewRowEventHandler(this.gridRule_UserDeletedRow);
+                this.ClientSize = new Size(640, 460);
+                this.Controls.Add(this.gridRule);
+                this.Text = "任务变量";
+            }
+            else
+            {
+                this.ClientSize = new Size(640, 300);
+                this.Text = "选择变量";
+            }
+            this.cmdOK.Location = new Point(470, this.ClientSize.Height - 35);
+            this.cmdCancel.Location = new Point(555, this.ClientSize.Height - 35);
             this.ResumeLayout(false);
         }
     }
