@@ -2,7 +2,6 @@
 // HtmlAgilityPack tree of a loaded page; only the members the program calls are here.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using HtmlAgilityPack;
 using Gecko.DOM;
 
@@ -19,14 +18,16 @@ namespace Gecko
 
     public class GeckoNode
     {
-        internal readonly HtmlNode Node;
-        private readonly GeckoDocument m_Doc;
+        private HtmlNode m_Node;
+        private GeckoDocument m_Doc;
 
         internal GeckoNode(GeckoDocument doc, HtmlNode node)
         {
             m_Doc = doc;
-            Node = node;
+            m_Node = node;
         }
+
+        internal HtmlNode Node { get { return m_Node; } }
 
         internal virtual GeckoDocument Doc { get { return m_Doc; } }
 
@@ -35,8 +36,11 @@ namespace Gecko
             get { return HtmlEntity.DeEntitize(Node.InnerText); }
             set
             {
+                string text = value;
+                if (text == null)
+                    text = "";
                 Node.RemoveAllChildren();
-                Node.AppendChild(Node.OwnerDocument.CreateTextNode(HtmlEntity.Entitize(value ?? "")));
+                Node.AppendChild(Node.OwnerDocument.CreateTextNode(HtmlEntity.Entitize(text)));
             }
         }
 
@@ -77,7 +81,7 @@ namespace Gecko
 
     public class GeckoAttribute : GeckoNode
     {
-        private readonly HtmlAttribute m_Attribute;
+        private HtmlAttribute m_Attribute;
 
         internal GeckoAttribute(GeckoDocument doc, HtmlAttribute attribute) : base(doc, attribute.OwnerNode)
         {
@@ -187,7 +191,7 @@ namespace Gecko
             }
             else if ((LocalName == "button" && (type == "" || type == "submit")) || (LocalName == "input" && (type == "submit" || type == "image")))
             {
-                HtmlNode form = Node.Ancestors("form").FirstOrDefault();
+                HtmlNode form = Node.SelectSingleNode("ancestor::form[1]");
                 if (form != null)
                     browser.Submit(Doc, form, Node);
             }
@@ -197,9 +201,9 @@ namespace Gecko
     /// <summary>The result of an XPath query on a document.</summary>
     public class XPathResult
     {
-        private readonly IEnumerable<GeckoNode> m_Nodes;
+        private List<GeckoNode> m_Nodes;
 
-        internal XPathResult(IEnumerable<GeckoNode> nodes)
+        internal XPathResult(List<GeckoNode> nodes)
         {
             m_Nodes = nodes;
         }
@@ -212,7 +216,7 @@ namespace Gecko
 
     public class GeckoElementCollection
     {
-        private readonly List<GeckoHtmlElement> m_Elements;
+        private List<GeckoHtmlElement> m_Elements;
 
         internal GeckoElementCollection(List<GeckoHtmlElement> elements)
         {
@@ -237,9 +241,10 @@ namespace Gecko
 
     public class GeckoDocument : GeckoDomDocument
     {
-        private readonly Dictionary<HtmlNode, GeckoNode> m_Wrappers = new Dictionary<HtmlNode, GeckoNode>();
-        internal readonly GeckoWebBrowser Browser;
-        internal readonly HtmlDocument Html;
+        private Dictionary<HtmlNode, GeckoNode> m_Wrappers = new Dictionary<HtmlNode, GeckoNode>();
+        private GeckoWebBrowser m_Browser;
+        private HtmlDocument m_Html;
+        private Uri m_Url;
 
         static GeckoDocument()
         {
@@ -254,10 +259,13 @@ namespace Gecko
 
         private GeckoDocument(GeckoWebBrowser browser, Uri url, HtmlDocument html) : base(html.DocumentNode)
         {
-            Browser = browser;
-            Url = url;
-            Html = html;
+            m_Browser = browser;
+            m_Url = url;
+            m_Html = html;
         }
+
+        internal GeckoWebBrowser Browser { get { return m_Browser; } }
+        internal HtmlDocument Html { get { return m_Html; } }
 
         private static HtmlDocument Parse(string html)
         {
@@ -268,7 +276,7 @@ namespace Gecko
 
         internal override GeckoDocument Doc { get { return this; } }
 
-        public Uri Url { get; private set; }
+        public Uri Url { get { return m_Url; } }
 
         public string Cookie
         {
@@ -277,7 +285,22 @@ namespace Gecko
 
         public GeckoElement DocumentElement
         {
-            get { return Wrap(Html.DocumentNode.Element("html") ?? Html.DocumentNode.ChildNodes.FirstOrDefault(n => n.NodeType == HtmlNodeType.Element)) as GeckoElement; }
+            get
+            {
+                HtmlNode root = Html.DocumentNode.Element("html");
+                if (root == null)
+                {
+                    foreach (HtmlNode n in Html.DocumentNode.ChildNodes)
+                    {
+                        if (n.NodeType == HtmlNodeType.Element)
+                        {
+                            root = n;
+                            break;
+                        }
+                    }
+                }
+                return Wrap(root) as GeckoElement;
+            }
         }
 
         public GeckoHtmlElement Body
@@ -287,13 +310,22 @@ namespace Gecko
 
         public XPathResult EvaluateXPath(string xpath)
         {
+            List<GeckoNode> result = new List<GeckoNode>();
             HtmlNodeCollection nodes = Html.DocumentNode.SelectNodes(xpath);
-            return new XPathResult(nodes == null ? new List<GeckoNode>() : nodes.Select(n => Wrap(n)).ToList());
+            if (nodes != null)
+            {
+                foreach (HtmlNode n in nodes)
+                    result.Add(Wrap(n));
+            }
+            return new XPathResult(result);
         }
 
         public GeckoElementCollection GetElementsByTagName(string tagName)
         {
-            return new GeckoElementCollection(Html.DocumentNode.Descendants(tagName.ToLowerInvariant()).Select(n => (GeckoHtmlElement)Wrap(n)).ToList());
+            List<GeckoHtmlElement> elements = new List<GeckoHtmlElement>();
+            foreach (HtmlNode n in Html.DocumentNode.Descendants(tagName.ToLowerInvariant()))
+                elements.Add((GeckoHtmlElement)Wrap(n));
+            return new GeckoElementCollection(elements);
         }
 
         /// <summary>The wrapper of a node: one for each node, of the class its tag calls for.</summary>
@@ -371,14 +403,18 @@ namespace Gecko.DOM
 
         internal List<HtmlNode> Options
         {
-            get { return Node.Descendants("option").ToList(); }
+            get { return new List<HtmlNode>(Node.Descendants("option")); }
         }
 
         /// <summary>The first option whose text or value is the given text.</summary>
         public GeckoNode SelectFirst(string s)
         {
-            HtmlNode option = Options.FirstOrDefault(o => HtmlEntity.DeEntitize(o.InnerText).Trim() == s || o.GetAttributeValue("value", null) == s);
-            return Doc.Wrap(option);
+            foreach (HtmlNode o in Options)
+            {
+                if (HtmlEntity.DeEntitize(o.InnerText).Trim() == s || o.GetAttributeValue("value", null) == s)
+                    return Doc.Wrap(o);
+            }
+            return null;
         }
 
         public int SelectedIndex
@@ -407,8 +443,8 @@ namespace Gecko.DOM
         {
             get
             {
-                HtmlNode select = Node.Ancestors("select").FirstOrDefault();
-                return select == null ? 0 : select.Descendants("option").ToList().IndexOf(Node);
+                HtmlNode select = Node.SelectSingleNode("ancestor::select[1]");
+                return select == null ? 0 : new List<HtmlNode>(select.Descendants("option")).IndexOf(Node);
             }
         }
     }

@@ -32,7 +32,7 @@ namespace Gecko
 
     public class DomEventTarget
     {
-        private readonly GeckoNode m_Node;
+        private GeckoNode m_Node;
 
         internal DomEventTarget(GeckoNode node)
         {
@@ -52,32 +52,38 @@ namespace Gecko
 
     public class DomEventArgs : EventArgs
     {
+        private nsIDOMEvent m_DomEvent;
+
         public DomEventArgs()
         {
-            DomEvent = new nsIDOMEvent();
+            m_DomEvent = new nsIDOMEvent();
         }
 
-        public nsIDOMEvent DomEvent { get; private set; }
+        public nsIDOMEvent DomEvent { get { return m_DomEvent; } }
     }
 
     public class DomMouseEventArgs : DomEventArgs
     {
+        private DomEventTarget m_Target;
+
         internal DomMouseEventArgs(DomEventTarget target)
         {
-            Target = target;
+            m_Target = target;
         }
 
-        public DomEventTarget Target { get; private set; }
+        public DomEventTarget Target { get { return m_Target; } }
     }
 
     public class GeckoCreateWindowEventArgs : CancelEventArgs
     {
+        private string m_Uri;
+
         internal GeckoCreateWindowEventArgs(string uri)
         {
-            Uri = uri;
+            m_Uri = uri;
         }
 
-        public string Uri { get; private set; }
+        public string Uri { get { return m_Uri; } }
     }
 
     public class GeckoCreateWindow2EventArgs : CancelEventArgs
@@ -86,14 +92,17 @@ namespace Gecko
 
     public class GeckoProgressEventArgs : EventArgs
     {
+        private long m_CurrentProgress;
+        private long m_MaximumProgress;
+
         internal GeckoProgressEventArgs(long current, long maximum)
         {
-            CurrentProgress = current;
-            MaximumProgress = maximum;
+            m_CurrentProgress = current;
+            m_MaximumProgress = maximum;
         }
 
-        public long CurrentProgress { get; private set; }
-        public long MaximumProgress { get; private set; }
+        public long CurrentProgress { get { return m_CurrentProgress; } }
+        public long MaximumProgress { get { return m_MaximumProgress; } }
     }
 
     public class GeckoDocumentCompletedEventArgs : EventArgs

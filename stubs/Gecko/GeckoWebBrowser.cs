@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
 using System.Text;
 using System.Web;
 using System.Windows.Forms;
@@ -15,33 +14,55 @@ namespace Gecko
 {
     public class GeckoWebBrowser : Control
     {
-        private readonly TreeView m_View = new TreeView();
-        private readonly Dictionary<HtmlNode, TreeNode> m_ViewNodes = new Dictionary<HtmlNode, TreeNode>();
-        private readonly List<string> m_History = new List<string>();
+        private TreeView m_View = new TreeView();
+        private Dictionary<HtmlNode, TreeNode> m_ViewNodes = new Dictionary<HtmlNode, TreeNode>();
+        private List<string> m_History = new List<string>();
         private int m_HistoryIndex = -1;
         private TreeNode m_OverNode;
+        private GeckoDocument m_Document;
+        private Uri m_Url;
+        private string m_StatusText;
+        private bool m_isDocumentCompleted;
+        private bool m_NoDefaultContextMenu;
+        private bool m_UseHttpActivityObserver;
+        private GeckoSessionHistory m_SessionHistory;
 
         public GeckoWebBrowser()
         {
             m_View.Dock = DockStyle.Fill;
             m_View.HideSelection = false;
-            m_View.MouseMove += View_MouseMove;
-            m_View.MouseDown += View_MouseDown;
-            m_View.MouseClick += View_MouseClick;
+            m_View.MouseMove += new MouseEventHandler(this.View_MouseMove);
+            m_View.MouseDown += new MouseEventHandler(this.View_MouseDown);
+            m_View.MouseClick += new MouseEventHandler(this.View_MouseClick);
             Controls.Add(m_View);
-            History = new GeckoSessionHistory(this);
+            m_SessionHistory = new GeckoSessionHistory(this);
             // A browser starts on an empty page.
-            Url = new Uri("about:blank");
-            Document = new GeckoDocument(this, Url, "<html><head></head><body></body></html>");
+            m_Url = new Uri("about:blank");
+            m_Document = new GeckoDocument(this, m_Url, "<html><head></head><body></body></html>");
         }
 
-        public GeckoDocument Document { get; private set; }
-        public Uri Url { get; private set; }
-        public string StatusText { get; private set; }
-        public bool isDocumentCompleted { get; set; }
-        public bool NoDefaultContextMenu { get; set; }
-        public bool UseHttpActivityObserver { get; set; }
-        public GeckoSessionHistory History { get; private set; }
+        public GeckoDocument Document { get { return m_Document; } }
+        public Uri Url { get { return m_Url; } }
+        public string StatusText { get { return m_StatusText; } }
+        public GeckoSessionHistory History { get { return m_SessionHistory; } }
+
+        public bool isDocumentCompleted
+        {
+            get { return m_isDocumentCompleted; }
+            set { m_isDocumentCompleted = value; }
+        }
+
+        public bool NoDefaultContextMenu
+        {
+            get { return m_NoDefaultContextMenu; }
+            set { m_NoDefaultContextMenu = value; }
+        }
+
+        public bool UseHttpActivityObserver
+        {
+            get { return m_UseHttpActivityObserver; }
+            set { m_UseHttpActivityObserver = value; }
+        }
 
         public bool CanGoBack { get { return m_HistoryIndex > 0; } }
         public bool CanGoForward { get { return m_HistoryIndex < m_History.Count - 1; } }
@@ -104,16 +125,28 @@ namespace Gecko
         internal void Submit(GeckoDocument doc, HtmlNode form, HtmlNode submitter)
         {
             List<string> pairs = new List<string>();
-            foreach (HtmlNode field in form.Descendants().Where(n => n.Name == "input" || n.Name == "select" || n.Name == "textarea"))
+            foreach (HtmlNode field in form.Descendants())
             {
+                if (field.Name != "input" && field.Name != "select" && field.Name != "textarea")
+                    continue;
                 string name = field.GetAttributeValue("name", "");
                 if (name == "" || field.Attributes["disabled"] != null)
                     continue;
                 string type = field.GetAttributeValue("type", "text").ToLowerInvariant();
                 if (field.Name == "select")
                 {
-                    List<HtmlNode> options = field.Descendants("option").ToList();
-                    HtmlNode selected = options.FirstOrDefault(o => o.Attributes["selected"] != null) ?? options.FirstOrDefault();
+                    // The selected option, else the first.
+                    HtmlNode selected = null;
+                    foreach (HtmlNode o in field.Descendants("option"))
+                    {
+                        if (o.Attributes["selected"] != null)
+                        {
+                            selected = o;
+                            break;
+                        }
+                        if (selected == null)
+                            selected = o;
+                    }
                     if (selected != null)
                         Add(pairs, name, selected.Attributes["value"] != null ? selected.GetAttributeValue("value", "") : selected.InnerText.Trim());
                 }
@@ -137,7 +170,11 @@ namespace Gecko
             if (form.GetAttributeValue("method", "get").ToLowerInvariant() == "post")
                 Load(action, query, true);
             else
-                Load(new UriBuilder(action) { Query = query }.Uri, null, true);
+            {
+                UriBuilder get = new UriBuilder(action);
+                get.Query = query;
+                Load(get.Uri, null, true);
+            }
         }
 
         private static void Add(List<string> pairs, string name, string value)
@@ -153,14 +190,14 @@ namespace Gecko
             if (navigating.Cancel)
                 return;
 
-            isDocumentCompleted = false;
+            m_isDocumentCompleted = false;
             SetStatus("Loading " + uri);
             if (ProgressChanged != null)
                 ProgressChanged(this, new GeckoProgressEventArgs(0, 100));
 
             Net.Page page = Net.Load(uri, postBody);
-            Url = page.Url;
-            Document = new GeckoDocument(this, page.Url, page.Html);
+            m_Url = page.Url;
+            m_Document = new GeckoDocument(this, page.Url, page.Html);
             if (addToHistory)
             {
                 m_History.RemoveRange(m_HistoryIndex + 1, m_History.Count - m_HistoryIndex - 1);
@@ -172,7 +209,7 @@ namespace Gecko
 
             if (ProgressChanged != null)
                 ProgressChanged(this, new GeckoProgressEventArgs(100, 100));
-            isDocumentCompleted = true;
+            m_isDocumentCompleted = true;
             SetStatus("");
             if (ReadyStateChange != null)
                 ReadyStateChange(this, new DomEventArgs());
@@ -182,7 +219,7 @@ namespace Gecko
 
         private void SetStatus(string text)
         {
-            StatusText = text;
+            m_StatusText = text;
             if (StatusTextChanged != null)
                 StatusTextChanged(this, EventArgs.Empty);
         }
@@ -216,7 +253,13 @@ namespace Gecko
             string id = node.GetAttributeValue("id", "");
             if (id != "")
                 text.Append("#").Append(id);
-            string own = HtmlEntity.DeEntitize(string.Concat(node.ChildNodes.Where(c => c.NodeType == HtmlNodeType.Text).Select(c => c.InnerText))).Trim();
+            StringBuilder ownText = new StringBuilder();
+            foreach (HtmlNode c in node.ChildNodes)
+            {
+                if (c.NodeType == HtmlNodeType.Text)
+                    ownText.Append(c.InnerText);
+            }
+            string own = HtmlEntity.DeEntitize(ownText.ToString()).Trim();
             if (own != "")
                 text.Append("  ").Append(own.Length > 40 ? own.Substring(0, 40) + "…" : own);
             TreeNode viewNode = parent.Add(text.ToString());
@@ -270,7 +313,7 @@ namespace Gecko
             TreeNode node = m_View.GetNodeAt(e.Location);
             if (node == null || Document == null)
                 return;
-            HtmlNode target = ((HtmlNode)node.Tag).AncestorsAndSelf().FirstOrDefault(n => n.Name == "a" || n.Name == "button" || n.Name == "input");
+            HtmlNode target = ((HtmlNode)node.Tag).SelectSingleNode("ancestor-or-self::*[self::a or self::button or self::input][1]");
             if (target != null)
                 ((GeckoHtmlElement)Document.Wrap(target)).Click();
         }
@@ -278,7 +321,7 @@ namespace Gecko
 
     public class GeckoSessionHistory
     {
-        private readonly GeckoWebBrowser m_Browser;
+        private GeckoWebBrowser m_Browser;
 
         internal GeckoSessionHistory(GeckoWebBrowser browser)
         {

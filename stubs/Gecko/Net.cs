@@ -10,21 +10,36 @@ namespace Gecko
 {
     internal static class Net
     {
-        internal static CookieContainer Cookies = new CookieContainer();
+        private static CookieContainer m_Cookies = new CookieContainer();
+
+        internal static CookieContainer Cookies
+        {
+            get { return m_Cookies; }
+            set { m_Cookies = value; }
+        }
 
         internal class Page
         {
-            public Uri Url;
-            public string Html;
+            private Uri m_Url;
+            private string m_Html;
+
+            public Page(Uri url, string html)
+            {
+                m_Url = url;
+                m_Html = html;
+            }
+
+            public Uri Url { get { return m_Url; } }
+            public string Html { get { return m_Html; } }
         }
 
         /// <summary>Loads an address: a GET, or a urlencoded POST when a body is given.</summary>
         internal static Page Load(Uri url, string postBody)
         {
             if (url.Scheme == "about")
-                return new Page { Url = url, Html = "<html><head></head><body></body></html>" };
+                return new Page(url, "<html><head></head><body></body></html>");
             if (url.IsFile)
-                return new Page { Url = url, Html = Decode(File.ReadAllBytes(url.LocalPath), null) };
+                return new Page(url, Decode(File.ReadAllBytes(url.LocalPath), null));
 
             // Redirects are followed here, so that the cookies each answer sets are kept.
             for (int hop = 0; ; hop++)
@@ -39,8 +54,15 @@ namespace Gecko
                     request.ContentType = "application/x-www-form-urlencoded";
                     byte[] body = Encoding.UTF8.GetBytes(postBody);
                     request.ContentLength = body.Length;
-                    using (Stream s = request.GetRequestStream())
+                    Stream s = request.GetRequestStream();
+                    try
+                    {
                         s.Write(body, 0, body.Length);
+                    }
+                    finally
+                    {
+                        s.Close();
+                    }
                 }
                 HttpWebResponse response;
                 try
@@ -51,9 +73,9 @@ namespace Gecko
                 {
                     response = e.Response as HttpWebResponse;
                     if (response == null)
-                        return new Page { Url = url, Html = "<html><head></head><body>" + WebUtility.HtmlEncode(e.Message) + "</body></html>" };
+                        return new Page(url, "<html><head></head><body>" + WebUtility.HtmlEncode(e.Message) + "</body></html>");
                 }
-                using (response)
+                try
                 {
                     KeepCookies(url, response);
                     string location = response.Headers["Location"];
@@ -63,11 +85,20 @@ namespace Gecko
                         postBody = null;
                         continue;
                     }
-                    using (MemoryStream ms = new MemoryStream())
+                    MemoryStream ms = new MemoryStream();
+                    try
                     {
                         response.GetResponseStream().CopyTo(ms);
-                        return new Page { Url = url, Html = Decode(ms.ToArray(), response.CharacterSet) };
+                        return new Page(url, Decode(ms.ToArray(), response.CharacterSet));
                     }
+                    finally
+                    {
+                        ms.Close();
+                    }
+                }
+                finally
+                {
+                    response.Close();
                 }
             }
         }
@@ -115,11 +146,13 @@ namespace Gecko
 
     public static class Xpcom
     {
-        public static bool IsInitialized { get; private set; }
+        private static bool m_IsInitialized;
+
+        public static bool IsInitialized { get { return m_IsInitialized; } }
 
         public static void Initialize(string xulRunnerPath)
         {
-            IsInitialized = true;
+            m_IsInitialized = true;
         }
 
         public static void DeleteAllCookies()
@@ -131,8 +164,8 @@ namespace Gecko
     /// <summary>Preferences are held, not applied: no script runs in this stand-in.</summary>
     public class GeckoPreferences
     {
-        private static readonly GeckoPreferences m_User = new GeckoPreferences();
-        private readonly System.Collections.Generic.Dictionary<string, object> m_Values = new System.Collections.Generic.Dictionary<string, object>();
+        private static GeckoPreferences m_User = new GeckoPreferences();
+        private System.Collections.Generic.Dictionary<string, object> m_Values = new System.Collections.Generic.Dictionary<string, object>();
 
         public static GeckoPreferences User { get { return m_User; } }
 
