@@ -182,6 +182,7 @@ namespace pelriVan.Tests
                 Call(f, "listGData_Click", null, EventArgs.Empty);
                 Assert.True(Field<RadioButton>(f, "raRule").Checked);
                 Assert.StartsWith("regex(", Field<TextBox>(f, "txtGRule").Text);
+                Assert.Equal("文件下载", Field<ListView>(f, "listGData").Items[0].SubItems[1].Text);
                 Field<ListView>(f, "listGData").Items[3].Selected = true;
                 Call(f, "listGData_Click", null, EventArgs.Empty);
                 Assert.True(Field<RadioButton>(f, "raGatherTable").Checked);
@@ -191,36 +192,23 @@ namespace pelriVan.Tests
         }
 
         [Fact]
-        public void ViewingStepsShowsThemAndLeavesTheTaskSavedWhileAnEditMarksItUnsaved()
+        public void ClosingTheEditorWithUnsavedEditsAsksWhetherToKeepThem()
         {
-            cStepGetData data = new cStepGetData();
-            data.gDataRules.Add(new gDataRule { ruleName = "file", DataRule = "XPath：//a", dType = cGlobal.GatherDataType.DownLoad });
-            string name = NewTask(new cStep { StepIndex = 1, StepName = "open", StepType = cGlobal.Step.OpenUrl, Step = new cStepOpenUrl { Url = "http://127.0.0.1/", OverType = cGlobal.PageOverType.Normal } },
-                new cStep { StepIndex = 2, StepName = "data", StepType = cGlobal.Step.GetData, Step = data });
-            using (frmTask f = new frmTask(name))
-            {
-                ToolStripTextBox isSave = Field<ToolStripTextBox>(f, "isSave");
-                TreeView tree = Field<TreeView>(f, "treeStep");
-                tree.SelectedNode = tree.Nodes["1"];
-                Call(f, "EditStep");
-                Assert.Equal("http://127.0.0.1/", Field<TextBox>(f, "txtUrl").Text);
-                Assert.NotEqual("true", isSave.Text);
-                Assert.False(Field<ToolStripItem>(f, "toolMenuSave").Enabled);
-                FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
-                Call(f, "frmTask_FormClosing", f, closing);
-                Assert.False(closing.Cancel);
-
-                tree.SelectedNode = tree.Nodes["2"];
-                Call(f, "EditStep");
-                Assert.Equal(new[] { "file", "文件下载", "XPath：//a" }, Field<ListView>(f, "listGData").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
-                Assert.NotEqual("true", isSave.Text);
-
-                tree.SelectedNode = tree.Nodes["1"];
-                Call(f, "EditStep");
-                Field<TextBox>(f, "txtUrl").Text = "http://127.0.0.1/list";
-                Assert.Equal("true", isSave.Text);
-                Assert.True(Field<ToolStripItem>(f, "toolMenuSave").Enabled);
-            }
+            string name = NewTask(new cStep { StepIndex = 1, StepName = "open", StepType = cGlobal.Step.OpenUrl, Step = new cStepOpenUrl { Url = "http://127.0.0.1/", OverType = cGlobal.PageOverType.Normal } });
+            frmTask f = new frmTask(name);
+            f.Show();
+            TreeView tree = Field<TreeView>(f, "treeStep");
+            tree.SelectedNode = tree.Nodes["1"];
+            Call(f, "EditStep");
+            Field<TextBox>(f, "txtUrl").Text = "http://127.0.0.1/list";
+            Answer("No");
+            f.Close();
+            Assert.False(f.IsDisposed);
+            Assert.Equal("http://127.0.0.1/list", Field<TextBox>(f, "txtUrl").Text);
+            Answer("Yes");
+            Call(f, "toolMenuExit_Click", null, EventArgs.Empty);
+            Assert.True(f.IsDisposed);
+            Assert.Equal("http://127.0.0.1/list", ((cStepOpenUrl)new cTask(AppDomain.CurrentDomain.BaseDirectory, name).GetStepByIndex(1).Step).Url);
         }
 
         [Fact]

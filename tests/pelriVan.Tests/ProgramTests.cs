@@ -22,8 +22,9 @@ namespace pelriVan.Tests
         private static frmTreeMenu Tree()
         {
             frmTreeMenu tree = new frmTreeMenu();
-            MethodInfo handler = typeof(frmTreeMenu).Assembly.GetType("pelriVan.Program").GetMethod("tree_ExcuteFunction", BindingFlags.Static | BindingFlags.NonPublic);
-            tree.ExcuteFunction += (EventHandler<ExcuteFunctionEvent>)Delegate.CreateDelegate(typeof(EventHandler<ExcuteFunctionEvent>), handler);
+            Type program = typeof(frmTreeMenu).Assembly.GetType("pelriVan.Program");
+            tree.ExcuteFunction += (EventHandler<ExcuteFunctionEvent>)Delegate.CreateDelegate(typeof(EventHandler<ExcuteFunctionEvent>), program.GetMethod("tree_ExcuteFunction", BindingFlags.Static | BindingFlags.NonPublic));
+            tree.TreeNodeDoubleClick += (EventHandler<TreeNodeDoubleClick>)Delegate.CreateDelegate(typeof(EventHandler<TreeNodeDoubleClick>), program.GetMethod("tree_TreeNodeDoubleClick", BindingFlags.Static | BindingFlags.NonPublic));
             tree.Show();
             return tree;
         }
@@ -55,7 +56,7 @@ namespace pelriVan.Tests
         }
 
         [Fact]
-        public void TheTreeListsTheIndexAndAddsAndDeletesTasks()
+        public void TheTreeListsTheIndexAndAddsOpensAndDeletesTasks()
         {
             string old = "tree-" + Guid.NewGuid().ToString("N"), name = "tree-" + Guid.NewGuid().ToString("N");
             new cTask(Work) { eState = cGlobal.EditState.Add, TaskName = old, SavePath = "" }.Save();
@@ -76,6 +77,13 @@ namespace pelriVan.Tests
             Menu(tree, "rMenuAdd_Click");
             Assert.True(refused);
             Assert.True(new cIndex(Work).IsExist(name) && File.Exists(Path.Combine(Work, "task", name + ".task")));
+            foreach (TreeNode node in new[] { view.Nodes["root"], view.Nodes["root"].Nodes[old] })
+            {
+                view.SelectedNode = node;
+                Menu(tree, "rMenuEdit_Click");
+                Menu(tree, "treeMenu_DoubleClick");
+            }
+            Assert.Equal(new[] { name, old, old }, Application.OpenForms.OfType<frmTask>().Select(f => EditorTests.Get<cTask>(f, "m_Task").TaskName));
             foreach (frmTask editor in Application.OpenForms.OfType<frmTask>().ToArray())
                 editor.Close();
 
