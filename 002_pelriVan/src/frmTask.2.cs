@@ -142,11 +142,9 @@ namespace pelriVan
                     //执行起始步骤
                     udStartStep.Minimum = 1;
                     // The new jump step's node is added only after the switch, so Nodes.Count here
-                    // excludes it. With 4 nodes already in the tree, the start step may range 1 to
-                    // 3 and the end and target steps 1 to 4. With a single existing node the
-                    // maximum 0 falls below Minimum, and NumericUpDown then lowers Minimum to 0 as
-                    // well.
-                    udStartStep.Maximum = treeStep.Nodes.Count - 1;
+                    // counts the steps before it: with 4 nodes already in the tree, the start, end
+                    // and target steps each range 1 to 4.
+                    udStartStep.Maximum = treeStep.Nodes.Count;
                     //执行结束步骤
                     udEndStep.Minimum = 1;
                     udEndStep.Maximum = treeStep.Nodes.Count;

@@ -201,6 +201,7 @@ namespace pelriVan.Tests
             tree.SelectedNode = tree.Nodes["1"];
             Call(f, "EditStep");
             Field<TextBox>(f, "txtUrl").Text = "http://127.0.0.1/list";
+            Call(f, "AddStep", "1016");
             Answer("No");
             f.Close();
             Assert.False(f.IsDisposed);
@@ -209,6 +210,13 @@ namespace pelriVan.Tests
             Call(f, "toolMenuExit_Click", null, EventArgs.Empty);
             Assert.True(f.IsDisposed);
             Assert.Equal("http://127.0.0.1/list", ((cStepOpenUrl)new cTask(AppDomain.CurrentDomain.BaseDirectory, name).GetStepByIndex(1).Step).Url);
+            using (f = new frmTask(name))
+            {
+                tree = Field<TreeView>(f, "treeStep");
+                tree.SelectedNode = tree.Nodes["2"];
+                Call(f, "EditStep");
+                Assert.Equal(1m, Field<NumericUpDown>(f, "udStartStep").Value);
+            }
         }
 
         [Fact]

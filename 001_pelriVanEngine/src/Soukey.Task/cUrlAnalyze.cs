@@ -9,7 +9,7 @@ namespace Soukey.Task
     /// </summary>
     public class cUrlAnalyze
     {
-        public cUrlAnalyze(string workPath)
+        public cUrlAnalyze(string pageUrl)
         {
         }
 

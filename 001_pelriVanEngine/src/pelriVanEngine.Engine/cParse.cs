@@ -12,7 +12,7 @@ namespace pelriVanEngine.Engine
     /// </summary>
     public class cParse
     {
-        public cParse(string workPath)
+        public cParse(string pageUrl)
         {
         }
 
