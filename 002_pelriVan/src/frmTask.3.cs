@@ -167,12 +167,20 @@ namespace pelriVan
                 }
                 else
                 {
-                    // As in UpStep, the part before the dot becomes the step's number.
-                    string subName = Regex.Replace(node2.Name, @"^\d+(?=\.)", node.Name);
-                    node2.Text = node2.Text.Replace(node2.Name, subName);
-                    node2.Name = subName;
+                    this.RenumberSubStep(node2, node.Name);
                 }
             }
+        }
+
+        /// <summary>
+        /// A sub-step node takes its step's number before the dot, in its name and in a label
+        /// that shows it (a reopened task's): "3.1" under step 2 becomes "2.1".
+        /// </summary>
+        private void RenumberSubStep(TreeNode subStep, string stepNumber)
+        {
+            string subName = Regex.Replace(subStep.Name, @"^\d+(?=\.)", stepNumber);
+            subStep.Text = subStep.Text.Replace(subStep.Name, subName);
+            subStep.Name = subName;
         }
 
         /// <summary>

@@ -520,9 +520,9 @@ namespace pelriVan
 
             treeNode.Text = System.Text.RegularExpressions.Regex.Replace(treeNode.Text, @"(步骤)?\d+", "步骤" + (CurStepIndex - 1).ToString() + "");
             treeNode.Name = (CurStepIndex - 1).ToString();
-            // Child step nodes are named by their step index, so they follow their parent's number.
-            foreach (TreeNode child in treeNode.Nodes) child.Name = System.Text.RegularExpressions.Regex.Replace(child.Name, @"^\d+(?=\.)", treeNode.Name);
-            foreach (TreeNode child in treeStep.Nodes[CurNodeId - 1].Nodes) child.Name = System.Text.RegularExpressions.Regex.Replace(child.Name, @"^\d+(?=\.)", treeStep.Nodes[CurNodeId - 1].Name);
+            // Sub-step nodes are named by their step index, so they follow their step's number.
+            foreach (TreeNode child in treeNode.Nodes) RenumberSubStep(child, treeNode.Name);
+            foreach (TreeNode child in treeStep.Nodes[CurNodeId - 1].Nodes) RenumberSubStep(child, treeStep.Nodes[CurNodeId - 1].Name);
 
             // The insert position assumes a main node's tree position equals its step number minus
             // one, so moving step 3 up puts it at index 1.
@@ -607,8 +607,8 @@ namespace pelriVan
 
             treeNode.Text = System.Text.RegularExpressions.Regex.Replace(treeNode.Text, @"(步骤)?\d+", "步骤" + (CurStepIndex + 1).ToString() + "");
             treeNode.Name = (CurStepIndex + 1).ToString();
-            foreach (TreeNode child in treeNode.Nodes) child.Name = System.Text.RegularExpressions.Regex.Replace(child.Name, @"^\d+(?=\.)", treeNode.Name);
-            foreach (TreeNode child in treeStep.Nodes[CurNodeId].Nodes) child.Name = System.Text.RegularExpressions.Regex.Replace(child.Name, @"^\d+(?=\.)", treeStep.Nodes[CurNodeId].Name);
+            foreach (TreeNode child in treeNode.Nodes) RenumberSubStep(child, treeNode.Name);
+            foreach (TreeNode child in treeStep.Nodes[CurNodeId].Nodes) RenumberSubStep(child, treeStep.Nodes[CurNodeId].Name);
 
             // The moved node goes to index CurStepIndex, one past its old position; step 2 moves
             // from index 1 to index 2 and is named 3.

@@ -336,7 +336,7 @@ namespace pelriVan.Tests
                 TreeView tree = Field<TreeView>(f, "treeStep");
                 tree.SelectedNode = tree.Nodes["3"];
                 Call(f, "toolMenuUpStep_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "2.1", "2.2" }, tree.Nodes["2"].Nodes.Cast<TreeNode>().Select(n => n.Name));
+                Assert.Equal(new[] { "2.1 循环结束步骤2.1：e1", "2.2 循环结束步骤2.2：e2" }, tree.Nodes["2"].Nodes.Cast<TreeNode>().Select(n => n.Name + " " + n.Text));
                 tree.SelectedNode = tree.Nodes["1"];
                 Call(f, "toolMenuDownStep_Click", null, EventArgs.Empty);
                 Set(f, "udMinPause", 2);
