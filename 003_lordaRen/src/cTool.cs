@@ -64,9 +64,15 @@ namespace lordaRen
             string tmpEncoding = match.Groups[2].Value;
             if (encodingStr == null || encodingStr == "") encodingStr = tmpEncoding;		//当用户没有选择编码格式时采用默认格式转码
 
-            //如果当前网页编码与系统默认编码不同则采用新的编码格式重新解释
-            if (encodingStr != null && encodingStr != "" && Encoding.GetEncoding(encodingStr) != Encoding.Default)
-                htmlSource = Encoding.GetEncoding(encodingStr).GetString(bs);
+            //如果当前网页编码与上面解码所用的UTF-8不同则采用新的编码格式重新解释；.NET不认识的编码保留UTF-8的结果
+            try
+            {
+                if (encodingStr != null && encodingStr != "" && Encoding.GetEncoding(encodingStr).CodePage != Encoding.UTF8.CodePage)
+                    htmlSource = Encoding.GetEncoding(encodingStr).GetString(bs);
+            }
+            catch (ArgumentException)
+            {
+            }
 
             return htmlSource;
         }

@@ -1,3 +1,6 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
 using SoukeyCommon;
 
 namespace lordaRen
@@ -40,17 +43,20 @@ namespace lordaRen
             }
         }
 
-        public string Password //用户登入口令
+        public string Password //用户登入口令，以当前用户的数据保护（DPAPI）加密后存为Base64
         {
             get
             {
-                string value = SoukeyCommon.cTool.Base64Decoding(xmlFile.GetNodeValue("pwd"));
+                string value = xmlFile.GetNodeValue("pwd");
+                if (value == "")
+                    return value;
+                value = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
                 return value;
             }
             set
             {
                 string key = "pwd";
-                string val = SoukeyCommon.cTool.Base64Encoding(value);
+                string val = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value), null, DataProtectionScope.CurrentUser));
                 xmlFile.EditNodeValue(key, val);
                 if (ISInstantSave) xmlFile.Save();
             }

@@ -164,7 +164,9 @@ namespace pelriVan.Tests
             config.UserName = "admin";
             config.Password = "密码pw";
 
-            Assert.DoesNotContain("密码pw", File.ReadAllText(Path.Combine(work, "pelriVan.config")));
+            string saved = File.ReadAllText(Path.Combine(work, "pelriVan.config"));
+            Assert.DoesNotContain("密码pw", saved);
+            Assert.DoesNotContain(Convert.ToBase64String(Encoding.UTF8.GetBytes("密码pw")), saved);
             cXmlSConfig again = new cXmlSConfig(work);
             Assert.Equal("admin", again.UserName);
             Assert.Equal("密码pw", again.Password);

@@ -36,7 +36,7 @@ namespace lordaRen.Task
         {
             // Declares the step's input as URLs and its output as URL plus page source, which is
             // the pair carried by cStepGetUrlsPara.
-            InputPara = cGlobal.ParaType.Urls;
+            inputType = cGlobal.ParaType.Urls;
             outType = cGlobal.ParaType.UrlAndSource;
             UrlList = new List<string>();
         }
