@@ -20,6 +20,7 @@ namespace pelriVan.Tests
         private readonly TestServer m_Server;
         private readonly string m_Work;
         private readonly List<string> m_Log = new List<string>();
+        private readonly List<cVariable> m_Variables = new List<cVariable>();
         private float m_Index;
 
         public EngineTests()
@@ -60,11 +61,14 @@ namespace pelriVan.Tests
                 case "/echo":
                     return "<html><body><p>" + req.Url.Query + "</p></body></html>";
                 case "/files":
-                    return "<html><body><a id=\"f\" href=\"files/report.txt\">report</a><a id=\"g\" href=\"files/paper.doc\">paper</a></body></html>";
+                    return "<html><body><a id=\"f\" href=\"files/report.txt\">report</a><a href=\"files/report.txt?x=1&amp;match=saved.txt\">saved</a>"
+                        + "<a id=\"g\" href=\"files/paper.doc\">paper</a><a>none</a><a href=\"files/slides.pdf\">slides</a><a href=\"files/a.doc?..\\..\\..\\evil.doc\">up</a></body></html>";
                 case "/files/report.txt":
                     return "report";
                 case "/files/paper.doc":
                     return "paper";
+                case "/files/slides.pdf":
+                    return "slides";
                 case "/rules":
                     return "<html><body><ul><li><b>xa</b><i>1</i><u>2</u><s>\\u4e2d文</s></li><li><b> b </b><i>3</i><u>4</u><s>x</s></li><li><b>c</b><i>5</i><u>6</u><s>手机</s></li></ul></body></html>";
                 case "/page":
@@ -102,6 +106,7 @@ namespace pelriVan.Tests
         {
             cTask task = new cTask(m_Work) { eState = cGlobal.EditState.Add, TaskName = "t", SavePath = m_Work };
             task.steps.AddRange(steps);
+            task.Variable.AddRange(m_Variables);
             task.Save();
             conBrowser browser = new conBrowser();
             browser.ExportLogEvent += (s, e) => m_Log.Add(e.lType + ":" + e.strLog);
@@ -177,6 +182,26 @@ namespace pelriVan.Tests
                 Step(cGlobal.Step.ElementOP, new cStepOpElem { opType = cGlobal.ElemOpType.Click, elemXPath = "//input[@id='go']", elemValue = "", elemIframe = "" }),
                 GetData("query", "//p"));
             Assert.Equal(new[] { "?q=x+y&s=bv" }, Column(b, "query"));
+
+            // After a select there is no input page, so the fill works on the shown page and its
+            // gathered variable reads the first row.
+            m_Variables.Add(new cVariable { vType = cGlobal.VariableType.Gather, vName = "opt", vValue = "" });
+            cStepOpElem fillOpt = new cStepOpElem { opType = cGlobal.ElemOpType.Input, elemXPath = "", elemValue = "", elemIframe = "" };
+            fillOpt.InputElem.Add(new InputElem { xPath = "//form/input", Value = "{opt}", inputType = cGlobal.InputValueType.Value, iFrame = "" });
+            b = Run(OpenUrl("form"), GetData("opt", "//option[2]"),
+                Step(cGlobal.Step.ElementOP, new cStepOpElem { opType = cGlobal.ElemOpType.Select, elemXPath = "//select", elemValue = "b", elemIframe = "" }),
+                Step(cGlobal.Step.ElementOP, fillOpt),
+                Step(cGlobal.Step.ElementOP, new cStepOpElem { opType = cGlobal.ElemOpType.Click, elemXPath = "//input[@id='go']", elemValue = "", elemIframe = "" }),
+                GetData("query", "//p"));
+            Assert.Equal("?q=b&s=bv", b.ResultData.Tables[1].Rows[0]["query"]);
+
+            // A click on each of two input pages keeps both pages it reaches.
+            cStepGetUrls twice = new cStepGetUrls { gUrlType = cGlobal.GetUrlType.Custom, OverType = cGlobal.PageOverType.Normal };
+            twice.UrlList.AddRange(new[] { "/html/body/a", "/html/body/a" });
+            b = Run(OpenUrl("page?n=1"), Step(cGlobal.Step.GetUrls, twice),
+                Step(cGlobal.Step.ElementOP, new cStepOpElem { opType = cGlobal.ElemOpType.Click, elemXPath = "//a[@id='next']", elemValue = "", elemIframe = "" }),
+                GetData("title", "//h1"));
+            Assert.Equal(new[] { "Page 2", "Page 3" }, Column(b, "title"));
         }
 
         [Fact]
@@ -365,6 +390,9 @@ namespace pelriVan.Tests
                 "n", SoukeyResource.cGlobalParas.FieldRuleType.数值筛选, ">3",
                 "m", SoukeyResource.cGlobalParas.FieldRuleType.DataRetain, "<%m>");
             Assert.Equal(new[] { "c" }, Column(b, "a"));
+
+            b = RunRules("s", SoukeyResource.cGlobalParas.FieldRuleType.分行成列, "<反代段>u4e");
+            Assert.Equal(new[] { "\\", "x", "手机", "2d文" }, Column(b, "s"));
         }
 
         [Fact]
@@ -398,13 +426,16 @@ namespace pelriVan.Tests
         [Fact]
         public void DownloadAndLinkRulesSaveTheLinkedFilesUnderTheSavePath()
         {
-            cStepGetData d = new cStepGetData();
-            d.gDataRules.Add(new gDataRule { ruleName = "file", DataRule = "XPath：//a[@id='f']", dType = cGlobal.GatherDataType.DownLoad });
-            d.gDataRules.Add(new gDataRule { ruleName = "link", DataRule = "XPath：//a[@id='g']", dType = cGlobal.GatherDataType.Link });
-            conBrowser b = Run(OpenUrl("files"), Step(cGlobal.Step.GetData, d));
-            Assert.Equal(new[] { m_Server.Url + "files/report.txt" }, Column(b, "file"));
+            cStepGetData d = new cStepGetData(), links = new cStepGetData();
+            d.gDataRules.Add(new gDataRule { ruleName = "file", DataRule = "XPath：/html/body/a[{1-2}]", dType = cGlobal.GatherDataType.DownLoad });
+            links.gDataRules.Add(new gDataRule { ruleName = "link", DataRule = "XPath：/html/body/a[{3-6}]", dType = cGlobal.GatherDataType.Link });
+            conBrowser b = Run(OpenUrl("files"), Step(cGlobal.Step.GetData, d), Step(cGlobal.Step.GetData, links));
+            Assert.Equal(new[] { m_Server.Url + "files/report.txt", m_Server.Url + "files/report.txt?x=1&match=saved.txt" }, Column(b, "file"));
             Assert.Equal("report", File.ReadAllText(Path.Combine(m_Work, "report.txt")));
+            Assert.Equal("report", File.ReadAllText(Path.Combine(m_Work, "saved.txt")));
             Assert.Equal("paper", File.ReadAllText(Path.Combine(m_Work, "files", "paper.doc")));
+            Assert.Equal("slides", File.ReadAllText(Path.Combine(m_Work, "files", "slides.pdf")));
+            Assert.Single(Directory.GetFiles(Path.Combine(m_Work, "files"), "evil.doc", SearchOption.AllDirectories));
         }
 
         [Fact]
@@ -420,10 +451,22 @@ namespace pelriVan.Tests
             Assert.Equal("report.txt", download(SoukeyResource.cGlobalParas.DownloadFileDealType.Force));
             Assert.Equal("report.txt", download(SoukeyResource.cGlobalParas.DownloadFileDealType.Force));
             Assert.Equal("report_0.txt", download(SoukeyResource.cGlobalParas.DownloadFileDealType.Rename));
-            Assert.Equal("127.0.0.1:" + new Uri(url).Port + "_files_report.txt", download(SoukeyResource.cGlobalParas.DownloadFileDealType.AppendToEnd));
+            Assert.Equal("127.0.0.1_" + new Uri(url).Port + "_files_report.txt", download(SoukeyResource.cGlobalParas.DownloadFileDealType.AppendToEnd));
             Assert.Equal("report", File.ReadAllText(Path.Combine(m_Work, "d", "report_0.txt")));
             Assert.Equal("", b.DownloadFile("http://127.0.0.1:1/x.txt", "", target, SoukeyResource.cGlobalParas.DownloadFileDealType.Force, "", "", false, ""));
-            Assert.Equal(new[] { "Start", "Completed", "Start", "Completed", "Start", "Completed", "Start", "Completed", "Start", "Error" }, states.Select(x => x.Split(':')[0]));
+            string posted = Path.Combine(m_Work, "e", "report.txt");
+            Assert.Equal(posted, b.DownloadFile(url + "?charset=utf-8", "", posted, SoukeyResource.cGlobalParas.DownloadFileDealType.Force, "sid=1;", "", false, "").Replace('\\', '/'));
+            Assert.Equal("report", File.ReadAllText(posted));
+
+            // A body that fails to decode is an error, not a finished file.
+            System.Net.HttpListener broken = new System.Net.HttpListener();
+            string brokenUrl = "http://127.0.0.1:" + new Random().Next(40000, 50000) + "/";
+            broken.Prefixes.Add(brokenUrl);
+            broken.Start();
+            new System.Threading.Thread(() => { var c = broken.GetContext(); c.Response.AddHeader("Content-Encoding", "gzip"); c.Response.OutputStream.Write(new byte[64], 0, 64); c.Response.Close(); }).Start();
+            Assert.Equal("", b.DownloadFile(brokenUrl + "z.txt", "", Path.Combine(m_Work, "z", "z.txt"), SoukeyResource.cGlobalParas.DownloadFileDealType.Force, "", "", false, ""));
+            broken.Close();
+            Assert.Equal(new[] { "Start", "Completed", "Start", "Completed", "Start", "Completed", "Start", "Completed", "Start", "Error", "Start", "Completed", "Start", "Error" }, states.Select(x => x.Split(':')[0]));
         }
     }
 }

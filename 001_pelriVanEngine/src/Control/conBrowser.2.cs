@@ -128,9 +128,9 @@ namespace pelriVanEngine.Control
                     try
                     {
                         string repdoc = doc.Body.OuterHtml;
-                        repdoc = System.Text.RegularExpressions.Regex.Replace(repdoc, "(<input[^>]+ value=\")[^\"]+?(\")", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
+                        repdoc = System.Text.RegularExpressions.Regex.Replace(repdoc, "(<input[^>]+ value=\")[^\"]+?(\")", "$1$2", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
                         repdoc = System.Text.RegularExpressions.Regex.Replace(repdoc, "(<script.+?)(?=<\\/?script)[\\w\\W\\s\\S]*?(<\\/script>)", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
-                        repdoc.Replace("<br>", "");
+                        repdoc = repdoc.Replace("<br>", "");
                         xpath_string = xpath_string.Replace("\r\n", "").Replace("\r", "");
                         matches = MatchWithTimeout(xpath_string, repdoc);
                     }
@@ -535,7 +535,7 @@ namespace pelriVanEngine.Control
                                                 }
                                                 for (int p = 0; p < collectingData.Rows.Count; p++)
                                                 {
-                                                    string reqst = myReq.Substring(myReq.IndexOf("<反代段>") + 6, myReq.LastIndexOf(">") - 6);
+                                                    string reqst = myReq.Substring(myReq.IndexOf("<反代段>") + 5);
                                                     string txt_FieldExp = collectingData.Rows[p][fieldValue].ToString().Trim();
                                                     string[] myreqs = System.Text.RegularExpressions.Regex.Split(txt_FieldExp, reqst,
                                                         System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
@@ -1011,7 +1011,7 @@ namespace pelriVanEngine.Control
                             string fileName = string.Empty;
                             string savePath = currentTask.SavePath;
 
-                            System.Text.RegularExpressions.Regex r1 = new System.Text.RegularExpressions.Regex(@"&match=[^\&]", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
+                            System.Text.RegularExpressions.Regex r1 = new System.Text.RegularExpressions.Regex(@"&match=[^\&]+", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
                             System.Text.RegularExpressions.MatchCollection mc1 = r1.Matches(uri);
                             if (mc1.Count == 0)
                             {

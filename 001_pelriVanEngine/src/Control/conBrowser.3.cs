@@ -43,7 +43,7 @@ namespace pelriVanEngine.Control
                         {
                             string FileValue = mFiles.Value.ToString();
                             FileValue = Regex.Replace(FileValue, @"('|""|&quot;)\S*", "");
-                            string[] types = new string[] { ".txt", ".doc", ".docx", ".xls" };
+                            string[] types = new string[] { ".txt", ".doc", ".docx", ".xls", ".pdf", ".rar", ".zip", ".ppt" };
 
                             bool isType = false;
                             string uav = FileValue.ToLower();
@@ -58,6 +58,7 @@ namespace pelriVanEngine.Control
                             if (isType)
                             {
                                 string fileName = FileValue.Substring(FileValue.LastIndexOf("/") + 1, FileValue.Length - FileValue.LastIndexOf("/") - 1);
+                                fileName = RemoveParentDirectorySegments(fileName);
                                 bool isWaterMark1 = false;
                                 string WaterMarkString1 = string.Empty;
                                 cGlobalParas.DownloadFileDealType fileType = cGlobalParas.DownloadFileDealType.Force;
@@ -167,6 +168,8 @@ namespace pelriVanEngine.Control
                     foreach (string cook in cookies)
                     {
                         string cTrim = cook.Trim();
+                        if (cTrim.IndexOf("=") < 0)
+                            continue;
                         string cName = cTrim.Substring(0, cTrim.IndexOf("="));
                         string cVl = cTrim.Substring(cTrim.IndexOf("=") + 1, cTrim.Length - cTrim.IndexOf("=") - 1);
                         if (cVl.IndexOf(@"\u0022") > 0 || cVl.IndexOf(@"\u002C") > 0)
@@ -189,7 +192,7 @@ namespace pelriVanEngine.Control
                     string en = en0.Groups[0].Value.ToString();
                     if (en != "")
                     {
-                        en = en.Substring(1, en.Length - 1).ToLower();
+                        en = en.Substring(en.IndexOf("=") + 1).ToLower();
                     }
                     //以post的方式取回处理后的url
                     byte[] RequestDatas = new byte[] { };
@@ -297,7 +300,7 @@ namespace pelriVanEngine.Control
                 }
                 catch
                 {
-
+                    throw;
                 }
                 streamReader.Close();
                 streamReader.Dispose();
@@ -397,6 +400,7 @@ namespace pelriVanEngine.Control
                         }
                         miscName = miscName.Replace("/", "_");  //将外站网址中的"/"替换成"_"
                         miscName = miscName.Replace("\\", "_");
+                        miscName = Regex.Replace(miscName, "[:*?\"<>|]", "_");   //端口、查询串中文件名不允许的字符
                         fpName = fDir + "\\" + miscName ;
                         break;
                 }
@@ -438,6 +442,7 @@ namespace pelriVanEngine.Control
                 Uri uri = new Uri(FileAddress);
                 strURL = uri.PathAndQuery;
                 strURL = Regex.Replace(strURL, @"('|""|&quot;)\S*", "_");
+                strURL = Regex.Replace(strURL, "[:*?<>|]", "_");   //查询串中目录名不允许的字符
                 if (strURL.StartsWith("_"))
                 {
                     strURL = strURL.Substring(1, strURL.Length - 1);

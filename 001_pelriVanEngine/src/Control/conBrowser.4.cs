@@ -38,19 +38,23 @@ namespace pelriVanEngine.Control
             {
                 cStepGetUrlsOutput oInput = (cStepGetUrlsOutput)InputPara;
                 // Every URL from the previous step is handled with the same operation. oOutPut
-                // keeps only the last click's URLs, and bResult keeps only the last fill result.
+                // gathers every click's URLs, and bResult is false when any fill returned false.
                 for (int i = 0; i < oInput.urls.Count; i++)
                 {
                     switch (oPara.opType)
                     {
                         case cGlobal.ElemOpType.Click:
                             if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General , "链接单击操作....")); }
-                            oOutPut = ClickAndCollectUrls(oInput.urls[i].url, oPara.elemXPath, oPara.elemIframe);
+                            cStepGetUrlsOutput clicked = ClickAndCollectUrls(oInput.urls[i].url, oPara.elemXPath, oPara.elemIframe);
+                            if (oOutPut == null)
+                                oOutPut = clicked;
+                            else
+                                oOutPut.urls.AddRange(clicked.urls);
                             if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "链接单击操作完成！")); }
                             break;
                         case cGlobal.ElemOpType.Input:
                             if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "文本框操作....")); }
-                            bResult = FillInputs(oInput.urls[i].htmlDoc, oPara.InputElem, loopIndex);
+                            bResult = FillInputs(oInput.urls[i].htmlDoc, oPara.InputElem, loopIndex) && bResult;
                             if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "文本框操作完成！")); }
                             break;
                         case cGlobal.ElemOpType.Select:
@@ -75,8 +79,7 @@ namespace pelriVanEngine.Control
                     case cGlobal.ElemOpType.Input:
                         if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "文本框操作....")); }
                         if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "正在执行……")); }
-                        // FillInputs gets -1 here instead of loopIndex.
-                        bResult = FillInputs(GetDocument(), oPara.InputElem, -1);
+                        bResult = FillInputs(GetDocument(), oPara.InputElem, loopIndex);
                         if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "文本框操作完成！")); }
                         break;
                     case cGlobal.ElemOpType.Select:
@@ -206,6 +209,7 @@ namespace pelriVanEngine.Control
                     // the GetVCode callback, which fills browser.Document.
                     if (fVCode.ShowDialog() == DialogResult.Cancel)
                     {
+                        fVCode.Dispose();
                         return;
                     }
 
@@ -265,11 +269,12 @@ namespace pelriVanEngine.Control
         /// </summary>
         private Boolean FillInputs(GeckoDocument d, List<InputElem> inputElems, int loopindex)
         {
-            // RetryNum is declared outside the foreach, so the three retries are shared by every
-            // element in the list, not given to each one.
+            // RetryNum is declared outside the foreach and set back to 0 for each element, so
+            // every element gets its own three retries.
             int RetryNum = 0;
             foreach (InputElem input_item in inputElems)
             {
+                RetryNum = 0;
                 string xpath = input_item.xPath;
                 String txtValue = input_item.Value;
 
@@ -548,8 +553,9 @@ namespace pelriVanEngine.Control
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (logHandler != null) logHandler(this, new cExportLogEventArgs(LogType.Error, "按XPath提取数据出错：" + xPaths[i].XPath + "，" + ex.Message));
                 }
             }
             return dt;

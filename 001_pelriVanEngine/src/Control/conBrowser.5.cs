@@ -59,7 +59,7 @@ namespace pelriVanEngine.Control
                     tempVal = Regex.Replace(tempVal, @"href=""javascript:[^""]+", "");
                     tempVal = Regex.Replace(tempVal, @"href=\\""javascript:[^""]+", "");
                     tempVal = Regex.Replace(tempVal, "^(href|src)=\"", "", RegexOptions.IgnoreCase);
-                    if (!tempVal.StartsWith("href",StringComparison.CurrentCultureIgnoreCase))
+                    if (tempVal != "" && !tempVal.StartsWith("href",StringComparison.CurrentCultureIgnoreCase))
                     {
                         string baseUrl = document.Url.AbsoluteUri;
                         if (tempVal.Substring(0, 1) == @"/" || tempVal.Substring(0, 1) == @"\")
@@ -103,7 +103,7 @@ namespace pelriVanEngine.Control
                     tempVal = Regex.Replace(tempVal, @"href=""javascript:[^""]+", "");
                     tempVal = Regex.Replace(tempVal, @"href=\\""javascript:[^""]+", "");
                     tempVal = Regex.Replace(tempVal, "^(href|src)=\"", "", RegexOptions.IgnoreCase);
-                    if (!tempVal.StartsWith("href",StringComparison.CurrentCultureIgnoreCase))
+                    if (tempVal != "" && !tempVal.StartsWith("href",StringComparison.CurrentCultureIgnoreCase))
                     {
                         string baseUrl = document.Url.AbsoluteUri;
                         if (tempVal.Substring(0, 1) == @"/" || tempVal.Substring(0, 1) == @"\")
