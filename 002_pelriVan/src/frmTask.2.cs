@@ -375,6 +375,8 @@ namespace pelriVan
             m_hwnd = GetWindow(m_hwnd, (uint)5u);
             m_hwnd = GetWindow(m_hwnd, (uint)5u);
 
+            if (m_browserPen != null)
+                m_browserPen.Dispose();
             m_browserPen = new Pen(Color.Navy, 2);
 
             toolMenuSelect.Checked = true;
@@ -438,7 +440,7 @@ namespace pelriVan
             point.Y = (int)obj.OffsetTop;
             // The loop has no other exit. The walk ends at the first exception, for example when
             // OffsetParent is null, and returns the sum so far. Each pass adds the offset parent's
-            // offsets, then moves to the DOM parent.
+            // offsets, then moves to that offset parent.
             bool more = true;
             while (more)
             {
@@ -446,7 +448,7 @@ namespace pelriVan
                 {
                     point.X = point.X + (int)obj.OffsetParent.OffsetLeft;
                     point.Y = point.Y + (int)obj.OffsetParent.OffsetTop;
-                    obj = obj.Parent;
+                    obj = obj.OffsetParent;
                 }
                 catch (Exception)
                 {
@@ -763,9 +765,8 @@ namespace pelriVan
         {
             e.Cancel = true;
 
-            // AbsolutePath holds only the path, without scheme, host or query, so that is what
-            // gets navigated to.
-            nUrl.Text = MyBrowser.Url.AbsolutePath;
+            // The whole address, with scheme, host and query, is navigated to.
+            nUrl.Text = MyBrowser.Url.AbsoluteUri;
 
             GotoUrl(nUrl.Text);
         }

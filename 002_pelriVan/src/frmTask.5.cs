@@ -115,6 +115,12 @@ namespace pelriVan
                             ((lordaRen.Task.cStepGetData)m_Task.steps[m_CurIndex].Step).gDataRules[i].dType = gRule.dType;
                         }
                     }
+                    //任务变量随规则改名
+                    for (int i = 0; i < m_Task.Variable.Count; i++)
+                    {
+                        if (m_Task.Variable[i].vName == txtGName.Tag.ToString())
+                            m_Task.Variable[i].vName = gRule.ruleName;
+                    }
                 }
             }
 
@@ -146,11 +152,13 @@ namespace pelriVan
 
                     ((lordaRen.Task.cStepGetData)m_Task.steps[m_CurIndex].Step).gDataRules.Add(gRule);
 
-                    //为当前步骤添加子节点
-                    int i = treeStep.SelectedNode.Nodes.Count + 1;
+                    //为当前步骤添加子节点，序号接在最后一个子步骤之后
+                    int i = 1;
+                    if (treeStep.SelectedNode.Nodes.Count > 0)
+                        i = int.Parse(treeStep.SelectedNode.LastNode.Name.Substring(treeStep.SelectedNode.LastNode.Name.IndexOf(".") + 1)) + 1;
                     TreeNode childStepNode = new TreeNode();
-                    // A child step's number is the parent's StepIndex plus its one-based position
-                    // over ten, so a second child under step 3 gets 3.2. The node name is the
+                    // A child step's number is the parent's StepIndex plus one more than its last
+                    // child's over ten, so a second child under step 3 gets 3.2. The node name is the
                     // float's own text, and later lookups compare it with StepIndex.ToString() or
                     // parse it back, so it must be built the same way as stp.StepIndex below.
                     childStepNode.Name = (m_Task.steps[m_CurIndex].StepIndex + ((float)i / 10)).ToString();
@@ -290,11 +298,15 @@ namespace pelriVan
                     isSave.Text = "true";
                     break;
                 }
+            }
 
-                //删除搜索任务中的搜索变量值
+            //删除搜索任务中的搜索变量值
+            for (int j = 0; j < m_Task.Variable.Count; j++)
+            {
                 if (tmp_name == m_Task.Variable[j].vName)
                 {
                     m_Task.Variable.RemoveAt(j);
+                    break;
                 }
             }
 
@@ -303,7 +315,8 @@ namespace pelriVan
             {
                 for (int i = 0; i < treeStep.SelectedNode.Nodes.Count; i++)
                 {
-                    if (treeStep.SelectedNode.Nodes[i].Text == tmp_name)
+                    if (treeStep.SelectedNode.Nodes[i].Text == tmp_name
+                        || treeStep.SelectedNode.Nodes[i].Text == SoukeyResource.cResource.frmTask_Str005 + treeStep.SelectedNode.Nodes[i].Name + SoukeyResource.cResource.frmTask_Str006 + tmp_name)
                     {
                         // A child node's name is its StepIndex as text, the same text compared
                         // with each step below.

@@ -82,13 +82,13 @@ namespace pelriVan
             }
             else if (raMySql.Checked == true)
             {
-                // MySQL quotes the table name with backticks. The other branches use square
-                // brackets.
+                // MySQL quotes the table name with backticks, Oracle with double quotes. The other
+                // branches use square brackets.
                 sql = "Insert into `" + comTableName.Text + "`(";
             }
             else if (raOracle.Checked == true)
             {
-                sql = "Insert into [" + comTableName.Text + "](";
+                sql = "Insert into \"" + comTableName.Text + "\"(";
             }
             string str = "";
             string str2 = "";

@@ -429,7 +429,7 @@ namespace pelriVan
         public frmTask(string tName)
         {
             Xpcom.Initialize(Program.g_xulPath);
-            if (Xpcom.IsInitialized == false)
+            if (Xpcom.IsInitialized)
             {
                 GeckoPreferences.User["javascript.enabled"] = true;
             }

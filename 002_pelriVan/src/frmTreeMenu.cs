@@ -181,7 +181,9 @@ namespace pelriVan
         /// </summary>
         private void treeMenu_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            m_SelectedNode = e.Node;
+            // Through the property, so a right-clicked node is selected in the tree as well and
+            // the context menu acts on it.
+            SelectedNode = e.Node;
             if (m_SelectedNode.Name == "root")
             {
                 if (e_SetToolbarState != null)

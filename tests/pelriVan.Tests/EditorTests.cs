@@ -188,6 +188,32 @@ namespace pelriVan.Tests
                 Assert.True(Field<RadioButton>(f, "raGatherTable").Checked);
                 Call(f, "cmdEditGData_Click", null, EventArgs.Empty);
                 Assert.Equal(cGlobal.GatherDataType.ChildTable, ((cStepGetData)Field<cTask>(f, "m_Task").GetStepByIndex(6).Step).gDataRules[3].dType);
+
+                // A renamed rule renames its variable and a deleted one takes it away; a list rule
+                // added after a deleted one takes the next sub-step number, not a used one.
+                ListView ruleList = Field<ListView>(f, "listGData");
+                Action<int> pick = i =>
+                {
+                    foreach (ListViewItem item in ruleList.Items)
+                        item.Selected = item.Index == i;
+                    Call(f, "listGData_Click", null, EventArgs.Empty);
+                };
+                pick(2);
+                Set(f, "txtGName", "count");
+                Call(f, "cmdEditGData_Click", null, EventArgs.Empty);
+                pick(1);
+                Call(f, "cmdDelGData_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "title", "count" }, Field<cTask>(f, "m_Task").Variable.Select(v => v.vName));
+                Set(f, "txtGName", "l2");
+                Set(f, "raGatherTable", null);
+                Call(f, "cmdAddGData_Click", null, EventArgs.Empty);
+                pick(2);
+                Answer("Yes");
+                Call(f, "cmdDelGData_Click", null, EventArgs.Empty);
+                Set(f, "txtGName", "l3");
+                Set(f, "raGatherTable", null);
+                Call(f, "cmdAddGData_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "6.2", "6.3" }, tree.Nodes["6"].Nodes.Cast<TreeNode>().Select(n => n.Name));
             }
         }
 

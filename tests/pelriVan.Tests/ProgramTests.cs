@@ -117,7 +117,8 @@ namespace pelriVan.Tests
                 Menu(tree, "rMenuRun_Click");
                 Assert.Empty(Application.OpenForms.OfType<frmGather>());
 
-                view.SelectedNode = view.Nodes["root"].Nodes[name];
+                // A right click on the task, with the root still selected, runs that task.
+                typeof(frmTreeMenu).GetMethod("treeMenu_NodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { view, new TreeNodeMouseClickEventArgs(view.Nodes["root"].Nodes[name], MouseButtons.Right, 1, 0, 0) });
                 Menu(tree, "rMenuRun_Click");
                 frmGather g = Application.OpenForms.OfType<frmGather>().Single();
                 Assert.Equal(new[] { "Hello" }, Rows(g, "title"));
