@@ -61,8 +61,8 @@ namespace pelriVan.Tests
                 case "/echo":
                     return "<html><body><p>" + req.Url.Query + "</p></body></html>";
                 case "/files":
-                    return "<html><body><a id=\"f\" href=\"files/report.txt\">report</a><a href=\"files/report.txt?x=1&amp;match=saved.txt\">saved</a>"
-                        + "<a id=\"g\" href=\"files/paper.doc\">paper</a><a>none</a><a href=\"files/slides.pdf\">slides</a><a href=\"files/a.doc?..\\..\\..\\evil.doc\">up</a></body></html>";
+                    return "<html><body><a id=\"f\" href=\"files/report.txt\">report</a><a>none</a><a href=\"files/report.txt?x=1&amp;match=saved.txt\">saved</a>"
+                        + "<a id=\"g\" href=\"files/paper.doc\">paper</a><a href=\"files/slides.pdf\">slides</a><a href=\"files/a.doc?..\\..\\..\\evil.doc\">up</a></body></html>";
                 case "/files/report.txt":
                     return "report";
                 case "/files/paper.doc":
@@ -427,10 +427,10 @@ namespace pelriVan.Tests
         public void DownloadAndLinkRulesSaveTheLinkedFilesUnderTheSavePath()
         {
             cStepGetData d = new cStepGetData(), links = new cStepGetData();
-            d.gDataRules.Add(new gDataRule { ruleName = "file", DataRule = "XPath：/html/body/a[{1-2}]", dType = cGlobal.GatherDataType.DownLoad });
-            links.gDataRules.Add(new gDataRule { ruleName = "link", DataRule = "XPath：/html/body/a[{3-6}]", dType = cGlobal.GatherDataType.Link });
+            d.gDataRules.Add(new gDataRule { ruleName = "file", DataRule = "XPath：/html/body/a[{1-3}]", dType = cGlobal.GatherDataType.DownLoad });
+            links.gDataRules.Add(new gDataRule { ruleName = "link", DataRule = "XPath：/html/body/a[{2-6}]", dType = cGlobal.GatherDataType.Link });
             conBrowser b = Run(OpenUrl("files"), Step(cGlobal.Step.GetData, d), Step(cGlobal.Step.GetData, links));
-            Assert.Equal(new[] { m_Server.Url + "files/report.txt", m_Server.Url + "files/report.txt?x=1&match=saved.txt" }, Column(b, "file"));
+            Assert.Equal(new[] { m_Server.Url + "files/report.txt", "", m_Server.Url + "files/report.txt?x=1&match=saved.txt" }, Column(b, "file"));
             Assert.Equal("report", File.ReadAllText(Path.Combine(m_Work, "report.txt")));
             Assert.Equal("report", File.ReadAllText(Path.Combine(m_Work, "saved.txt")));
             Assert.Equal("paper", File.ReadAllText(Path.Combine(m_Work, "files", "paper.doc")));

@@ -1007,6 +1007,8 @@ namespace pelriVanEngine.Control
                         for (int p = 0; p < collectingData.Rows.Count; p++)
                         {
                             string uri = collectingData.Rows[p][gData.gDataRules[i].ruleName].ToString();
+                            if (uri == "")
+                                continue;   //该行没有下载地址
 
                             string fileName = string.Empty;
                             string savePath = currentTask.SavePath;
