@@ -12,16 +12,6 @@ namespace SoukeyCommon
     /// </summary>
     public static class cTool
     {
-        public static string Base64Encoding(string s)
-        {
-            return Convert.ToBase64String(Encoding.UTF8.GetBytes(s == null ? "" : s));
-        }
-
-        public static string Base64Decoding(string s)
-        {
-            return Encoding.UTF8.GetString(Convert.FromBase64String(s == null ? "" : s));
-        }
-
         public static string ConvertJsonUrl(string url)
         {
             return lordaRen.cTool.ConvertJsonUrl(url);
