@@ -202,11 +202,9 @@ namespace pelriVan
                     string tmp_Index = string.Empty;
                     for (int i = 0; i < treeStep.SelectedNode.Nodes.Count; i++)
                     {
-                        // Same lookup by the old name among the child nodes, shown as added or
-                        // with the label a reopened task gives a sub-step (frmTask.cs); tmp_name
-                        // receives that child's name, which is its step number as text.
-                        if (treeStep.SelectedNode.Nodes[i].Text == txtGName.Tag.ToString()
-                            || treeStep.SelectedNode.Nodes[i].Text == SoukeyResource.cResource.frmTask_Str005 + treeStep.SelectedNode.Nodes[i].Name + SoukeyResource.cResource.frmTask_Str006 + txtGName.Tag.ToString())
+                        // Same lookup by the old name among the child nodes; tmp_name receives
+                        // that child's name, which is its step number as text.
+                        if (IsRuleSubStep(treeStep.SelectedNode.Nodes[i], txtGName.Tag.ToString()))
                         {
                             treeStep.SelectedNode.Nodes[i].Text = txtGName.Text;
                             tmp_name = treeStep.SelectedNode.Nodes[i].Name;
@@ -256,6 +254,16 @@ namespace pelriVan
             // "true" in isSave marks unsaved changes; toolMenuTest_Click refuses a test run while it
             // is set.
             isSave.Text = "true";
+        }
+
+        /// <summary>
+        /// Whether a sub-step node belongs to the list rule of that name: one added in this session
+        /// is labelled with the rule name, one in a reopened task with the label frmTask.cs gives it.
+        /// </summary>
+        private bool IsRuleSubStep(TreeNode subStep, string ruleName)
+        {
+            return subStep.Text == ruleName
+                || subStep.Text == SoukeyResource.cResource.frmTask_Str005 + subStep.Name + SoukeyResource.cResource.frmTask_Str006 + ruleName;
         }
 
         private void cmdDelGData_Click(object sender, EventArgs e)
@@ -315,8 +323,7 @@ namespace pelriVan
             {
                 for (int i = 0; i < treeStep.SelectedNode.Nodes.Count; i++)
                 {
-                    if (treeStep.SelectedNode.Nodes[i].Text == tmp_name
-                        || treeStep.SelectedNode.Nodes[i].Text == SoukeyResource.cResource.frmTask_Str005 + treeStep.SelectedNode.Nodes[i].Name + SoukeyResource.cResource.frmTask_Str006 + tmp_name)
+                    if (IsRuleSubStep(treeStep.SelectedNode.Nodes[i], tmp_name))
                     {
                         // A child node's name is its StepIndex as text, the same text compared
                         // with each step below.
