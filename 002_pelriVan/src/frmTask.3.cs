@@ -241,13 +241,11 @@ namespace pelriVan
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolMenuExit_Click(object sender, EventArgs e)
         {
-            if (this.toolMenuSave.Enabled && MessageBox.Show("保存当前修改的配置吗？", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            // Yes saves the edits before the editor closes; No closes it without saving them.
+            if (this.toolMenuSave.Enabled && MessageBox.Show("保存当前修改的配置吗？", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                return;
-            }
-            // Answered yes: the edits are saved before the editor closes.
-            if (this.toolMenuSave.Enabled)
                 this.SaveTask();
+            }
             base.Close();
         }
 

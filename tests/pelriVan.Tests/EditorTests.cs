@@ -243,6 +243,17 @@ namespace pelriVan.Tests
                 Call(f, "EditStep");
                 Assert.Equal(1m, Field<NumericUpDown>(f, "udStartStep").Value);
             }
+            f = new frmTask(name);
+            f.Show();
+            tree = Field<TreeView>(f, "treeStep");
+            tree.SelectedNode = tree.Nodes["1"];
+            Call(f, "EditStep");
+            Field<TextBox>(f, "txtUrl").Text = "http://127.0.0.1/other";
+            Call(f, "AddStep", "1016");
+            WhenOpen<Form>(box => { Answer("Yes"); box.Controls.OfType<Button>().First(c => c.Text.Contains("No")).PerformClick(); }, "MessageBoxForm");
+            Call(f, "toolMenuExit_Click", null, EventArgs.Empty);
+            Assert.True(f.IsDisposed);
+            Assert.Equal("http://127.0.0.1/list", ((cStepOpenUrl)new cTask(AppDomain.CurrentDomain.BaseDirectory, name).GetStepByIndex(1).Step).Url);
         }
 
         [Fact]
