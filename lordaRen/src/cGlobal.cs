@@ -209,7 +209,7 @@ namespace lordaRen
             常数=2054
         }
 
-        public enum GtatherType
+        public enum GatherType
         { 
             xPath=2010,
             Common=2011,
