@@ -642,7 +642,7 @@ namespace lordaRen.Task
 
                     case cGlobal.Step.PageScroll:
                         s.Append(@"<pScrollType>" + (int)((cStepPageScroll)steps[i].Step).pScrollType + @"</pScrollType>");
-                        s.Append(@"<pScrollCount>" + (int)((cStepPageScroll)steps[i].Step).pScrollCount + @"</pScrollCount>");
+                        s.Append(@"<pScrollCount>" + ((cStepPageScroll)steps[i].Step).pScrollCount + @"</pScrollCount>");
                         s.Append(@"<pScrollInterval>" + ((cStepPageScroll)steps[i].Step).pScrollInterval + @"</pScrollInterval>");
                         break;
                     case cGlobal.Step.MergeData:
