@@ -97,7 +97,7 @@ namespace pelriVanEngine.Control
             return bResult;
         }
 
-        private void SelectOption(GeckoDocument htmlDoc, String xPath, String sVlaue, int loopIndex)
+        private void SelectOption(GeckoDocument htmlDoc, String xPath, String sValue, int loopIndex)
         {
             int RetryNum = 0;
 
@@ -150,20 +150,19 @@ namespace pelriVanEngine.Control
             }
 
             var select = (GeckoSelectElement)elem;
-            // The cast to GeckoOptionElement assumes sVlaue matches an option. If nothing matches,
+            // The cast to GeckoOptionElement assumes sValue matches an option. If nothing matches,
             // node is null and the cast or Index access fails.
-            GeckoNode node = select.SelectFirst(sVlaue);
+            GeckoNode node = select.SelectFirst(sValue);
             select.SelectedIndex = ((GeckoOptionElement) node).Index;
-            ((GeckoHtmlElement) select).Click();
+            select.Click();
 
-            var evt = "change";
-            nsAStringBase eventName = new nsAString(evt);
-            DomEventArgs eventArgs = ((GeckoDomDocument)browser.Document).CreateEvent("Event");
+            nsAStringBase eventName = new nsAString("change");
+            DomEventArgs eventArgs = browser.Document.CreateEvent("Event");
             // Setting SelectedIndex from code does not fire the DOM change event, so a plain
             // non-bubbling, non-cancelable "change" event is sent by hand. Without it, page
             // scripts that react to the selection never run.
             eventArgs.DomEvent.InitEvent(eventName, false, false);
-            ((GeckoNode)select).GetEventTarget().DispatchEvent(eventArgs);
+            select.GetEventTarget().DispatchEvent(eventArgs);
 
         }
         /// <summary>
@@ -171,16 +170,16 @@ namespace pelriVanEngine.Control
         /// </summary>
         private void RunLoginStep(object InputPara, Object oStepPara)
         {
-            cStepLogin oInput;
-            oInput = (cStepLogin)oStepPara;
+            cStepLogin oStep;
+            oStep = (cStepLogin)oStepPara;
             //首先，访问登录地址
-            GoUrl(oInput.LoginUrl, String.Empty);
+            GoUrl(oStep.LoginUrl, String.Empty);
             GeckoDocument d = GetDocument();
 
             //在页面中的登录项中输入用户名
             InputElem UserInput = new InputElem();
-            UserInput.xPath = oInput.xPathUser;
-            UserInput.Value = oInput.UserValue;
+            UserInput.xPath = oStep.xPathUser;
+            UserInput.Value = oStep.UserValue;
             UserInput.inputType = cGlobal.InputValueType.Value;
 
             List<InputElem> InputData = new List<InputElem>();
@@ -190,20 +189,20 @@ namespace pelriVanEngine.Control
             //输入口令
             UserInput = new InputElem();
             InputData = new List<InputElem>();
-            UserInput.xPath = oInput.xPathPwd;
-            UserInput.Value = oInput.PwdValue;
+            UserInput.xPath = oStep.xPathPwd;
+            UserInput.Value = oStep.PwdValue;
             UserInput.inputType = cGlobal.InputValueType.Value;
             InputData.Add(UserInput);
             FillInputs(d, InputData, -1);
             if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "登录口令输入完毕！")); }
             //如果存在验证码，自动获取验证码
-            switch (oInput.gVCodeType)
+            switch (oStep.gVCodeType)
             {
                 case cGlobal.GetVCodeType.Custom:
-                    string CodeImgUrl = ExtractNodeText(d, oInput.xPathVCodeImg, HtmlNodeTextType.InnerHtml);
+                    string CodeImgUrl = ExtractNodeText(d, oStep.xPathVCodeImg, HtmlNodeTextType.InnerHtml);
                     frmInputVCode fVCode = new frmInputVCode();
                     fVCode.RVCode = new frmInputVCode.ReturnVCode(this.GetVCode);
-                    fVCode.iniData(CodeImgUrl, browser.Document.Cookie.ToString(), oInput.xPathVCode);
+                    fVCode.iniData(CodeImgUrl, browser.Document.Cookie.ToString(), oStep.xPathVCode);
                     // If the captcha dialog is cancelled, the method returns before the login
                     // click, and OutputPara is not set. The entered code reaches the page through
                     // the GetVCode callback, which fills browser.Document.
@@ -225,25 +224,25 @@ namespace pelriVanEngine.Control
             }
 
             //处理完验证码，点击登录按钮
-            cStepGetUrlsOutput oOutPut = ClickAndCollectUrlsInDocument(d, oInput.LoginButXPath, string.Empty);
+            cStepGetUrlsOutput oOutPut = ClickAndCollectUrlsInDocument(d, oStep.LoginButXPath, string.Empty);
             if (logHandler != null) { logHandler(this, new cExportLogEventArgs(LogType.General, "登录请求提交！")); }
 
             // When a landing URL is set, the login click's output is replaced by a single entry
             // for that URL, holding the document loaded after navigating there.
-            if (!string.IsNullOrEmpty(oInput.LoginGotoUrl))
+            if (!string.IsNullOrEmpty(oStep.LoginGotoUrl))
             {
-                GoUrl(oInput.LoginGotoUrl, String.Empty);
+                GoUrl(oStep.LoginGotoUrl, String.Empty);
                 oOutPut = new cStepGetUrlsOutput();
                 List<cStepGetUrlsPara> urls = new List<cStepGetUrlsPara>();
                 cStepGetUrlsPara item = new cStepGetUrlsPara();
-                item.url = oInput.LoginGotoUrl;
+                item.url = oStep.LoginGotoUrl;
                 item.htmlDoc = GetDocument();
                 urls.Add(item);
                 oOutPut.urls = urls;
             }
 
             //返回输出参数
-            oInput.OutputPara = oOutPut;
+            oStep.OutputPara = oOutPut;
         }
         /// <summary>
         /// 此函数为获取验证码后的函数，处理验证码问题
@@ -415,12 +414,12 @@ namespace pelriVanEngine.Control
         /// </summary>
         private void PauseStep(object InputPara, Object oStepPara)
         {
-            cStepPause oInput;
-            oInput = (cStepPause)oStepPara;
+            cStepPause oStep;
+            oStep = (cStepPause)oStepPara;
             //找到时间最大的、时间最小的
             float fTimeMax, fTimeMin;
-            fTimeMin = oInput.PauseMinInterval;
-            fTimeMax = oInput.PauseMaxInterval;
+            fTimeMin = oStep.PauseMinInterval;
+            fTimeMax = oStep.PauseMaxInterval;
 
             // A maximum that is not above the minimum means a fixed delay of the minimum. For
             // example, 2.5 s gives 2500 / 50 = 50 waits of 50 ms. A minimum of 0 gives no wait.
@@ -461,7 +460,7 @@ namespace pelriVanEngine.Control
                 int iIdx = ((cStepGetUrlsOutput)InputPara).urls.Count;
                 ((cStepGetUrlsOutput)InputPara).urls[iIdx - 1].htmlDoc = GetDocument();
             }
-            oInput.OutputPara = InputPara;
+            oStep.OutputPara = InputPara;
         }
 
         /// <summary>
@@ -497,7 +496,7 @@ namespace pelriVanEngine.Control
 
         #endregion
 
-        #region 辅理具方法
+        #region 辅助工具方法
 
         private void FindElement(GeckoDocument d, String xPath, String sValue)
         {
@@ -565,42 +564,42 @@ namespace pelriVanEngine.Control
         #region 保存文档功能
         private void ExportData(Object InputPara, Object oStepPara)
         {
-            cStepSaveDB oInput;
+            cStepSaveDB oStep;
 
-            oInput = (cStepSaveDB)oStepPara;
+            oStep = (cStepSaveDB)oStepPara;
 
             cPublishData pD = new cPublishData(currentUrl);
             //根据不同的输出类型，执行不同的操作
-            switch (oInput.dbType)
+            switch (oStep.dbType)
             {
                 // The file formats write the whole first result table in one call.
                 case cGlobal.SaveDBType.SaveExcel:
-                    pD.ExportFile(cGlobalParas.PublishType.Excel, currentTask.TaskName, oInput.fileName, resultData.Tables[0], true, false);
+                    pD.ExportFile(cGlobalParas.PublishType.Excel, currentTask.TaskName, oStep.fileName, resultData.Tables[0], true, false);
                     break;
 
                 case cGlobal.SaveDBType.SaveTxt:
-                    pD.ExportFile(cGlobalParas.PublishType.Text, currentTask.TaskName, oInput.fileName, resultData.Tables[0], true, false);
+                    pD.ExportFile(cGlobalParas.PublishType.Text, currentTask.TaskName, oStep.fileName, resultData.Tables[0], true, false);
                     break;
 
                 case cGlobal.SaveDBType.SaveCSV:
-                    pD.ExportFile(cGlobalParas.PublishType.CSV, currentTask.TaskName, oInput.fileName, resultData.Tables[0], true, false);
+                    pD.ExportFile(cGlobalParas.PublishType.CSV, currentTask.TaskName, oStep.fileName, resultData.Tables[0], true, false);
                     break;
 
                 case cGlobal.SaveDBType.SaveWord:
-                    pD.ExportFile(cGlobalParas.PublishType.Word, currentTask.TaskName, oInput.fileName, resultData.Tables[0], true, false);
+                    pD.ExportFile(cGlobalParas.PublishType.Word, currentTask.TaskName, oStep.fileName, resultData.Tables[0], true, false);
                     break;
 
                 case cGlobal.SaveDBType.XML:
-                    pD.ExportFile(cGlobalParas.PublishType.XML, currentTask.TaskName, oInput.fileName, resultData.Tables[0], true, false);
+                    pD.ExportFile(cGlobalParas.PublishType.XML, currentTask.TaskName, oStep.fileName, resultData.Tables[0], true, false);
                     break;
 
                 case cGlobal.SaveDBType.HTML:
-                    pD.ExportFile(cGlobalParas.PublishType.Html, currentTask.TaskName, oInput.fileName, resultData.Tables[0], true, false);
+                    pD.ExportFile(cGlobalParas.PublishType.Html, currentTask.TaskName, oStep.fileName, resultData.Tables[0], true, false);
                     break;
 
                 case cGlobal.SaveDBType.SaveSqlite:
                     //如果表还没有创建，首先创建数据库表，然后向其插入数据
-                    pD.NewSqliteTable(this.resultData.Tables[0].Columns, oInput.dbConn, oInput.tableName);
+                    pD.NewSqliteTable(this.resultData.Tables[0].Columns, oStep.dbConn, oStep.tableName);
 
                     for (int i = 0; i < this.resultData.Tables[0].Rows.Count; i++)
                     {
@@ -611,7 +610,7 @@ namespace pelriVanEngine.Control
                             object oPara;
                             //把cloned好的值重新赋给oPara
                             oPara = this.resultData.Tables[0].Rows[i].ItemArray.Clone();
-                            pD.ExportSqlite(this.resultData.Tables[0].Columns, oPara, oInput.dbConn, oInput.Sql, oInput.tableName, false);
+                            pD.ExportSqlite(this.resultData.Tables[0].Columns, oPara, oStep.dbConn, oStep.Sql, oStep.tableName, false);
                         }
                         catch (System.Exception err)
                         {
@@ -621,7 +620,7 @@ namespace pelriVanEngine.Control
                     break;
                 case cGlobal.SaveDBType.SaveMySql:
                     //如果表还没有创建，首先创建数据库表，然后向其插入数据
-                    pD.NewMySqlTable(this.resultData.Tables[0].Columns, oInput.dbConn, oInput.tableName);
+                    pD.NewMySqlTable(this.resultData.Tables[0].Columns, oStep.dbConn, oStep.tableName);
 
                     for (int i = 0; i < this.resultData.Tables[0].Rows.Count; i++)
                     {
@@ -630,7 +629,7 @@ namespace pelriVanEngine.Control
                             object oPara;
                             //把cloned好的值重新赋给oPara
                             oPara = this.resultData.Tables[0].Rows[i].ItemArray.Clone();
-                            pD.ExportMySql(this.resultData.Tables[0].Columns, oPara, oInput.dbConn, oInput.Sql, oInput.tableName, false);
+                            pD.ExportMySql(this.resultData.Tables[0].Columns, oPara, oStep.dbConn, oStep.Sql, oStep.tableName, false);
                         }
                         catch (System.Exception err)
                         {
@@ -641,7 +640,7 @@ namespace pelriVanEngine.Control
 
                 case cGlobal.SaveDBType.SaveSqlServer:
                     //如果表还没有创建，首先创建数据库表，然后向其插入数据
-                    pD.NewMSSqlServerTable(this.resultData.Tables[0].Columns, oInput.dbConn, oInput.tableName);
+                    pD.NewMSSqlServerTable(this.resultData.Tables[0].Columns, oStep.dbConn, oStep.tableName);
 
                     for (int i = 0; i < this.resultData.Tables[0].Rows.Count; i++)
                     {
@@ -650,7 +649,7 @@ namespace pelriVanEngine.Control
                             object oPara;
                             //把cloned好的值重新赋给oPara
                             oPara = this.resultData.Tables[0].Rows[i].ItemArray.Clone();
-                            pD.ExportMSSql(this.resultData.Tables[0].Columns, oPara, oInput.dbConn, oInput.Sql, oInput.tableName, false);
+                            pD.ExportMSSql(this.resultData.Tables[0].Columns, oPara, oStep.dbConn, oStep.Sql, oStep.tableName, false);
                         }
                         catch (System.Exception err)
                         {
@@ -661,7 +660,7 @@ namespace pelriVanEngine.Control
 
                 case cGlobal.SaveDBType.SaveOracle:
                     //如果表还没有创建，首先创建数据库表，然后向其插入数据
-                    pD.NewOracleTable(this.resultData.Tables[0].Columns, oInput.dbConn, oInput.tableName);
+                    pD.NewOracleTable(this.resultData.Tables[0].Columns, oStep.dbConn, oStep.tableName);
 
                     for (int i = 0; i < this.resultData.Tables[0].Rows.Count; i++)
                     {
@@ -670,7 +669,7 @@ namespace pelriVanEngine.Control
                             object oPara;
                             //把cloned好的值重新赋给oPara
                             oPara = this.resultData.Tables[0].Rows[i].ItemArray.Clone();
-                            pD.ExportOracle(this.resultData.Tables[0].Columns, oPara, oInput.dbConn, oInput.Sql, oInput.tableName, false);
+                            pD.ExportOracle(this.resultData.Tables[0].Columns, oPara, oStep.dbConn, oStep.Sql, oStep.tableName, false);
                         }
                         catch (System.Exception err)
                         {

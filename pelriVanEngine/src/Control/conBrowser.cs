@@ -6,7 +6,6 @@ namespace pelriVanEngine.Control
 {
     public partial class conBrowser : UserControl
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private DataTable JoinTables(DataTable d, DataTable e)
         {
             DataTable dt = new DataTable();
@@ -51,15 +50,12 @@ namespace pelriVanEngine.Control
             {
                 for (int i = 0; i < d.Rows.Count; i++)
                 {
-                    DataRow dr1 = d.Rows[i];
-                    DataTable dt1 = BuildMergedTable(dr1, e);
-                    dt.Merge(dt1);
+                    dt.Merge(BuildMergedTable(d.Rows[i], e));
                 }
             }
             return dt;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private DataTable MergeTablesByKey(DataTable d, DataTable e, string key)
         {
             DataTable nd = new DataTable();
@@ -104,7 +100,6 @@ namespace pelriVanEngine.Control
             return nd;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MergePendingTables()
         {
             if (resultData.Tables.Count > 1 && resultData.Tables[1] != null && resultData.Tables[1].Rows.Count > 0)
@@ -116,14 +111,12 @@ namespace pelriVanEngine.Control
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void CollectStepData(object d, object e, float o)
+        private void CollectStepData(object inputPara, object stepPara, float stepIndex)
         {
-            lordaRen.Task.cStepGetData s = (lordaRen.Task.cStepGetData)e;
-            DataTable tb = new DataTable(o.ToString());
-            lordaRen.Task.cStepGetUrlsOutput urls = (lordaRen.Task.cStepGetUrlsOutput)d;
-            string[] og = new string[urls.urls.Count];
-            for (int f = 0; f < og.Length; f++)
+            lordaRen.Task.cStepGetData s = (lordaRen.Task.cStepGetData)stepPara;
+            DataTable tb = new DataTable(stepIndex.ToString());
+            lordaRen.Task.cStepGetUrlsOutput urls = (lordaRen.Task.cStepGetUrlsOutput)inputPara;
+            for (int f = 0; f < urls.urls.Count; f++)
             {
                 // Stopping ends the loop early, but the rows read so far are still logged and
                 // stored below.
@@ -166,11 +159,11 @@ namespace pelriVanEngine.Control
                     }
                     string index = currentTask.steps[j].StepIndex.ToString();
                     // Only indexes of the form "n.m" are sub-steps. A sub-step belongs to this
-                    // step when its part before the dot equals o, e.g. "3.2" with o = 3.
+                    // step when its part before the dot equals stepIndex, e.g. "3.2" with stepIndex = 3.
                     if (System.Text.RegularExpressions.Regex.IsMatch(index, @"^\s*[0-9]+\.[0-9]+\s*$"))
                     {
                         string si = index.Substring(0, index.IndexOf("."));
-                        if (int.Parse(si) == o)
+                        if (int.Parse(si) == stepIndex)
                         {
                             lordaRen.Task.cStepGetData step = (lordaRen.Task.cStepGetData)currentTask.steps[j].Step;
                             DataTable t2 = ExtractDataTable(urls.urls[f].url, urls.urls[f].htmlDoc, step);
@@ -181,8 +174,7 @@ namespace pelriVanEngine.Control
                 }
                 if (se != null && se.Rows.Count > 0)
                 {
-                    DataTable tf = JoinTables(t1, se);
-                    tb.Merge(tf);
+                    tb.Merge(JoinTables(t1, se));
                 }
                 else
                 {
@@ -196,15 +188,15 @@ namespace pelriVanEngine.Control
             }
             // Rows from a step that has already run are added to its table, which is named after
             // the step index.
-            if (resultData.Tables.Contains(o.ToString()))
+            if (resultData.Tables.Contains(stepIndex.ToString()))
             {
-                resultData.Tables[o.ToString()].Merge(tb);
+                resultData.Tables[stepIndex.ToString()].Merge(tb);
             }
             else
             {
                 resultData.Tables.Add(tb);
             }
-            s.OutputPara = d;
+            s.OutputPara = inputPara;
         }
     }
 }
