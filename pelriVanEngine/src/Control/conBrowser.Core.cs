@@ -21,11 +21,11 @@ namespace pelriVanEngine.Control
         private Gecko.GeckoWebBrowser browser;
         private cTask currentTask;
         /// <summary>工作目录</summary>
-        private string currentUrl;
+        private string workPath;
         private DataSet resultData = new DataSet();
         private bool isCollecting;
         private bool isBusy;
-        private int pendingCount;
+        private int startStep;
         private int endStep;
         private int opStep;
         private int pageDepth = 1;
@@ -64,7 +64,7 @@ namespace pelriVanEngine.Control
         /// </summary>
         public void RunTask(string workPath, string taskName)
         {
-            currentUrl = workPath;
+            this.workPath = workPath;
             resultData = new DataSet();
             isCollecting = true;
             if (TaskStarted != null) TaskStarted(this, new cTaskEventArgs(taskName, false));

@@ -27,12 +27,12 @@ namespace pelriVanEngine.Control
         /// <summary>
         /// 根据指定的正则表达式和要操作的文件满足要求得到这些文件地址。
         /// </summary>
-        private void DownloadMatchedFiles(string FileName, string ppUrl, DataTable exportData, string url, bool IsWatermark,cStepGetData outputPara)
+        private void DownloadMatchedFiles(string pageUrl, string savePath, DataTable exportData, string cookie, bool IsWatermark,cStepGetData gData)
         {
-            ppUrl = ppUrl + "\\" + GetPathAndQuery(FileName);
-            for (int m = 0; m < outputPara.gDataRules.Count; m++)
+            savePath = savePath + "\\" + GetPathAndQuery(pageUrl);
+            for (int m = 0; m < gData.gDataRules.Count; m++)
             {
-                if (outputPara.gDataRules[m].dType == cGlobal.GatherDataType.Link)
+                if (gData.gDataRules[m].dType == cGlobal.GatherDataType.Link)
                 {
                     for (int i = 0; i < exportData.Rows.Count; i++)
                     {
@@ -62,11 +62,11 @@ namespace pelriVanEngine.Control
                                 bool isWaterMark1 = false;
                                 string WaterMarkString1 = string.Empty;
                                 cGlobalParas.DownloadFileDealType fileType = cGlobalParas.DownloadFileDealType.Force;
-                                fileName = ppUrl + "\\" + fileName;
+                                fileName = savePath + "\\" + fileName;
                                 //网址
                                 if (FileValue.Substring(0, 4).ToLower()=="http")
                                 {
-                                    fileName = DownloadFile(FileValue, FileName, fileName, fileType, url, "", isWaterMark1, WaterMarkString1);
+                                    fileName = DownloadFile(FileValue, pageUrl, fileName, fileType, cookie, "", isWaterMark1, WaterMarkString1);
                                 }
                                
                                 else
@@ -75,30 +75,30 @@ namespace pelriVanEngine.Control
                                     //以/开头的相对网址
                                     if (FileValue.Substring(0, 1) == "/")
                                     {
-                                        FileName = FileName.Substring(7, FileName.Length - 7);
-                                        FileName = FileName.Substring(0, FileName.IndexOf("/"));
-                                        FileName = "http://" + FileName;
-                                        if (!FileName.EndsWith("/"))
+                                        pageUrl = pageUrl.Substring(7, pageUrl.Length - 7);
+                                        pageUrl = pageUrl.Substring(0, pageUrl.IndexOf("/"));
+                                        pageUrl = "http://" + pageUrl;
+                                        if (!pageUrl.EndsWith("/"))
                                         {
-                                            FileName += "/";
+                                            pageUrl += "/";
                                         }
-                                        FileValue = FileName + FileValue.Substring(1, FileValue.Length - 1);
+                                        FileValue = pageUrl + FileValue.Substring(1, FileValue.Length - 1);
                                     }
                                     else
                                     //不以/开头的相对网址
                                     {
                                         if (FileValue.IndexOf("/") <= 0)
                                         {
-                                            FileName = FileName.Substring(0, FileName.LastIndexOf("/") + 1);
-                                            FileValue = FileName + FileValue;
+                                            pageUrl = pageUrl.Substring(0, pageUrl.LastIndexOf("/") + 1);
+                                            FileValue = pageUrl + FileValue;
                                         }
                                         else
                                         {
-                                            FileName = FileName.Substring(0, FileName.LastIndexOf("/") + 1);
-                                            FileValue = FileName + FileValue;
+                                            pageUrl = pageUrl.Substring(0, pageUrl.LastIndexOf("/") + 1);
+                                            FileValue = pageUrl + FileValue;
                                         }
                                     }
-                                    fileName = DownloadFile(FileValue, FileName, fileName, fileType, url, "", isWaterMark1, WaterMarkString1);
+                                    fileName = DownloadFile(FileValue, pageUrl, fileName, fileType, cookie, "", isWaterMark1, WaterMarkString1);
                                 }
 
 
@@ -535,7 +535,7 @@ namespace pelriVanEngine.Control
                 default:
                     break;
             }
-            pendingCount = stepObj.StartStep; 
+            startStep = stepObj.StartStep; 
             endStep = stepObj.EndStep;
             opStep = stepObj.OpStep;
             isBusy = true;
@@ -543,16 +543,16 @@ namespace pelriVanEngine.Control
             stepObj.OutputPara = stepObj;
             cBaseStep currStepObj = null;
             //1.判断应该执行的步骤列表。
-            if (this.pendingCount == 1)
+            if (this.startStep == 1)
             {
-                currStepObj = (cBaseStep)this.currentTask.GetStepByIndex(this.pendingCount).Step;
+                currStepObj = (cBaseStep)this.currentTask.GetStepByIndex(this.startStep).Step;
             }
             else
             {
-                currStepObj = (cBaseStep)this.currentTask.GetStepByIndex(this.pendingCount - 1).Step;
+                currStepObj = (cBaseStep)this.currentTask.GetStepByIndex(this.startStep - 1).Step;
                 if (currStepObj.outType != cGlobal.ParaType.DataTable && currStepObj.outType != cGlobal.ParaType.UrlAndSource)
                 {
-                    currStepObj = (cBaseStep)this.currentTask.GetStepByIndex(this.pendingCount).Step;
+                    currStepObj = (cBaseStep)this.currentTask.GetStepByIndex(this.startStep).Step;
                 }
             }
             //2.判断最终需要执行的步骤类型。
@@ -607,7 +607,7 @@ namespace pelriVanEngine.Control
                         GoUrl(currUrl, string.Empty);
                         bool execResult = false;    //表示每次执行是否成功。
                         //5.1.表示跳转的起始步骤与操作步骤都相等，在This当前范围内，则需要单独执行此任务之后执行跳转操作。
-                        if (this.pendingCount == this.opStep)
+                        if (this.startStep == this.opStep)
                         {
                             //②根据操作类型进行内容的获取
                             //直接操作和滚动操作通过执行操作步骤完成
@@ -624,7 +624,7 @@ namespace pelriVanEngine.Control
                             {
                                 //停止执行
                                 isBusy = false;
-                                pendingCount = 0;
+                                startStep = 0;
                                 endStep = 0;
                                 break;
                             }
@@ -634,16 +634,16 @@ namespace pelriVanEngine.Control
                                 currUrl = ((cStepGetUrlsOutput)currStepObj.OutputPara).urls[0].url;
                             }
                             //已经获得下一个访问的地址，再执行下一步操作。
-                            ExecuteStepRange(this.pendingCount, this.endStep, true, this.opStep, currPage);
+                            ExecuteStepRange(this.startStep, this.endStep, true, this.opStep, currPage);
 
                         }
-                        else if (this.pendingCount < this.opStep)
+                        else if (this.startStep < this.opStep)
                         {
                             //5.2.表示跳转的起始步骤与操作步骤不相等，在This当前范围内，则需要开始设置循环并执行下面步骤
                             if (this.endStep == this.opStep)
                             {
                                 //操作步骤即结束步骤时，先执行操作步骤之前的步骤。
-                                ExecuteStepRange(this.pendingCount, this.endStep - 1, true, this.opStep, currPage);
+                                ExecuteStepRange(this.startStep, this.endStep - 1, true, this.opStep, currPage);
                                 if (stepObj.oType == cGlobal.ElemOpType.Direct || stepObj.oType == cGlobal.ElemOpType.Scroll)
                                 {
                                     execResult = this.ExecuteStepRange(this.opStep, this.opStep, true, this.opStep, currPage);
@@ -657,7 +657,7 @@ namespace pelriVanEngine.Control
                                 {
                                     //停止执行
                                     isBusy = false;
-                                    pendingCount = 0;
+                                    startStep = 0;
                                     endStep = 0;
                                     break;
                                 }
@@ -665,7 +665,7 @@ namespace pelriVanEngine.Control
                             else
                             {
                                 //操作步骤不是结束步骤时，先执行操作步骤之前的步骤。
-                                ExecuteStepRange(this.pendingCount, this.opStep - 1, true, this.opStep, currPage);
+                                ExecuteStepRange(this.startStep, this.opStep - 1, true, this.opStep, currPage);
                                 if (stepObj.oType == cGlobal.ElemOpType.Direct || stepObj.oType == cGlobal.ElemOpType.Scroll)
                                 {
                                     try
@@ -685,7 +685,7 @@ namespace pelriVanEngine.Control
                                 {
                                     //停止执行
                                     isBusy = false;
-                                    pendingCount = 0;
+                                    startStep = 0;
                                     endStep = 0;
                                     break;
                                 }

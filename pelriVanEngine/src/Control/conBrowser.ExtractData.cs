@@ -212,7 +212,7 @@ namespace pelriVanEngine.Control
                     {
                         if (currentTask.Variable[i].vName == gData.gDataRules[k].ruleName)
                         {
-                            string fieldValue = currentTask.Variable[i].vName;
+                            string fieldName = currentTask.Variable[i].vName;
                             for (j = 0; j < currentTask.Variable[i].varRule.Count; j++)
                             {
                                 switch (currentTask.Variable[i].varRule[j].FieldRuleType)
@@ -224,13 +224,13 @@ namespace pelriVanEngine.Control
                                             {
                                                 if (currentTask.Variable[i].varRule[j].FieldRule.ToString() == "")
                                                 {
-                                                    if (collectingData.Rows[p][fieldValue].ToString() == "")
+                                                    if (collectingData.Rows[p][fieldName].ToString() == "")
                                                     {
                                                         collectingData.Rows.Remove(collectingData.Rows[p]);
                                                         p--;
                                                     }
                                                 }
-                                                else if (System.Text.RegularExpressions.Regex.IsMatch(collectingData.Rows[p][fieldValue].ToString(),
+                                                else if (System.Text.RegularExpressions.Regex.IsMatch(collectingData.Rows[p][fieldName].ToString(),
                                                     currentTask.Variable[i].varRule[j].FieldRule.ToString()) == true)
                                                 {
                                                     collectingData.Rows.Remove(collectingData.Rows[p]);
@@ -262,7 +262,7 @@ namespace pelriVanEngine.Control
                                                 bool isreep = false;
                                                 for (int n = 0; n < myr.Length; n++)
                                                 {
-                                                    if (System.Text.RegularExpressions.Regex.IsMatch(collectingData.Rows[p][fieldValue].ToString(),
+                                                    if (System.Text.RegularExpressions.Regex.IsMatch(collectingData.Rows[p][fieldName].ToString(),
                             myr[n]) == true)
                                                     {
                                                         isreep = true;
@@ -287,7 +287,7 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = SoukeyCommon.cTool.getTxt(collectingData.Rows[p][fieldValue].ToString());
+                                                collectingData.Rows[p][fieldName] = SoukeyCommon.cTool.getTxt(collectingData.Rows[p][fieldName].ToString());
                                             }
                                         }
                                         catch (Exception ex)
@@ -300,7 +300,7 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = currentTask.Variable[i].varRule[j].FieldRule + collectingData.Rows[p][fieldValue].ToString();
+                                                collectingData.Rows[p][fieldName] = currentTask.Variable[i].varRule[j].FieldRule + collectingData.Rows[p][fieldName].ToString();
                                             }
                                         }
                                         catch (Exception ex)
@@ -314,7 +314,7 @@ namespace pelriVanEngine.Control
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
 
-                                                collectingData.Rows[p][fieldValue] = collectingData.Rows[p][fieldValue].ToString() + currentTask.Variable[i].varRule[j].FieldRule;
+                                                collectingData.Rows[p][fieldName] = collectingData.Rows[p][fieldName].ToString() + currentTask.Variable[i].varRule[j].FieldRule;
                                             }
                                         }
                                         catch (Exception ex)
@@ -327,11 +327,11 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                int objLeng = collectingData.Rows[p][fieldValue].ToString().Length;
+                                                int objLeng = collectingData.Rows[p][fieldName].ToString().Length;
                                                 int oportLeng = int.Parse(currentTask.Variable[i].varRule[j].FieldRule.ToString());
-                                                if (collectingData.Rows[p][fieldValue].ToString().Length > oportLeng)
+                                                if (collectingData.Rows[p][fieldName].ToString().Length > oportLeng)
                                                 {
-                                                    collectingData.Rows[p][fieldValue] = collectingData.Rows[p][fieldValue].ToString().Substring(oportLeng, objLeng - oportLeng);
+                                                    collectingData.Rows[p][fieldName] = collectingData.Rows[p][fieldName].ToString().Substring(oportLeng, objLeng - oportLeng);
                                                 }
                                             }
                                         }
@@ -345,11 +345,11 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                int objLeng = collectingData.Rows[p][fieldValue].ToString().Length;
+                                                int objLeng = collectingData.Rows[p][fieldName].ToString().Length;
                                                 int oportLeng = int.Parse(currentTask.Variable[i].varRule[j].FieldRule.ToString());
-                                                if (collectingData.Rows[p][fieldValue].ToString().Length > oportLeng)
+                                                if (collectingData.Rows[p][fieldName].ToString().Length > oportLeng)
                                                 {
-                                                    collectingData.Rows[p][fieldValue] = collectingData.Rows[p][fieldValue].ToString().Substring(0, objLeng - oportLeng);
+                                                    collectingData.Rows[p][fieldName] = collectingData.Rows[p][fieldName].ToString().Substring(0, objLeng - oportLeng);
                                                 }
                                             }
                                         }
@@ -363,7 +363,7 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = collectingData.Rows[p][fieldValue].ToString().Trim();
+                                                collectingData.Rows[p][fieldName] = collectingData.Rows[p][fieldName].ToString().Trim();
                                             }
                                         }
                                         catch (Exception ex)
@@ -382,7 +382,7 @@ namespace pelriVanEngine.Control
                                                     string orginStr = rep_txtCtrl_FieldExp;
                                                     string repOrginStr = orginStr.Substring(orginStr.IndexOf("<替换段>") + 5, orginStr.IndexOf("<换新段>") - orginStr.IndexOf("<替换段>") - 5);
                                                     string newRepOrginStr = orginStr.Substring(orginStr.IndexOf("<新换段>") + 5);
-                                                    collectingData.Rows[p][fieldValue] = collectingData.Rows[p][fieldValue].ToString().Replace(repOrginStr, newRepOrginStr);
+                                                    collectingData.Rows[p][fieldName] = collectingData.Rows[p][fieldName].ToString().Replace(repOrginStr, newRepOrginStr);
                                                 }
                                             }
                                         }
@@ -404,17 +404,17 @@ namespace pelriVanEngine.Control
                                                     string newRepOrginStr = orginStr.Substring(orginStr.IndexOf("<新换段>") + 5);
                                                     if (newRepOrginStr == "<br>")
                                                     {
-                                                        collectingData.Rows[p][fieldValue] = System.Text.RegularExpressions.Regex.Replace(collectingData.Rows[p][fieldValue].ToString(), repOrginStr, "\r",
+                                                        collectingData.Rows[p][fieldName] = System.Text.RegularExpressions.Regex.Replace(collectingData.Rows[p][fieldName].ToString(), repOrginStr, "\r",
                                                         System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
                                                     }
                                                     else if (newRepOrginStr == "<LF>")
                                                     {
-                                                        collectingData.Rows[p][fieldValue] = System.Text.RegularExpressions.Regex.Replace(collectingData.Rows[p][fieldValue].ToString(), repOrginStr, "\n",
+                                                        collectingData.Rows[p][fieldName] = System.Text.RegularExpressions.Regex.Replace(collectingData.Rows[p][fieldName].ToString(), repOrginStr, "\n",
                                                         System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
                                                     }
                                                     else
                                                     {
-                                                        collectingData.Rows[p][fieldValue] = System.Text.RegularExpressions.Regex.Replace(collectingData.Rows[p][fieldValue].ToString(), repOrginStr, newRepOrginStr,
+                                                        collectingData.Rows[p][fieldName] = System.Text.RegularExpressions.Regex.Replace(collectingData.Rows[p][fieldName].ToString(), repOrginStr, newRepOrginStr,
                                                         System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
                                                     }
                                                 }
@@ -430,10 +430,10 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                if (System.Text.RegularExpressions.Regex.IsMatch(collectingData.Rows[p][fieldValue].ToString(),
+                                                if (System.Text.RegularExpressions.Regex.IsMatch(collectingData.Rows[p][fieldName].ToString(),
                                                     currentTask.Variable[i].varRule[j].FieldRule.ToString()))
                                                 {
-                                                    collectingData.Rows[p][fieldValue] = "";
+                                                    collectingData.Rows[p][fieldName] = "";
                                                 }
                                             }
                                         }
@@ -449,7 +449,7 @@ namespace pelriVanEngine.Control
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
 
-                                                string Unicode_str = collectingData.Rows[p][fieldValue].ToString().Trim();
+                                                string Unicode_str = collectingData.Rows[p][fieldName].ToString().Trim();
                                                 for (System.Text.RegularExpressions.Match m = rega.Match(Unicode_str); m.Success; m = m.NextMatch())
                                                 {
                                                     string aka1 = m.Value;
@@ -457,7 +457,7 @@ namespace pelriVanEngine.Control
                                                     string msg = string.Format("{0}", (char)unicode);
                                                     Unicode_str = Unicode_str.Replace(aka1, msg);
                                                 }
-                                                collectingData.Rows[p][fieldValue] = Unicode_str;
+                                                collectingData.Rows[p][fieldName] = Unicode_str;
                                             }
                                         }
                                         catch (Exception ex)
@@ -470,7 +470,7 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = System.Web.HttpUtility.HtmlDecode(collectingData.Rows[p][fieldValue].ToString());
+                                                collectingData.Rows[p][fieldName] = System.Web.HttpUtility.HtmlDecode(collectingData.Rows[p][fieldName].ToString());
                                             }
                                         }
                                         catch (Exception ex)
@@ -483,8 +483,8 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                string orginFontString = collectingData.Rows[p][fieldValue].ToString().Trim();
-                                                collectingData.Rows[p][fieldValue] = System.Text.RegularExpressions.Regex.Replace(orginFontString, "(?i)</?FONT[^>]*>", "",
+                                                string orginFontString = collectingData.Rows[p][fieldName].ToString().Trim();
+                                                collectingData.Rows[p][fieldName] = System.Text.RegularExpressions.Regex.Replace(orginFontString, "(?i)</?FONT[^>]*>", "",
                                                     System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
                                             }
                                         }
@@ -498,8 +498,8 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                string orginFontString = collectingData.Rows[p][fieldValue].ToString().Trim();
-                                                collectingData.Rows[p][fieldValue] = SoukeyCommon.cTool.RemoveCSS(SoukeyCommon.cTool.GetTextImage(orginFontString));
+                                                string orginFontString = collectingData.Rows[p][fieldName].ToString().Trim();
+                                                collectingData.Rows[p][fieldName] = SoukeyCommon.cTool.RemoveCSS(SoukeyCommon.cTool.GetTextImage(orginFontString));
                                             }
                                         }
                                         catch (Exception ex)
@@ -512,8 +512,8 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                string orginFontString = collectingData.Rows[p][fieldValue].ToString().Trim();
-                                                collectingData.Rows[p][fieldValue] = System.Text.RegularExpressions.Regex.Replace(orginFontString, "(?i)</?HTML[^>]*>", "<br>",
+                                                string orginFontString = collectingData.Rows[p][fieldName].ToString().Trim();
+                                                collectingData.Rows[p][fieldName] = System.Text.RegularExpressions.Regex.Replace(orginFontString, "(?i)</?HTML[^>]*>", "<br>",
                                                     System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
                                             }
                                         }
@@ -536,13 +536,13 @@ namespace pelriVanEngine.Control
                                                 for (int p = 0; p < collectingData.Rows.Count; p++)
                                                 {
                                                     string reqst = myReq.Substring(myReq.IndexOf("<反代段>") + 5);
-                                                    string txt_FieldExp = collectingData.Rows[p][fieldValue].ToString().Trim();
+                                                    string txt_FieldExp = collectingData.Rows[p][fieldName].ToString().Trim();
                                                     string[] myreqs = System.Text.RegularExpressions.Regex.Split(txt_FieldExp, reqst,
                                                         System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
                                                     for (int n = 0; n < myreqs.Length; n++)
                                                     {
                                                         if (n == 0)
-                                                            collectingData.Rows[p][fieldValue] = myreqs[n];
+                                                            collectingData.Rows[p][fieldName] = myreqs[n];
                                                         else
                                                         {
                                                             object itemCopy = collectingData.Rows[p].ItemArray.Clone();
@@ -568,17 +568,17 @@ namespace pelriVanEngine.Control
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
                                                 string extractRule = currentTask.Variable[i].varRule[j].FieldRule;
-                                                string cellText = collectingData.Rows[p][fieldValue].ToString();
+                                                string cellText = collectingData.Rows[p][fieldName].ToString();
                                                 if (extractRule != "")
                                                 {
                                                     System.Text.RegularExpressions.Regex extractRegex = new System.Text.RegularExpressions.Regex(extractRule, System.Text.RegularExpressions.RegexOptions.None);
                                                     System.Text.RegularExpressions.MatchCollection extractMatches = extractRegex.Matches(cellText);
-                                                    collectingData.Rows[p][fieldValue] = "";
+                                                    collectingData.Rows[p][fieldName] = "";
                                                     foreach (System.Text.RegularExpressions.Match em in extractMatches)
                                                     {
-                                                        collectingData.Rows[p][fieldValue] = collectingData.Rows[p][fieldValue] + em.Value.ToString() + " ";
+                                                        collectingData.Rows[p][fieldName] = collectingData.Rows[p][fieldName] + em.Value.ToString() + " ";
                                                     }
-                                                    collectingData.Rows[p][fieldValue] = collectingData.Rows[p][fieldValue].ToString().Trim();
+                                                    collectingData.Rows[p][fieldName] = collectingData.Rows[p][fieldName].ToString().Trim();
                                                 }
                                             }
                                         }
@@ -595,11 +595,11 @@ namespace pelriVanEngine.Control
                                             {
                                                 try
                                                 {
-                                                    string cellText = collectingData.Rows[p][fieldValue].ToString();
+                                                    string cellText = collectingData.Rows[p][fieldName].ToString();
                                                     if (formatString.IndexOf("yyyy") > 0)
-                                                        collectingData.Rows[p][fieldValue] = string.Format(formatString, DateTime.Parse(cellText));
+                                                        collectingData.Rows[p][fieldName] = string.Format(formatString, DateTime.Parse(cellText));
                                                     else
-                                                        collectingData.Rows[p][fieldValue] = string.Format(formatString, double.Parse(cellText));
+                                                        collectingData.Rows[p][fieldName] = string.Format(formatString, double.Parse(cellText));
                                                 }
                                                 catch
                                                 {
@@ -628,7 +628,7 @@ namespace pelriVanEngine.Control
                                             }
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = ZZhtml;
+                                                collectingData.Rows[p][fieldName] = ZZhtml;
                                             }
                                         }
                                         catch (Exception ex)
@@ -642,7 +642,7 @@ namespace pelriVanEngine.Control
                                             string ZZre = currentTask.Variable[i].varRule[j].FieldRule;
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = collectingData.Rows[p][fieldValue].ToString() + collectingData.Rows[p][ZZre];
+                                                collectingData.Rows[p][fieldName] = collectingData.Rows[p][fieldName].ToString() + collectingData.Rows[p][ZZre];
                                             }
                                         }
                                         catch (Exception ex)
@@ -673,17 +673,17 @@ namespace pelriVanEngine.Control
                                                         case "+":
                                                             try
                                                             {
-                                                                collectingData.Rows[p][fieldValue] = float.Parse(collectingData.Rows[p][ff1].ToString()) + float.Parse(collectingData.Rows[p][ff2].ToString());
+                                                                collectingData.Rows[p][fieldName] = float.Parse(collectingData.Rows[p][ff1].ToString()) + float.Parse(collectingData.Rows[p][ff2].ToString());
                                                             }
                                                             catch
                                                             {
-                                                                collectingData.Rows[p][fieldValue] = collectingData.Rows[p][ff1].ToString() + collectingData.Rows[p][ff2].ToString();
+                                                                collectingData.Rows[p][fieldName] = collectingData.Rows[p][ff1].ToString() + collectingData.Rows[p][ff2].ToString();
                                                             }
                                                             break;
                                                         case "-":
                                                             try
                                                             {
-                                                                collectingData.Rows[p][fieldValue] = float.Parse(collectingData.Rows[p][ff1].ToString()) - float.Parse(collectingData.Rows[p][ff2].ToString());
+                                                                collectingData.Rows[p][fieldName] = float.Parse(collectingData.Rows[p][ff1].ToString()) - float.Parse(collectingData.Rows[p][ff2].ToString());
                                                             }
                                                             catch
                                                             {
@@ -693,7 +693,7 @@ namespace pelriVanEngine.Control
                                                         case "*":
                                                             try
                                                             {
-                                                                collectingData.Rows[p][fieldValue] = float.Parse(collectingData.Rows[p][ff1].ToString()) * float.Parse(collectingData.Rows[p][ff2].ToString());
+                                                                collectingData.Rows[p][fieldName] = float.Parse(collectingData.Rows[p][ff1].ToString()) * float.Parse(collectingData.Rows[p][ff2].ToString());
                                                             }
                                                             catch
                                                             {
@@ -703,7 +703,7 @@ namespace pelriVanEngine.Control
                                                         case "/":
                                                             try
                                                             {
-                                                                collectingData.Rows[p][fieldValue] = float.Parse(collectingData.Rows[p][ff1].ToString()) / float.Parse(collectingData.Rows[p][ff2].ToString());
+                                                                collectingData.Rows[p][fieldName] = float.Parse(collectingData.Rows[p][ff1].ToString()) / float.Parse(collectingData.Rows[p][ff2].ToString());
                                                             }
                                                             catch
                                                             {
@@ -727,7 +727,7 @@ namespace pelriVanEngine.Control
                                             string ZZre = currentTask.Variable[i].varRule[j].FieldRule;
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = System.Web.HttpUtility.UrlDecode(collectingData.Rows[p][fieldValue].ToString(), System.Text.Encoding.GetEncoding(ZZre));
+                                                collectingData.Rows[p][fieldName] = System.Web.HttpUtility.UrlDecode(collectingData.Rows[p][fieldName].ToString(), System.Text.Encoding.GetEncoding(ZZre));
                                             }
 
                                         }
@@ -742,7 +742,7 @@ namespace pelriVanEngine.Control
                                             string ZZre = currentTask.Variable[i].varRule[j].FieldRule;
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = System.Web.HttpUtility.UrlEncode(collectingData.Rows[p][fieldValue].ToString(), System.Text.Encoding.GetEncoding(ZZre));
+                                                collectingData.Rows[p][fieldName] = System.Web.HttpUtility.UrlEncode(collectingData.Rows[p][fieldName].ToString(), System.Text.Encoding.GetEncoding(ZZre));
                                             }
                                         }
                                         catch (Exception ex)
@@ -756,7 +756,7 @@ namespace pelriVanEngine.Control
                                             string ZZre = currentTask.Variable[i].varRule[j].FieldRule;
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = ZZre;
+                                                collectingData.Rows[p][fieldName] = ZZre;
                                             }
                                         }
                                         catch (Exception ex)
@@ -768,12 +768,12 @@ namespace pelriVanEngine.Control
                                         try
                                         {
                                             string ZZre = currentTask.Variable[i].varRule[j].FieldRule;
-                                            SoukeyCommon.Tool.cArticleDeal art = new SoukeyCommon.Tool.cArticleDeal(currentUrl);
+                                            SoukeyCommon.Tool.cArticleDeal art = new SoukeyCommon.Tool.cArticleDeal(workPath);
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
                                                 try
                                                 {
-                                                    collectingData.Rows[p][fieldValue] = art.SynonymsReplace(collectingData.Rows[p][fieldValue].ToString(), ZZre);
+                                                    collectingData.Rows[p][fieldName] = art.SynonymsReplace(collectingData.Rows[p][fieldName].ToString(), ZZre);
                                                 }
                                                 catch
                                                 {
@@ -790,12 +790,12 @@ namespace pelriVanEngine.Control
                                         try
                                         {
                                             string ZZre = currentTask.Variable[i].varRule[j].FieldRule;
-                                            SoukeyCommon.Tool.cArticleDeal art = new SoukeyCommon.Tool.cArticleDeal(currentUrl);
+                                            SoukeyCommon.Tool.cArticleDeal art = new SoukeyCommon.Tool.cArticleDeal(workPath);
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
                                                 try
                                                 {
-                                                    collectingData.Rows[p][fieldValue] = art.MergeParagraphs(collectingData.Rows[p][fieldValue].ToString(), int.Parse(ZZre));
+                                                    collectingData.Rows[p][fieldName] = art.MergeParagraphs(collectingData.Rows[p][fieldName].ToString(), int.Parse(ZZre));
                                                 }
                                                 catch
                                                 {
@@ -813,7 +813,7 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = SoukeyCommon.cTool.ToPinYin(collectingData.Rows[p][fieldValue].ToString());
+                                                collectingData.Rows[p][fieldName] = SoukeyCommon.cTool.ToPinYin(collectingData.Rows[p][fieldName].ToString());
                                             }
                                         }
                                         catch (Exception ex)
@@ -842,7 +842,7 @@ namespace pelriVanEngine.Control
                                             string ZZre = currentTask.Variable[i].varRule[j].FieldRule;
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = SoukeyCommon.cTool.ReplaceDict(ZZre, collectingData.Rows[p][fieldValue].ToString());
+                                                collectingData.Rows[p][fieldName] = SoukeyCommon.cTool.ReplaceDict(ZZre, collectingData.Rows[p][fieldName].ToString());
                                             }
                                         }
                                         catch (Exception ex)
@@ -857,7 +857,7 @@ namespace pelriVanEngine.Control
                                             string ZZre = currentTask.Variable[i].varRule[j].FieldRule;
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = System.Text.Encoding.GetEncoding(ZZre).GetString(Convert.FromBase64String(collectingData.Rows[p][fieldValue].ToString()));
+                                                collectingData.Rows[p][fieldName] = System.Text.Encoding.GetEncoding(ZZre).GetString(Convert.FromBase64String(collectingData.Rows[p][fieldName].ToString()));
                                             }
                                         }
                                         catch (Exception ex)
@@ -887,21 +887,21 @@ namespace pelriVanEngine.Control
                                                         switch (compareOp)
                                                         {
                                                             case ">":
-                                                                if (float.Parse(collectingData.Rows[p][fieldValue].ToString()) <= limit)
+                                                                if (float.Parse(collectingData.Rows[p][fieldName].ToString()) <= limit)
                                                                 {
                                                                     collectingData.Rows.Remove(collectingData.Rows[p]);
                                                                     p--;
                                                                 }
                                                                 break;
                                                             case "<":
-                                                                if (float.Parse(collectingData.Rows[p][fieldValue].ToString()) >= limit)
+                                                                if (float.Parse(collectingData.Rows[p][fieldName].ToString()) >= limit)
                                                                 {
                                                                     collectingData.Rows.Remove(collectingData.Rows[p]);
                                                                     p--;
                                                                 }
                                                                 break;
                                                             case "=":
-                                                                if (float.Parse(collectingData.Rows[p][fieldValue].ToString()) != limit)
+                                                                if (float.Parse(collectingData.Rows[p][fieldName].ToString()) != limit)
                                                                 {
                                                                     collectingData.Rows.Remove(collectingData.Rows[p]);
                                                                     p--;
@@ -925,8 +925,8 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                string orginFontString = collectingData.Rows[p][fieldValue].ToString().Trim();
-                                                collectingData.Rows[p][fieldValue] = SoukeyCommon.cTool.getTxtAndImage(orginFontString);
+                                                string orginFontString = collectingData.Rows[p][fieldName].ToString().Trim();
+                                                collectingData.Rows[p][fieldName] = SoukeyCommon.cTool.getTxtAndImage(orginFontString);
                                             }
                                         }
                                         catch (Exception ex)
@@ -939,9 +939,9 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                string orginFontString = collectingData.Rows[p][fieldValue].ToString().Trim();
+                                                string orginFontString = collectingData.Rows[p][fieldName].ToString().Trim();
                                                 orginFontString = SoukeyCommon.cTool.ConvertToAbsoluteUrls(orginFontString, new Uri(address));
-                                                collectingData.Rows[p][fieldValue] = orginFontString;
+                                                collectingData.Rows[p][fieldName] = orginFontString;
                                             }
                                         }
                                         catch (Exception ex)
@@ -954,9 +954,9 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                string orginFontString = collectingData.Rows[p][fieldValue].ToString().Trim();
+                                                string orginFontString = collectingData.Rows[p][fieldName].ToString().Trim();
                                                 orginFontString = Soukey.HtmlAgilityPack.HtmlHelper.HtmlFormat(orginFontString);
-                                                collectingData.Rows[p][fieldValue] = orginFontString;
+                                                collectingData.Rows[p][fieldName] = orginFontString;
                                             }
                                         }
                                         catch (Exception ex)
@@ -971,7 +971,7 @@ namespace pelriVanEngine.Control
 
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = Convert.ToBase64String(System.Text.Encoding.GetEncoding(ZZre).GetBytes(collectingData.Rows[p][fieldValue].ToString()));
+                                                collectingData.Rows[p][fieldName] = Convert.ToBase64String(System.Text.Encoding.GetEncoding(ZZre).GetBytes(collectingData.Rows[p][fieldName].ToString()));
                                             }
                                         }
                                         catch (Exception ex)
@@ -984,7 +984,7 @@ namespace pelriVanEngine.Control
                                         {
                                             for (int p = 0; p < collectingData.Rows.Count; p++)
                                             {
-                                                collectingData.Rows[p][fieldValue] = SoukeyCommon.cTool.ConvertDateTime(collectingData.Rows[p][fieldValue].ToString());
+                                                collectingData.Rows[p][fieldName] = SoukeyCommon.cTool.ConvertDateTime(collectingData.Rows[p][fieldName].ToString());
                                             }
                                         }
                                         catch (Exception ex)
@@ -1028,7 +1028,7 @@ namespace pelriVanEngine.Control
                             fileName = savePath + "\\" + fileName;
                             uri = SoukeyCommon.cTool.ConvertJsonUrl(uri);
                             uri = uri.Replace("&match=", "&amp;match=");
-                            Soukey.Gather.cGatherWeb cDC = new Soukey.Gather.cGatherWeb(currentUrl);
+                            Soukey.Gather.cGatherWeb cDC = new Soukey.Gather.cGatherWeb(workPath);
                             string dhcookie = browser.Document.Cookie;
                             fileName = cDC.DownloadFile(uri, address, fileName, cGlobalParas.DownloadFileDealType.追加, dhcookie, "", false, "", null);
                         }

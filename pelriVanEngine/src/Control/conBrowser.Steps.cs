@@ -486,7 +486,7 @@ namespace pelriVanEngine.Control
         private String[] ParseUrls(String sWebPage, GeckoDocument d, cGlobal.GetUrlType GetType, String Param, int loopIndex)
         {
             String[] sReturn = null;
-            pelriVanEngine.Engine.cParse parse = new pelriVanEngine.Engine.cParse(currentUrl);
+            pelriVanEngine.Engine.cParse parse = new pelriVanEngine.Engine.cParse(workPath);
             sReturn = parse.GetUrls(sWebPage, d, GetType, Param, loopIndex);
             parse = null;
 
@@ -523,7 +523,7 @@ namespace pelriVanEngine.Control
             {
                 try
                 {
-                    cUrlAnalyze ua = new cUrlAnalyze(currentUrl);
+                    cUrlAnalyze ua = new cUrlAnalyze(workPath);
                     // One expression may expand into several concrete paths. The j-th path fills
                     // row j, and rows are added as needed.
                     List<string> paths = ua.SplitWebUrl(xPaths[i].XPath);
@@ -568,7 +568,7 @@ namespace pelriVanEngine.Control
 
             oStep = (cStepSaveDB)oStepPara;
 
-            cPublishData pD = new cPublishData(currentUrl);
+            cPublishData pD = new cPublishData(workPath);
             //根据不同的输出类型，执行不同的操作
             switch (oStep.dbType)
             {

@@ -12,8 +12,11 @@ namespace pelriVanEngine.Engine
     /// </summary>
     public class cParse
     {
-        public cParse(string pageUrl)
+        private string m_WorkPath;
+
+        public cParse(string workPath)
         {
+            m_WorkPath = workPath;
         }
 
         /// <summary>
@@ -28,7 +31,7 @@ namespace pelriVanEngine.Engine
             {
                 case cGlobal.GetUrlType.SingleUrl:
                 case cGlobal.GetUrlType.MultiUrl:
-                    foreach (string xpath in new cUrlAnalyze(pageUrl).SplitWebUrl(param))
+                    foreach (string xpath in new cUrlAnalyze(m_WorkPath).SplitWebUrl(param))
                     {
                         GeckoHtmlElement a = null;
                         foreach (GeckoNode node in doc.EvaluateXPath(xpath).GetNodes())

@@ -9,7 +9,7 @@ namespace Soukey.Task
     /// </summary>
     public class cUrlAnalyze
     {
-        public cUrlAnalyze(string pageUrl)
+        public cUrlAnalyze(string workPath)
         {
         }
 
