@@ -115,14 +115,14 @@ namespace pelriVan
             listItem.Text = "URL地址规则";
             listItem.SubItems.Add("用于指定需要提取数据的写真网页的URL地址");
             listItem.ImageIndex = -1;
-            listItem.Tag = "1011";
+            listItem.Tag = ((int)lordaRen.cGlobal.Step.OpenUrl).ToString();
             this.items.Add(listItem);
 
             listItem = new ListViewItem();
             listItem.Name = "Step1-2";
             listItem.Text = "[文本]HTML代码处理规则";
             listItem.SubItems.Add("提取[文本]使用的处理规则");
-            listItem.Tag = "1012";
+            listItem.Tag = ((int)lordaRen.cGlobal.Step.GetUrls).ToString();
             listItem.ImageIndex = -1;
             this.items.Add(listItem);
 
@@ -130,7 +130,7 @@ namespace pelriVan
             listItem.Name = "Step1-3";
             listItem.Text = "[图片]HTML代码处理规则";
             listItem.SubItems.Add("提取[图片]使用的处理规则");
-            listItem.Tag = "1021";
+            listItem.Tag = ((int)lordaRen.cGlobal.Step.ClearCookie).ToString();
             listItem.ImageIndex = -1;
             this.items.Add(listItem);
 
@@ -138,7 +138,7 @@ namespace pelriVan
             listItem.Name = "Step1-4";
             listItem.Text = "[视频]HTML代码处理规则";
             listItem.SubItems.Add("提取[视频]使用的处理规则");
-            listItem.Tag = "1022";
+            listItem.Tag = ((int)lordaRen.cGlobal.Step.PageScroll).ToString();
             listItem.ImageIndex = -1;
             this.items.Add(listItem);
 
@@ -154,7 +154,7 @@ namespace pelriVan
             listItem.Text = "正则表达式配置";
             listItem.SubItems.Add("使用正则表达式，提取文本数据");
             listItem.ImageIndex = -1;
-            listItem.Tag = "1013";
+            listItem.Tag = ((int)lordaRen.cGlobal.Step.Login).ToString();
             this.items.Add(listItem);
 
             listItem = new ListViewItem();
@@ -162,7 +162,7 @@ namespace pelriVan
             listItem.Text = "字符替换";
             listItem.SubItems.Add("使用字符替换方式，提取文本数据");
             listItem.ImageIndex = -1;
-            listItem.Tag = "1015";
+            listItem.Tag = ((int)lordaRen.cGlobal.Step.ElementOP).ToString();
             this.items.Add(listItem);
 
             listItem = new ListViewItem();
@@ -176,7 +176,7 @@ namespace pelriVan
             listItem.Text = "文本处理规则";
             listItem.SubItems.Add("对数据采集的结果，进行文本处理");
             listItem.ImageIndex = -1;
-            listItem.Tag = "1016";
+            listItem.Tag = ((int)lordaRen.cGlobal.Step.JumpStep).ToString();
             this.items.Add(listItem);
 
             listItem = new ListViewItem();
@@ -184,7 +184,7 @@ namespace pelriVan
             listItem.Text = "获取图片大小";
             listItem.SubItems.Add("获取数据采集结果中，图片的尺寸数据");
             listItem.ImageIndex = -1;
-            listItem.Tag = "1020";
+            listItem.Tag = ((int)lordaRen.cGlobal.Step.Pause).ToString();
             this.items.Add(listItem);
             // 插入执行脚本
             listItem = new ListViewItem();
@@ -199,7 +199,7 @@ namespace pelriVan
             listItem.Text = "插入执行JS脚本";
             listItem.SubItems.Add("在数据提取前，在所打开的WEB页面中执行JS语句");
             listItem.ImageIndex = -1;
-            listItem.Tag = "1014";
+            listItem.Tag = ((int)lordaRen.cGlobal.Step.GetData).ToString();
             this.items.Add(listItem);
 
             listItem = new ListViewItem();
@@ -207,7 +207,7 @@ namespace pelriVan
             listItem.Text = "插入执行Winform脚本";
             listItem.SubItems.Add("在数据提取前，执行C#脚本代码");
             listItem.ImageIndex = -1;
-            listItem.Tag = "1023";
+            listItem.Tag = ((int)lordaRen.cGlobal.Step.MergeData).ToString();
             this.items.Add(listItem);
 
             listItem = new ListViewItem();
@@ -222,7 +222,7 @@ namespace pelriVan
             listItem.Text = "扩展操作";
             listItem.SubItems.Add("扩展操作步骤");
             listItem.ImageIndex = -1;
-            listItem.Tag = "1018";
+            listItem.Tag = ((int)lordaRen.cGlobal.Step.SaveDB).ToString();
             this.items.Add(listItem);
 
             // Every header starts open, so all rows are shown at first.

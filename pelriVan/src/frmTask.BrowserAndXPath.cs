@@ -47,12 +47,12 @@ namespace pelriVan
 
             //声明采集任务
             lordaRen.Task.cStep step = new lordaRen.Task.cStep();
-            // int.Parse throws FormatException for a non-numeric code. Codes without a case, 1017
+            // int.Parse throws FormatException for a non-numeric code. Codes without a case, JumpOP
             // among them, add nothing to m_Task.steps, yet a tree node is still created below.
             switch (int.Parse(stepCode))
             {
                 //打开网页
-                case 1011:
+                case (int)lordaRen.cGlobal.Step.OpenUrl:
                     OpenUrl.Parent = this.tabControl1;
                     lordaRen.Task.cStepOpenUrl opUrl = new lordaRen.Task.cStepOpenUrl();
                     // StepIndex is 1-based and counts only top-level nodes. With 3 steps in the
@@ -69,7 +69,7 @@ namespace pelriVan
                     this.txtPageOverFlag.Text = "";
                     break;
                 //识别列表
-                case 1012:
+                case (int)lordaRen.cGlobal.Step.GetUrls:
                     GetUrls.Parent = this.tabControl1;
                     lordaRen.Task.cStepGetUrls getUrls = new lordaRen.Task.cStepGetUrls();
                     getUrls.gUrlType = lordaRen.cGlobal.GetUrlType.SingleUrl;
@@ -86,7 +86,7 @@ namespace pelriVan
                     txtOverFlag.Text = "";
                     break;
                 //采集数据
-                case 1014:
+                case (int)lordaRen.cGlobal.Step.GetData:
                     GetData.Parent = tabControl1;
                     lordaRen.Task.cStepGetData getData = new lordaRen.Task.cStepGetData();
                     step.StepIndex = m;
@@ -98,7 +98,7 @@ namespace pelriVan
                     txtGetDataName.Text = cGlobal.getDataStepName;
                     break;
                 //登录步骤
-                case 1013:
+                case (int)lordaRen.cGlobal.Step.Login:
                     Login.Parent = this.tabControl1;
                     lordaRen.Task.cStepLogin login = new lordaRen.Task.cStepLogin();
                     step.StepIndex = m;
@@ -110,7 +110,7 @@ namespace pelriVan
                     this.txtLoginName.Text = cGlobal.loginStepName;
                     break;
                 //元素操作
-                case 1015:
+                case (int)lordaRen.cGlobal.Step.ElementOP:
                     OpElem.Parent = this.tabControl1;
                     lordaRen.Task.cStepOpElem elem = new lordaRen.Task.cStepOpElem();
                     elem.opType = lordaRen.cGlobal.ElemOpType.Input;
@@ -123,7 +123,7 @@ namespace pelriVan
                     this.txtElemOPName.Text = cGlobal.elementOpStepName;
                     break;
                 //跳转步骤
-                case 1016:
+                case (int)lordaRen.cGlobal.Step.JumpStep:
                     JumpStep.Parent = this.tabControl1;
                     lordaRen.Task.cStepJump jump = new lordaRen.Task.cStepJump();
                     jump.jType = lordaRen.cGlobal.StepJumpType.为常数时相等则跳转;
@@ -153,7 +153,7 @@ namespace pelriVan
                     udOpStep.Maximum = treeStep.Nodes.Count;
                     break;
                 //保存数据
-                case 1018:
+                case (int)lordaRen.cGlobal.Step.SaveDB:
                     SaveDB.Parent = this.tabControl1;
                     lordaRen.Task.cStepSaveDB saveDB = new lordaRen.Task.cStepSaveDB();
                     saveDB.dbType = lordaRen.cGlobal.SaveDBType.SaveSqlServer;
@@ -166,21 +166,21 @@ namespace pelriVan
                     this.txtSaveDBName.Text = cGlobal.saveDBStepName;
                     break;
                 //暂停
-                case 1020:
+                case (int)lordaRen.cGlobal.Step.Pause:
                     PauseRun.Parent = this.tabControl1;
-                    lordaRen.Task.cStepPause pasuse = new lordaRen.Task.cStepPause();
-                    pasuse.PauseMinInterval = 0;
-                    pasuse.PauseMaxInterval = 0;
+                    lordaRen.Task.cStepPause pause = new lordaRen.Task.cStepPause();
+                    pause.PauseMinInterval = 0;
+                    pause.PauseMaxInterval = 0;
                     step.StepIndex = m;
                     step.StepType = lordaRen.cGlobal.Step.Pause;
-                    step.Step = pasuse;
+                    step.Step = pause;
                     step.StepName = cGlobal.pauseStepName;
                     m_Task.steps.Add(step);
                     //显示名称
                     this.txtPauseStepName.Text = cGlobal.pauseStepName;
                     break;
                 //清除Cookie
-                case 1021:
+                case (int)lordaRen.cGlobal.Step.ClearCookie:
                     // Clearing cookies has no settings page, so no tab is attached, and after
                     // SetNullTab none is shown.
                     lordaRen.Task.cStepClearCookie clearCookie = new lordaRen.Task.cStepClearCookie();
@@ -191,15 +191,15 @@ namespace pelriVan
                     m_Task.steps.Add(step);
                     break;
                 //页面滚动
-                case 1022:
+                case (int)lordaRen.cGlobal.Step.PageScroll:
                     this.pageScroll.Parent = this.tabControl1;
-                    lordaRen.Task.cStepPageScroll pageScorll = new lordaRen.Task.cStepPageScroll();
+                    lordaRen.Task.cStepPageScroll pageScrollStep = new lordaRen.Task.cStepPageScroll();
                     // One scroll, the least udPageScrollCount allows, as the page shows below.
-                    pageScorll.pScrollCount = 1;
-                    pageScorll.pScrollType = lordaRen.cGlobal.ScollType.ScollMiddle;
+                    pageScrollStep.pScrollCount = 1;
+                    pageScrollStep.pScrollType = lordaRen.cGlobal.ScollType.ScollMiddle;
                     step.StepIndex = m;
                     step.StepType = lordaRen.cGlobal.Step.PageScroll;
-                    step.Step = pageScorll;
+                    step.Step = pageScrollStep;
                     step.StepName = cGlobal.pageScrollStepName;
                     this.raPageScrollMiddle.Checked = true;
                     m_Task.steps.Add(step);
@@ -210,7 +210,7 @@ namespace pelriVan
                     break;
 
                 //数据合并
-                case 1023:
+                case (int)lordaRen.cGlobal.Step.MergeData:
                     this.pageMergeData.Parent = this.tabControl1;
                     lordaRen.Task.cStepMergeData mergeData = new lordaRen.Task.cStepMergeData();
                     step.StepIndex = m;
@@ -237,10 +237,10 @@ namespace pelriVan
             // Index 0 marks the selected node and 1 the others, matching what is set on the old
             // selection above.
             node.SelectedImageIndex = 0;
-            // Code 1017 nests the node under the last top-level node instead of adding a new one,
+            // JumpOP nests the node under the last top-level node instead of adding a new one,
             // so at least one top-level node must already exist. It has no case in the switch, so
             // no cStep is added to m_Task.steps for it.
-            if (int.Parse(stepCode) == 1017)
+            if (int.Parse(stepCode) == (int)lordaRen.cGlobal.Step.JumpOP)
             {
                 treeStep.Nodes[treeStep.Nodes.Count - 1].Nodes.Add(node);
             }

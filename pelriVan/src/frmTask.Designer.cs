@@ -2,7 +2,6 @@ namespace pelriVan
 {
     public partial class frmTask : WeifenLuo.WinFormsUI.Docking.DockContent
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

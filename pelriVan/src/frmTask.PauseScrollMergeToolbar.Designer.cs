@@ -10,7 +10,6 @@ namespace pelriVan
 
     public partial class frmTask : DockContent
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponentPart4()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmTask));

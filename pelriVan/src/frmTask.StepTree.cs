@@ -4,7 +4,6 @@ namespace pelriVan
     using lordaRen.Task;
     using SoukeyResource;
     using System;
-    using System.Runtime.CompilerServices;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using WeifenLuo.WinFormsUI.Docking;
@@ -15,7 +14,6 @@ namespace pelriVan
         /// Any text other than "true" disables every save button, so writing "true" to isSave is
         /// how edits mark the task as changed.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void isSave_TextChanged(object sender, EventArgs e)
         {
             if (this.isSave.Text == "true")
@@ -52,7 +50,6 @@ namespace pelriVan
         /// Up is disabled for node "0" and Down for the node whose name equals the top-level node
         /// count. EditStep runs even when nothing is selected.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void treeStep_AfterSelect(object sender, TreeViewEventArgs e)
         {
             if (this.treeStep.SelectedNode == null)
@@ -88,20 +85,17 @@ namespace pelriVan
             this.EditStep();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolMenuDelStep_Click(object sender, EventArgs e)
         {
             this.DelStepInfo();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void DelStepInfo()
         {
             this.DelStep();
             this.SaveTask();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void DelStep()
         {
             if (this.treeStep.SelectedNode != null)
@@ -144,7 +138,6 @@ namespace pelriVan
         /// Only nodes named above index are decremented, in both name and label. For example,
         /// deleting step 2 turns node "3" into "2", and its sub-step "3.1" into "2.1".
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ModifyTreeviewNodes(TreeNode node, int index)
         {
             int num;
@@ -187,14 +180,12 @@ namespace pelriVan
         /// The cast assumes the current step is a cStepGetUrls. Any other step type throws
         /// InvalidCastException.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtNUrlRule_TextChanged(object sender, EventArgs e)
         {
             ((cStepGetUrls) this.m_Task.steps[this.m_CurIndex].Step).UrlRule = this.txtNUrlRule.Text;
             this.isSave.Text = "true";
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void butNurlRule_Click(object sender, EventArgs e)
         {
             if (this.raSingleURule.Checked)
@@ -214,7 +205,6 @@ namespace pelriVan
             this.SelectXPath();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtUrl_KeyDown(object sender, KeyEventArgs e)
         {
             // Keys.Return and Keys.Enter are the same key value.
@@ -224,7 +214,6 @@ namespace pelriVan
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolMenuPrty_Click(object sender, EventArgs e)
         {
             // The dialog receives the task object itself. The form is marked changed only when the
@@ -238,7 +227,6 @@ namespace pelriVan
             prty.Dispose();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolMenuExit_Click(object sender, EventArgs e)
         {
             // Yes saves the edits before the editor closes; No closes it without saving them.
@@ -249,7 +237,6 @@ namespace pelriVan
             base.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void raSingleURule_Click(object sender, EventArgs e)
         {
             if (this.raSingleURule.Checked)
@@ -261,12 +248,10 @@ namespace pelriVan
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void raSingleURule_CheckedChanged(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void raMultiURule_Click(object sender, EventArgs e)
         {
             if (this.raMultiURule.Checked)
@@ -280,7 +265,6 @@ namespace pelriVan
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void raCustomURule_Click(object sender, EventArgs e)
         {
             if (this.raCustomURule.Checked)
@@ -292,7 +276,6 @@ namespace pelriVan
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void treeStep_DoubleClick(object sender, EventArgs e)
         {
             this.EditStep();

@@ -3,14 +3,11 @@ namespace pelriVan
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using WeifenLuo.WinFormsUI.Docking;
 
     public partial class frmTask : DockContent
     {
-        // Methods
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponentPart5()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmTask));
