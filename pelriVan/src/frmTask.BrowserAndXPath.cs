@@ -372,8 +372,8 @@ namespace pelriVan
             m_hwnd = this.MyBrowser.Handle;
             // GetWindow is applied twice, starting from the browser's handle. The resulting handle
             // is the one Document_MouseOver invalidates.
-            m_hwnd = GetWindow(m_hwnd, (uint)5u);
-            m_hwnd = GetWindow(m_hwnd, (uint)5u);
+            m_hwnd = GetWindow(m_hwnd, 5u);
+            m_hwnd = GetWindow(m_hwnd, 5u);
 
             if (m_browserPen != null)
                 m_browserPen.Dispose();
@@ -436,8 +436,8 @@ namespace pelriVan
         private Point GetScreenCordinates(GeckoHtmlElement obj)
         {
             Point point = new Point();
-            point.X = (int)obj.OffsetLeft;
-            point.Y = (int)obj.OffsetTop;
+            point.X = obj.OffsetLeft;
+            point.Y = obj.OffsetTop;
             // The loop has no other exit. The walk ends at the first exception, for example when
             // OffsetParent is null, and returns the sum so far. Each pass adds the offset parent's
             // offsets, then moves to that offset parent.
@@ -446,8 +446,8 @@ namespace pelriVan
             {
                 try
                 {
-                    point.X = point.X + (int)obj.OffsetParent.OffsetLeft;
-                    point.Y = point.Y + (int)obj.OffsetParent.OffsetTop;
+                    point.X = point.X + obj.OffsetParent.OffsetLeft;
+                    point.Y = point.Y + obj.OffsetParent.OffsetTop;
                     obj = obj.OffsetParent;
                 }
                 catch (Exception)

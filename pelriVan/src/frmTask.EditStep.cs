@@ -284,10 +284,10 @@ namespace pelriVan
                             // NumericUpDown.Value throws ArgumentOutOfRangeException when the
                             // saved number is outside the control's Minimum..Maximum. The same
                             // applies to the other up-down fills below.
-                            udStartStep.Value = (decimal)((cStepJump)m_Task.steps[i].Step).StartStep;
-                            udEndStep.Value = (decimal)((cStepJump)m_Task.steps[i].Step).EndStep;
-                            udOpStep.Value = (decimal)((cStepJump)m_Task.steps[i].Step).OpStep;
-                            udSpecifyCount.Value = (decimal)((cStepJump)m_Task.steps[i].Step).SpecifyCount;
+                            udStartStep.Value = ((cStepJump)m_Task.steps[i].Step).StartStep;
+                            udEndStep.Value = ((cStepJump)m_Task.steps[i].Step).EndStep;
+                            udOpStep.Value = ((cStepJump)m_Task.steps[i].Step).OpStep;
+                            udSpecifyCount.Value = ((cStepJump)m_Task.steps[i].Step).SpecifyCount;
 
                             switch (((cStepJump)m_Task.steps[i].Step).oType)
                             {
@@ -508,7 +508,7 @@ namespace pelriVan
                                 this.raPageScrollMiddle.Checked = true;
                             else if (((cStepPageScroll)m_Task.steps[i].Step).pScrollType == cGlobal.ScollType.ScollBottom)
                                 this.raPageScrollBottom.Checked = true;
-                            this.udPageScrollCount.Value = (decimal)(((cStepPageScroll)m_Task.steps[i].Step).pScrollCount);
+                            this.udPageScrollCount.Value = ((cStepPageScroll)m_Task.steps[i].Step).pScrollCount;
                             this.udPageScrollInterval.Value = (decimal)(float)(((cStepPageScroll)m_Task.steps[i].Step).pScrollInterval);
 
                             break;
@@ -528,8 +528,8 @@ namespace pelriVan
                             this.nMData2.Enabled = !this.raMergeGatherData.Checked;
                             this.txtPK.Enabled = this.raMergeDataPK.Checked;
 
-                            this.nMData1.Value = (decimal)(((cStepMergeData)m_Task.steps[i].Step).Data1);
-                            this.nMData2.Value = (decimal)(((cStepMergeData)m_Task.steps[i].Step).Data2);
+                            this.nMData1.Value = ((cStepMergeData)m_Task.steps[i].Step).Data1;
+                            this.nMData2.Value = ((cStepMergeData)m_Task.steps[i].Step).Data2;
                             this.txtPK.Text = ((cStepMergeData)m_Task.steps[i].Step).PK;
                             break;
                     }

@@ -84,7 +84,7 @@ namespace pelriVan
                 //0表示添加，1表示修改
                 if (type == 0)
                 {
-                    ((ListView)listGData).Items.Add(mylist);
+                    listGData.Items.Add(mylist);
 
                     
                     ((lordaRen.Task.cStepGetData)m_Task.steps[m_CurIndex].Step).gDataRules.Add(gRule);
@@ -99,9 +99,9 @@ namespace pelriVan
                 }
                 else if (type == 1)
                 {
-                    ((ListView)listGData).SelectedItems[0].Text = mylist.Text;
-                    ((ListView)listGData).SelectedItems[0].SubItems[1].Text = mylist.SubItems[1].Text;
-                    ((ListView)listGData).SelectedItems[0].SubItems[2].Text = mylist.SubItems[2].Text;
+                    listGData.SelectedItems[0].Text = mylist.Text;
+                    listGData.SelectedItems[0].SubItems[1].Text = mylist.SubItems[1].Text;
+                    listGData.SelectedItems[0].SubItems[2].Text = mylist.SubItems[2].Text;
                     //修改step.gDataItems[]中的采集数据规则
                     for (int i = 0; i < ((lordaRen.Task.cStepGetData)m_Task.steps[m_CurIndex].Step).gDataRules.Count; i++)
                     {
@@ -147,8 +147,8 @@ namespace pelriVan
                 //0表示添加，1表示修改
                 if (type == 0)
                 {
-                    
-                    ((ListView)listGData).Items.Add(mylist);
+
+                    listGData.Items.Add(mylist);
 
                     ((lordaRen.Task.cStepGetData)m_Task.steps[m_CurIndex].Step).gDataRules.Add(gRule);
 
@@ -183,9 +183,9 @@ namespace pelriVan
                 }
                 else if (type == 1)
                 {
-                    ((ListView)listGData).SelectedItems[0].Text = mylist.Text;
-                    ((ListView)listGData).SelectedItems[0].SubItems[1].Text = mylist.SubItems[1].Text;
-                    ((ListView)listGData).SelectedItems[0].SubItems[2].Text = mylist.SubItems[2].Text;
+                    listGData.SelectedItems[0].Text = mylist.Text;
+                    listGData.SelectedItems[0].SubItems[1].Text = mylist.SubItems[1].Text;
+                    listGData.SelectedItems[0].SubItems[2].Text = mylist.SubItems[2].Text;
                     //修改step.gDataItems[]中的采集数据规则
                     for (int i = 0; i < ((lordaRen.Task.cStepGetData)m_Task.steps[m_CurIndex].Step).gDataRules.Count; i++)
                     {
@@ -274,14 +274,14 @@ namespace pelriVan
         private void DelGData()
         {
             // With nothing selected there is nothing to delete.
-            if (((ListView)listGData).SelectedItems.Count == 0)
+            if (listGData.SelectedItems.Count == 0)
             {
                 return;
             }
             bool delGatherList = false;
 
             //如果是列表采集规则则提示是否删除其数据条目列表
-            if (((ListView)listGData).SelectedItems[0].SubItems[1].Text == Lang.frmTask_GatherListDataTitle)
+            if (listGData.SelectedItems[0].SubItems[1].Text == Lang.frmTask_GatherListDataTitle)
             {
                 // A list rule is recognised by its type column holding the same resource text
                 // written when it was created; removing it also removes its child step.
@@ -295,8 +295,8 @@ namespace pelriVan
 
             // The name is read before the item is removed, since SelectedItems no longer holds it
             // afterwards.
-            string tmp_name = ((ListView)listGData).SelectedItems[0].Text;
-            ((ListView)listGData).Items.Remove(((ListView)listGData).SelectedItems[0]);
+            string tmp_name = listGData.SelectedItems[0].Text;
+            listGData.Items.Remove(listGData.SelectedItems[0]);
 
             for (int i = ((lordaRen.Task.cStepGetData)m_Task.steps[m_CurIndex].Step).gDataRules.Count, j = 0; j < i; j++)
             {
@@ -531,7 +531,7 @@ namespace pelriVan
 
             
 
-            TreeNode treeNode = (TreeNode)cltTreeNode;
+            TreeNode treeNode = cltTreeNode;
             // The selected node has already been removed, so the node that sat just above it is
             // now at CurNodeId - 1 and takes over the moved step's number. Every run of digits in
             // its label, with a "步骤" before it, is replaced by "步骤" and the new number.
@@ -617,7 +617,7 @@ namespace pelriVan
             //获得下移步骤对象
             var cltTreeNode = (TreeNode)treeStep.SelectedNode.Clone();
             treeStep.Nodes.Remove(treeStep.SelectedNode);
-            TreeNode treeNode = (TreeNode)cltTreeNode;
+            TreeNode treeNode = cltTreeNode;
 
             //更改其上下两个步骤对象的id
             treeStep.Nodes[CurNodeId].Text = System.Text.RegularExpressions.Regex.Replace(treeStep.Nodes[CurNodeId].Text, @"(步骤)?\d+", "步骤" + CurStepIndex.ToString() + "");

@@ -57,7 +57,7 @@ namespace pelriVan
                     this.raInterval.Checked = true;
 
                     // NumericUpDown throws if the stored interval lies outside its 5..10000 range.
-                    this.udInterval.Value = (decimal)m_Task.RunInterval;
+                    this.udInterval.Value = m_Task.RunInterval;
                 }
                 else if (m_Task.planType == lordaRen.cGlobal.PlanType.Day)
                 {
