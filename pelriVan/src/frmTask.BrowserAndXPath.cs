@@ -591,13 +591,13 @@ namespace pelriVan
         {
             if (node.NodeType == NodeType.Attribute)
             {
-                return String.Format("{0}/@{1}", GetSmallXpath(((GeckoAttribute)(object)node).OwnerDocument), node.LocalName);
+                return String.Format("{0}/@{1}", GetSmallXpath(((GeckoAttribute)node).OwnerDocument), node.LocalName);
             }
             if (node.ParentNode == null)
             {
                 return string.Empty;
             }
-            string id = ((GeckoHtmlElement)(object)node).Id;
+            string id = ((GeckoHtmlElement)node).Id;
 
             if (!string.IsNullOrEmpty(id))
             {
@@ -605,15 +605,15 @@ namespace pelriVan
             }
             // The position is 1-based among preceding siblings with the same local name, so the
             // third li in a list gives li[3]. Siblings with other tags are not counted.
-            int num = 1;
-            for (GeckoNode geckoNode = node.PreviousSibling; geckoNode != null; geckoNode = geckoNode.PreviousSibling)
+            int position = 1;
+            for (GeckoNode sibling = node.PreviousSibling; sibling != null; sibling = sibling.PreviousSibling)
             {
-                if (geckoNode.LocalName == node.LocalName)
+                if (sibling.LocalName == node.LocalName)
                 {
-                    num++;
+                    position++;
                 }
             }
-            return String.Format("{0}/{1}[{2}]", GetSmallXpath(node.ParentNode), node.LocalName, num);
+            return String.Format("{0}/{1}[{2}]", GetSmallXpath(node.ParentNode), node.LocalName, position);
         }
 
         /// <summary>
@@ -623,7 +623,7 @@ namespace pelriVan
         {
             if (node.NodeType == NodeType.Attribute)
             {
-                return String.Format("{0}/@{1}", GetXpath(((GeckoAttribute)(object)node).OwnerDocument), node.LocalName);
+                return String.Format("{0}/@{1}", GetXpath(((GeckoAttribute)node).OwnerDocument), node.LocalName);
             }
             // A node without a parent ends the recursion with an empty prefix, so every path
             // starts with "/".
@@ -631,17 +631,17 @@ namespace pelriVan
             {
                 return string.Empty;
             }
-            int num = 1;
-            for (GeckoNode geckoNode = node.PreviousSibling; geckoNode != null; geckoNode = geckoNode.PreviousSibling)
+            int position = 1;
+            for (GeckoNode sibling = node.PreviousSibling; sibling != null; sibling = sibling.PreviousSibling)
             {
-                if (geckoNode.LocalName == node.LocalName)
+                if (sibling.LocalName == node.LocalName)
                 {
-                    num++;
+                    position++;
                 }
             }
             // Unlike GetSmallXpath, ids are ignored and every step carries an index, even for an
             // only child, e.g. /html[1]/body[1]/div[3]/a[1].
-            return String.Format("{0}/{1}[{2}]", GetXpath(node.ParentNode), node.LocalName, num);
+            return String.Format("{0}/{1}[{2}]", GetXpath(node.ParentNode), node.LocalName, position);
         }
 
         /// <summary>

@@ -631,7 +631,7 @@ namespace pelriVan
             this.raJumpErrNextStep.TabIndex = 1;
             this.raJumpErrNextStep.Text = "出错时跳到下一步骤，并计算出错次数";
             this.raJumpErrNextStep.UseVisualStyleBackColor = true;
-            this.raJumpErrNextStep.Click += new System.EventHandler(this.raJumoErrNextStep_Click);
+            this.raJumpErrNextStep.Click += new System.EventHandler(this.raJumpErrNextStep_Click);
             // 
             // raJumpLoopInputElem
             // 

@@ -525,13 +525,10 @@ namespace pelriVan
 
             // The clone carries the child nodes with it and is what gets reinserted; the original
             // node is discarded by the Remove below.
-            var cltTreeNode = (TreeNode)treeStep.SelectedNode.Clone();
+            TreeNode treeNode = (TreeNode)treeStep.SelectedNode.Clone();
 
             treeStep.Nodes.Remove(treeStep.SelectedNode);
 
-            
-
-            TreeNode treeNode = cltTreeNode;
             // The selected node has already been removed, so the node that sat just above it is
             // now at CurNodeId - 1 and takes over the moved step's number. Every run of digits in
             // its label, with a "步骤" before it, is replaced by "步骤" and the new number.
@@ -615,9 +612,8 @@ namespace pelriVan
             }
 
             //获得下移步骤对象
-            var cltTreeNode = (TreeNode)treeStep.SelectedNode.Clone();
+            TreeNode treeNode = (TreeNode)treeStep.SelectedNode.Clone();
             treeStep.Nodes.Remove(treeStep.SelectedNode);
-            TreeNode treeNode = cltTreeNode;
 
             //更改其上下两个步骤对象的id
             treeStep.Nodes[CurNodeId].Text = System.Text.RegularExpressions.Regex.Replace(treeStep.Nodes[CurNodeId].Text, @"(步骤)?\d+", "步骤" + CurStepIndex.ToString() + "");

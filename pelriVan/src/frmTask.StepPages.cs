@@ -560,7 +560,7 @@ namespace pelriVan
             }
         }
 
-        private void raJumoErrNextStep_Click(object sender, EventArgs e)
+        private void raJumpErrNextStep_Click(object sender, EventArgs e)
         {
             if (raJumpErrNextStep.Checked)
             {

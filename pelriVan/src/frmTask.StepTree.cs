@@ -140,27 +140,27 @@ namespace pelriVan
         /// </summary>
         private void ModifyTreeviewNodes(TreeNode node, int index)
         {
-            int num;
+            int stepNumber;
             if (int.Parse(node.Name) > index)
             {
-                num = int.Parse(node.Name);
-                node.Text = Regex.Replace(node.Text, "(?:\x6b65\x9aa4[0-9]+)", "步骤" + (num - 1).ToString());
-                node.Name = (num - 1).ToString();
+                stepNumber = int.Parse(node.Name);
+                node.Text = Regex.Replace(node.Text, "(?:\x6b65\x9aa4[0-9]+)", "步骤" + (stepNumber - 1).ToString());
+                node.Name = (stepNumber - 1).ToString();
             }
-            foreach (TreeNode node2 in node.Nodes)
+            foreach (TreeNode child in node.Nodes)
             {
                 // The pattern check comes first, so sub-step names are never passed to
                 // int.Parse; they follow their step's number.
-                if (!Regex.IsMatch(node2.Name, @"^[-+]?\d*\.\d+$") && (int.Parse(node2.Name) > index))
+                if (!Regex.IsMatch(child.Name, @"^[-+]?\d*\.\d+$") && (int.Parse(child.Name) > index))
                 {
-                    num = int.Parse(node2.Name);
-                    node2.Text = Regex.Replace(node2.Text, "(?:\x6b65\x9aa4[0-9]+)", "步骤" + (num - 1).ToString());
-                    node2.Name = (num - 1).ToString();
-                    this.ModifyTreeviewNodes(node2, index);
+                    stepNumber = int.Parse(child.Name);
+                    child.Text = Regex.Replace(child.Text, "(?:\x6b65\x9aa4[0-9]+)", "步骤" + (stepNumber - 1).ToString());
+                    child.Name = (stepNumber - 1).ToString();
+                    this.ModifyTreeviewNodes(child, index);
                 }
                 else
                 {
-                    this.RenumberSubStep(node2, node.Name);
+                    this.RenumberSubStep(child, node.Name);
                 }
             }
         }
