@@ -48,8 +48,7 @@ namespace pelriVan
             }
             else if (listStep.Items[selectIndex].ImageIndex == 1)
             {
-                string searchKill = listStep.Items[selectIndex].Name;
-                AddDealRule(searchKill, selectIndex);
+                AddDealRule(listStep.Items[selectIndex].Name, selectIndex);
                 listStep.Items[selectIndex].ImageIndex = 0;
             }
         }

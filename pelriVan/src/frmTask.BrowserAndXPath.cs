@@ -474,7 +474,6 @@ namespace pelriVan
         /// </summary>
         private void Document_MouseDown(object sender, DomMouseEventArgs e)
         {
-            GeckoHtmlElement geckoElement = e.Target.CastToGeckoElement();
             string xpath = GetXpath(e.Target.CastToGeckoElement());                           //获取选择区域Xpath
             // The count rises before the mode is checked. In double-select mode the first click
             // (count 1) writes the plain XPath and keeps capturing. The second click (count 2)

@@ -41,7 +41,7 @@ namespace pelriVan
         #endregion
 
         private Guid cmdGuid = new Guid(SoukeyResource.cResource.frmTask_Str001);
-        private string m_ActiceControl = string.Empty;
+        private string m_ActiveControl = string.Empty;
         private IntPtr m_hwnd;
         private System.Drawing.Pen m_browserPen = null;
         private System.Drawing.Rectangle m_elemRect;
