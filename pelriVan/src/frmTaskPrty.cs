@@ -11,12 +11,12 @@ namespace pelriVan
     public partial class frmTaskPrty : Form
     {
         lordaRen.Task.cTask m_Task;
-        SoukeyResource.cGlobalParas.FormState m_fsTate = SoukeyResource.cGlobalParas.FormState.Normal;
+        SoukeyResource.cGlobalParas.FormState m_fState = SoukeyResource.cGlobalParas.FormState.Normal;
         public frmTaskPrty(lordaRen.Task.cTask nTask, SoukeyResource.cGlobalParas.FormState fState)
         {
             InitializeComponent();
 
-            this.m_fsTate = fState;
+            this.m_fState = fState;
 
             if (fState == cGlobalParas.FormState.Modify)
             {
@@ -107,7 +107,7 @@ namespace pelriVan
         private void cmdOK_Click(object sender, EventArgs e)
         {
             /* 如果添加任务，进行相同性检查。如果修改任务，不进行名称检查 */
-            if (this.m_fsTate == SoukeyResource.cGlobalParas.FormState.Normal)
+            if (this.m_fState == SoukeyResource.cGlobalParas.FormState.Normal)
             {
                 if (this.txtTName.Text.Trim() == "")
                 {
@@ -244,7 +244,7 @@ namespace pelriVan
         {
             // Load fires after the constructor; only a new task, or one with no save path yet,
             // gets the default path.
-            if (this.m_fsTate == cGlobalParas.FormState.Normal || this.txtSavePath.Text == "")
+            if (this.m_fState == cGlobalParas.FormState.Normal || this.txtSavePath.Text == "")
                 this.txtSavePath.Text = pelriVan.Program.getPrjPath() + localResource.getValue("Parent.Input.DataBase.Path");
         }
 
