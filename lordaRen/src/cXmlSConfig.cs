@@ -8,18 +8,18 @@ namespace lordaRen
     public class cXmlSConfig
     {
         private cXmlIO xmlFile;
-        bool ISInstantSave;
+        bool isInstantSave;
 
         public bool IsInstantSave
         {
-            get { return ISInstantSave; }
-            set { ISInstantSave = value; }
+            get { return isInstantSave; }
+            set { isInstantSave = value; }
         }
 
         public cXmlSConfig(string workPath)
         {
             xmlFile = new cXmlIO(workPath+@"\pelriVan.config");
-            ISInstantSave = true;
+            isInstantSave = true;
         }
 
         ~cXmlSConfig()
@@ -31,15 +31,12 @@ namespace lordaRen
         {
             get
             {
-                string value = xmlFile.GetNodeValue("user");
-                return value;
+                return xmlFile.GetNodeValue("user");
             }
             set
             {
-                string key = "user";
-                string val = value;
-                xmlFile.EditNodeValue(key, val);
-                if (ISInstantSave) xmlFile.Save();
+                xmlFile.EditNodeValue("user", value);
+                if (isInstantSave) xmlFile.Save();
             }
         }
 
@@ -55,10 +52,9 @@ namespace lordaRen
             }
             set
             {
-                string key = "pwd";
                 string val = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value), null, DataProtectionScope.CurrentUser));
-                xmlFile.EditNodeValue(key, val);
-                if (ISInstantSave) xmlFile.Save();
+                xmlFile.EditNodeValue("pwd", val);
+                if (isInstantSave) xmlFile.Save();
             }
         }
         #endregion
