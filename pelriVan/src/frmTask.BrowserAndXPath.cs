@@ -577,8 +577,7 @@ namespace pelriVan
             }
             else
             {
-                string xpath = GetXpath(node);
-                result = xpath;
+                result = GetXpath(node);
             }
             return result;
         }
