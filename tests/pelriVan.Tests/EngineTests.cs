@@ -391,7 +391,7 @@ namespace pelriVan.Tests
                 "m", SoukeyResource.cGlobalParas.FieldRuleType.DataRetain, "<%m>");
             Assert.Equal(new[] { "c" }, Column(b, "a"));
 
-            b = RunRules("s", SoukeyResource.cGlobalParas.FieldRuleType.分行成列, "<反代段>u4e");
+            b = RunRules("s", SoukeyResource.cGlobalParas.FieldRuleType.分行成列, "<反代段><u4e>");
             Assert.Equal(new[] { "\\", "x", "手机", "2d文" }, Column(b, "s"));
         }
 

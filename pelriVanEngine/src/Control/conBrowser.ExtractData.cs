@@ -535,7 +535,7 @@ namespace pelriVanEngine.Control
                                                 }
                                                 for (int p = 0; p < collectingData.Rows.Count; p++)
                                                 {
-                                                    string reqst = myReq.Substring(myReq.IndexOf("<反代段>") + 5);
+                                                    string reqst = myReq.Substring(myReq.IndexOf("<反代段>") + 6, myReq.LastIndexOf(">") - myReq.IndexOf("<反代段>") - 6);
                                                     string txt_FieldExp = collectingData.Rows[p][fieldName].ToString().Trim();
                                                     string[] myreqs = System.Text.RegularExpressions.Regex.Split(txt_FieldExp, reqst,
                                                         System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Multiline);
